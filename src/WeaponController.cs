@@ -993,7 +993,7 @@ public class WeaponController : MonoBehaviour
     private void CheckRaycastCollisionAction()
     {
         // Melee versus ranged is decided by the selected slot, not by CurrentItem.
-        if (InventoryItemFunctions.GetSelectedConstantInventoryItem().InventoryItemRangeType == Inventory_Item.InventoryItemRangeType.Melee)
+        if (InventoryItemFunctions.GetSelectedConstantInventoryItem().InventoryItemRangeType == Inventory_Item.InventoryRangeType.Melee)
         {
             bool hitObject = false;
             if (((GameObject.Find("PlayerHitCollider")).GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject) != null)

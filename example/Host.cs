@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+/// <summary>
+/// The example host: it does Unity's part and no more. It registers the scenes and prefabs,
+/// runs the frame loop of the engine stand-in and passes the user's input, one command a line.
+/// </summary>
+public static class Host {
+	/// <summary>Game time run after each command, so that delayed button actions land.</summary>
+	public const float SettleSeconds = 1f;
+
+	static readonly HashSet<GUIText> printedChat = new HashSet<GUIText>();
+	public static TextWriter Output = Console.Out;
+
+	/// <summary>A process just started: every scene registered, the title screen loaded.</summary>
+	public static void Start () {
+		Engine.Reset();
+		GameMemory.stringVariables.Clear();
+		GameMemory.intVariables.Clear();
+		GameMemory.floatVariables.Clear();
+		printedChat.Clear();
+		Engine.FrameEnded += PrintChat;
+		Engine.Build(Prefabs.Register);
+		Engine.RegisterScene("Titlescreen", 1, Titlescreen.Build);
+		Engine.LoadSceneNow("Titlescreen");
+	}
+
+	/// <summary>Runs one command; false when the host should stop.</summary>
+	public static bool Execute (string line) {
+		string[] parts = line.Trim().Split(new[] { ' ' }, 2);
+		string command = parts[0];
+		string arg = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+		switch (command) {
+		case "":
+			return true;
+		case "click":
+			Click(arg);
+			break;
+		case "hold":
+			Hold(Before(arg), Number(arg));
+			break;
+		case "drag":
+			Drag(Before(arg), Number(arg));
+			break;
+		case "key":
+			Key((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+			break;
+		case "type":
+			Type(arg);
+			break;
+		case "walk":
+			Walk(arg);
+			break;
+		case "wait":
+			Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
+			return !Application.quitRequested;
+		case "load":
+			Load(arg);
+			break;
+		case "join":
+			PhotonNetwork.JoinRemotePlayer(arg);
+			break;
+		case "leave":
+			PhotonNetwork.LeaveRemotePlayer(arg);
+			break;
+		case "show":
+			Output.Write(Show());
+			return true;
+		case "quit":
+			return false;
+		default:
+			Output.WriteLine("unknown command: " + command);
+			return true;
+		}
+		Engine.Run(SettleSeconds);
+		return !Application.quitRequested;
+	}
+
+	static string Before (string arg) {
+		return arg.Substring(0, arg.LastIndexOf(' '));
+	}
+
+	static float Number (string arg) {
+		return float.Parse(arg.Substring(arg.LastIndexOf(' ') + 1), CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>The active object of that name, nested ones too.</summary>
+	public static GameObject Find (string name) {
+		foreach (GameObject go in Engine.AllObjects()) {
+			if (go.name == name && go.activeInHierarchy) {
+				return go;
+			}
+		}
+		throw new ArgumentException("no active object named '" + name + "'");
+	}
+
+	/// <summary>Where a click on the object lands: its GUI element's centre, or where the main camera sees its collider's centre.</summary>
+	public static Vector3 ScreenPoint (GameObject go) {
+		GUIElement gui = go.GetComponent<GUIElement>();
+		if (gui != null) {
+			Rect r = gui.GetScreenRect();
+			return new Vector3(r.x + r.width / 2, r.y + r.height / 2, 0);
+		}
+		Collider c = go.GetComponent<Collider>();
+		Vector3 centre = c != null ? c.bounds.center : go.transform.position;
+		return Camera.main.WorldToScreenPoint(centre);
+	}
+
+	/// <summary>Presses the left button over the object for one frame and releases it the next.</summary>
+	public static void Click (string name) {
+		Input.mousePosition = ScreenPoint(Find(name));
+		Input.PressMouse(0);
+		Engine.Frame();
+		Input.ReleaseMouse(0);
+		Engine.Frame();
+	}
+
+	/// <summary>Touches the object and keeps touching for that long, then lifts.</summary>
+	public static void Hold (string name, float seconds) {
+		Vector2 at = ScreenPoint(Find(name));
+		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Began });
+		Engine.Frame();
+		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Stationary });
+		Engine.Run(seconds);
+		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Ended });
+		Engine.Frame();
+		Input.SetTouches();
+	}
+
+	/// <summary>Presses over the object, moves the mouse that far across over a few frames, releases.</summary>
+	public static void Drag (string name, float pixels) {
+		Input.mousePosition = ScreenPoint(Find(name));
+		Input.PressMouse(0);
+		Engine.Frame();
+		const int steps = 5;
+		for (int i = 0; i < steps; i++) {
+			Input.mousePosition = Input.mousePosition + new Vector3(pixels / steps, 0, 0);
+			Engine.Frame();
+		}
+		Input.ReleaseMouse(0);
+		Engine.Frame();
+	}
+
+	public static void Key (KeyCode key) {
+		Input.PressKey(key);
+		Engine.Frame();
+		Input.ReleaseKey(key);
+		Engine.Frame();
+	}
+
+	/// <summary>Types into the focused input field.</summary>
+	public static void Type (string text) {
+		foreach (GameObject go in Engine.AllObjects()) {
+			UnityEngine.UI.InputField field = go.GetComponent<UnityEngine.UI.InputField>();
+			if (field != null && field.isFocused) {
+				field.text += text;
+				return;
+			}
+		}
+		Output.WriteLine("no input field is selected");
+	}
+
+	/// <summary>Puts the player character beside the object, facing it (the stand-in for walking there).</summary>
+	public static void Walk (string name) {
+		GameObject target = Find(name);
+		GameObject player = GameObject.FindWithTag("Player");
+		Vector3 to = target.transform.position;
+		player.transform.position = new Vector3(to.x, to.y, to.z - 1.5f);
+		player.transform.rotation = Quaternion.identity;
+	}
+
+	/// <summary>Loads a scene as the editor can; a network scene connects the Photon stand-in first.</summary>
+	public static void Load (string scene) {
+		if (scene == "LobbyMP" || scene == "MainWorldMP") {
+			PhotonNetwork.ConnectOffline("Player");
+		}
+		Application.LoadLevel(scene);
+		Engine.Frame();
+	}
+
+	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position, and the last frame's labels.</summary>
+	public static string Show () {
+		StringBuilder sb = new StringBuilder();
+		sb.AppendLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
+		foreach (GameObject go in Engine.AllObjects()) {
+			if (!go.activeInHierarchy) {
+				continue;
+			}
+			GUIText text = go.GetComponent<GUIText>();
+			GUITexture texture = go.GetComponent<GUITexture>();
+			Renderer renderer = go.GetComponent<Renderer>();
+			if (text != null && text.enabled) {
+				sb.AppendLine("  " + go.name + " text \"" + text.text + "\" at " + go.transform.position);
+			} else if (texture != null && texture.enabled) {
+				sb.AppendLine("  " + go.name + " texture " + (texture.texture != null ? texture.texture.name : "none") + " at " + go.transform.position);
+			} else if (renderer != null && renderer.enabled) {
+				sb.AppendLine("  " + go.name + " model at " + go.transform.position);
+			}
+		}
+		foreach (KeyValuePair<Rect, string> label in GUI.labels) {
+			sb.AppendLine("  label \"" + label.Value + "\" in " + label.Key);
+		}
+		return sb.ToString();
+	}
+
+	static void PrintChat () {
+		foreach (GameObject go in Engine.AllObjects()) {
+			GUIText text = go.GetComponent<GUIText>();
+			if (text != null && go.GetComponent<ChatTextLine>() != null && printedChat.Add(text)) {
+				Output.WriteLine("chat: " + text.text);
+			}
+		}
+	}
+}

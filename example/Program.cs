@@ -1,0 +1,15 @@
+using System;
+
+/// <summary>Starts the game at its title screen and reads host commands from standard input.</summary>
+public static class Program {
+	public static void Main () {
+		Host.Start();
+		string line;
+		while ((line = Console.ReadLine()) != null) {
+			if (!Host.Execute(line)) {
+				break;
+			}
+		}
+		Console.WriteLine("host stopped");
+	}
+}

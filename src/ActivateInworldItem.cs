@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ActivateInworldItem : MonoBehaviour {
+	void ActivateInworldObject () {
+		throw new System.NotImplementedException();
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CraftingPanelPrefab : MonoBehaviour {
+	public void OpenCraftingOrEquipPanel (string panel) {
+		throw new System.NotImplementedException();
+	}
+}

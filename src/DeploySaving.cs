@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class DeploySaving : MonoBehaviour {
+	public void SaveNewDeploy (string extra) {
+		throw new System.NotImplementedException();
+	}
+}

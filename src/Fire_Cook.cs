@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Fire_Cook : MonoBehaviour {
+	public void TryCook () {
+		throw new System.NotImplementedException();
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MobAnimator : MonoBehaviour {
+	public void DoAnimation (MobBrain.MobStates state) {
+		throw new System.NotImplementedException();
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MobHealth : MonoBehaviour {
+	public void GetHit (int damage) {
+		throw new System.NotImplementedException();
+	}
+}

@@ -1,0 +1,54 @@
+// Stand-ins for three asset-store scripts the game uses: the "Time of Day" sky (TOD_Sky, its
+// hour only), a bow's arrow launcher (firearrows.FPSArrowLauncher) and the networked third
+// person controller of the Photon tutorial (myThirdPersonController, empty).
+using UnityEngine;
+
+public class TOD_CycleParameters {
+	public float Hour = 12f;
+}
+
+public class TOD_Sky : MonoBehaviour {
+	public TOD_CycleParameters Cycle = new TOD_CycleParameters();
+}
+
+public class myThirdPersonController : MonoBehaviour { }
+
+namespace firearrows
+{
+	/// <summary>On the camera: launches an arrow along the camera's view.</summary>
+	public class FPSArrowLauncher : MonoBehaviour {
+		public float speedPerSecondOfPull = 40f;
+
+		/// <summary>The arrow's speed follows how long the bow was pulled; it carries the damage.</summary>
+		public void FireAnArrow (float pullTime, float damage) {
+			GameObject arrow = new GameObject("Arrow");
+			arrow.transform.position = transform.position;
+			arrow.transform.rotation = transform.rotation;
+			FlyingArrow flight = arrow.AddComponent<FlyingArrow>();
+			flight.speed = Mathf.Max(1f, pullTime * speedPerSecondOfPull);
+			flight.damage = damage;
+		}
+	}
+
+	/// <summary>Flies straight on; what it reaches first gets GetHit with its damage, then it is gone.</summary>
+	public class FlyingArrow : MonoBehaviour {
+		public float speed;
+		public float damage;
+		public float lifeTime = 5f;
+
+		void Update () {
+			float step = speed * Time.deltaTime;
+			RaycastHit hit;
+			if (Physics.Raycast(transform.position, transform.forward, out hit, step)) {
+				hit.collider.gameObject.SendMessage("GetHit", (int)damage, SendMessageOptions.DontRequireReceiver);
+				Destroy(gameObject);
+				return;
+			}
+			transform.position = transform.position + transform.forward * step;
+			lifeTime -= Time.deltaTime;
+			if (lifeTime <= 0) {
+				Destroy(gameObject);
+			}
+		}
+	}
+}
