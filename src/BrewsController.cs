@@ -1,7 +1,64 @@
 using UnityEngine;
+using System.Globalization;
 
-public class BrewsController : MonoBehaviour {
-	public static void DoBrewEffect (Inventory_Item item) {
-		throw new System.NotImplementedException();
+/// <summary>
+/// The effect of each brew, by its ItemName. Timed effects last BrewEffectTime seconds; the
+/// caller (WeaponController) already says in chat what was drunk.
+/// </summary>
+public class BrewsController : MonoBehaviour
+{
+	private const float BrewEffectTime = 5 * 60;
+	private const int StrengthDamageMultiplier = 2;
+
+	/// <summary>
+	/// Strength doubles melee damage to enemies through WeaponController; energy restores stamina
+	/// by HungerHealAmount; temperature-resist and radiation set the matching resist deadline;
+	/// defense and speed store their deadline as GameMemory floats "DefenseBrewTimeEnd" and
+	/// "SpeedBrewTimeEnd"; memory stores the player's position as the GameMemory string
+	/// "SpawnPoint", "x;y;z".
+	/// </summary>
+	public static void DoBrewEffect (Inventory_Item item)
+	{
+		string gameID = CurrentGame.instance.CURRENT_GAME_ID;
+		float endTime = Time.time + BrewEffectTime;
+
+		if (item.ItemName == "Strength brew")
+		{
+			if (WeaponController.instance != null)
+			{
+				WeaponController.instance.EnemyDamageMultiplier = StrengthDamageMultiplier;
+				WeaponController.instance.TimeToEndBonusDamage = endTime;
+			}
+		}
+		else if (item.ItemName == "Energy brew")
+		{
+			PlayerFunctions.AddPlayerStamina(item.HungerHealAmount);
+		}
+		else if (item.ItemName == "Temperature resist brews")
+		{
+			PlayerFunctions.SetTemperatureResistTime(endTime);
+		}
+		else if (item.ItemName == "Radiation brew")
+		{
+			PlayerFunctions.SetRadiationResistTime(endTime);
+		}
+		else if (item.ItemName == "Defense brew")
+		{
+			GameMemory.Set(gameID, "DefenseBrewTimeEnd", endTime);
+		}
+		else if (item.ItemName == "Speed brew")
+		{
+			GameMemory.Set(gameID, "SpeedBrewTimeEnd", endTime);
+		}
+		else if (item.ItemName == "Memory brew")
+		{
+			GameObject player = GameObject.FindWithTag("Player");
+			if (player != null)
+			{
+				Vector3 position = player.transform.position;
+				GameMemory.Set(gameID, "SpawnPoint", position.x.ToString(CultureInfo.InvariantCulture) + ";"
+					+ position.y.ToString(CultureInfo.InvariantCulture) + ";" + position.z.ToString(CultureInfo.InvariantCulture));
+			}
+		}
 	}
 }

@@ -1,7 +1,89 @@
 using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
 
-public class Fire_Cook : MonoBehaviour {
-	public void TryCook () {
-		throw new System.NotImplementedException();
+/// <summary>
+/// On a fire tagged "fire": cooks or smelts one unit of the held item (the selected hotbar cell)
+/// into its ItemAfterCooked after TimeToCook seconds, one unit at a time, and says in chat what it
+/// did or why not.
+/// </summary>
+public class Fire_Cook : MonoBehaviour
+{
+	private bool isCooking;
+
+	public void TryCook ()
+	{
+		Inventory_Item item = InventoryItemFunctions.GetSelectedConstantInventoryItem();
+		if (isCooking)
+		{
+			ChatFunctions.AddChatMessage("game", "Something is already cooking on this fire.");
+		}
+		else if (item.ItemName == "empty")
+		{
+			ChatFunctions.AddChatMessage("game", "Hold something to cook on the fire.");
+		}
+		else if (item.ItemAfterCooked == null)
+		{
+			ChatFunctions.AddChatMessage("game", "You cannot cook " + item.ItemName + ".");
+		}
+		else
+		{
+			ChatFunctions.AddChatMessage("game", "You put " + item.ItemName + " on the fire.");
+			StartCoroutine(Cook(InventoryItemFunctions.GetSelectedConstantInventoryCellNum(), item));
+		}
+	}
+
+	/// <summary>
+	/// After TimeToCook, one unit is taken from the cell (or from the first cell still holding the
+	/// item, should it have moved) and its result put in its place or, where the cell keeps units
+	/// or a reusable, added to the inventory. A full inventory leaves the unit uncooked.
+	/// </summary>
+	private IEnumerator Cook (int cellNum, Inventory_Item item)
+	{
+		isCooking = true;
+		yield return new WaitForSeconds(item.TimeToCook);
+		isCooking = false;
+
+		List<Inventory_Item> items = InventoryItemFunctions.GetInventoryItems(0);
+		if (cellNum >= items.Count || items[cellNum].ItemID != item.ItemID)
+		{
+			cellNum = InventoryItemFunctions.CheckForFirstItemByItemReturnCellNum(item.ItemName);
+		}
+		if (cellNum == -1)
+		{
+			ChatFunctions.AddChatMessage("game", "You no longer have " + item.ItemName + " to cook.");
+			yield break;
+		}
+
+		Inventory_Item held = items[cellNum];
+		Inventory_Item result = item.ItemAfterCooked;
+		string verb = item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Smeltable ? "smelted" : "cooked";
+		if (result.ItemID == 0)
+		{
+			InventoryItemFunctions.UseItem(cellNum, 1);
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " and nothing was left.");
+		}
+		else if (held.ItemAmount <= 1 && held.isReusable == null)
+		{
+			InventoryItemFunctions.ChangeItemToNewFromCellNum(cellNum, result);
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " into " + result.ItemName + ".");
+		}
+		else
+		{
+			InventoryItemFunctions.UseItem(cellNum, 1);
+			if (!InventoryItemFunctions.AddItemToInventory(result))
+			{
+				InventoryItemFunctions.ChangeItemToNewFromCellNum(cellNum, held);
+				ChatFunctions.AddChatMessage("game", "Your inventory is full: the " + item.ItemName + " stays uncooked.");
+				yield break;
+			}
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " into " + result.ItemName + ".");
+		}
+
+		if (WeaponController.instance != null)
+		{
+			WeaponController.instance.WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
+		}
+		UIFunctions.RefreshConstantInventory();
 	}
 }

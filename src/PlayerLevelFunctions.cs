@@ -1,11 +1,34 @@
 using UnityEngine;
 
-public class PlayerLevelFunctions : MonoBehaviour {
-	public static void AddPlayerExperience (string skill, int amount) {
-		throw new System.NotImplementedException();
+/// <summary>
+/// Skill experience (Stamina, Health, Hunting, Mining, Lumbering), kept per skill as the GameMemory
+/// int "&lt;skill&gt;Experience" of the current game. Level L needs 10 * (L - 1)^2 experience, so
+/// level 2 takes 10, level 10 takes 810 and the cap, 99, takes 96040.
+/// </summary>
+public class PlayerLevelFunctions : MonoBehaviour
+{
+	private const int MaxLevel = 99;
+	private const int ExperiencePerLevelSquared = 10;
+
+	/// <summary>
+	/// Experience counts double while Time.time is before "DoubleExpTimeEnd" (set by eating hound
+	/// meat).
+	/// </summary>
+	public static void AddPlayerExperience (string skill, int amount)
+	{
+		string gameID = CurrentGame.instance.CURRENT_GAME_ID;
+		if (Time.time < GameMemory.GetFloat(gameID, "DoubleExpTimeEnd"))
+		{
+			amount *= 2;
+		}
+		int experience = GameMemory.GetInt(gameID, skill + "Experience") + amount;
+		GameMemory.Set(gameID, skill + "Experience", Mathf.Max(experience, 0));
 	}
 
-	public static int GetPlayerLevel (string skill) {
-		throw new System.NotImplementedException();
+	public static int GetPlayerLevel (string skill)
+	{
+		int experience = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, skill + "Experience");
+		int level = 1 + (int)System.Math.Sqrt(experience / (double)ExperiencePerLevelSquared);
+		return Mathf.Min(level, MaxLevel);
 	}
 }
