@@ -26,6 +26,10 @@ public static class Host {
 		Engine.FrameEnded += PrintChat;
 		Engine.Build(Prefabs.Register);
 		Engine.RegisterScene("Titlescreen", 1, Titlescreen.Build);
+		Engine.RegisterScene("LobbyMP", 4, Lobby.Build);
+		Engine.RegisterScene("LoadingScreen", 2, LoadingScene.Build);
+		Engine.RegisterScene("MainWorld", 3, World.Build);
+		Engine.RegisterScene("MainWorldMP", 5, World.Build);
 		Engine.LoadSceneNow("Titlescreen");
 	}
 
@@ -164,12 +168,14 @@ public static class Host {
 		Output.WriteLine("no input field is selected");
 	}
 
-	/// <summary>Puts the player character beside the object, facing it (the stand-in for walking there).</summary>
+	/// <summary>Puts the player character just in front of the object, facing it, at the character's own height (the stand-in for walking there).</summary>
 	public static void Walk (string name) {
 		GameObject target = Find(name);
-		GameObject player = GameObject.FindWithTag("Player");
+		Collider c = target.GetComponent<Collider>();
 		Vector3 to = target.transform.position;
-		player.transform.position = new Vector3(to.x, to.y, to.z - 1.5f);
+		float front = c != null ? c.bounds.min.z : to.z;
+		GameObject player = GameObject.FindWithTag("Player");
+		player.transform.position = new Vector3(to.x, player.transform.position.y, front - 0.8f);
 		player.transform.rotation = Quaternion.identity;
 	}
 

@@ -4,6 +4,7 @@ using System;
 public static class Program {
 	public static void Main () {
 		Host.Start();
+		ExampleSave.Write();
 		string line;
 		while ((line = Console.ReadLine()) != null) {
 			if (!Host.Execute(line)) {

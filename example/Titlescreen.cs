@@ -12,6 +12,13 @@ public static class Titlescreen {
 
 		MainMenuManager manager = global::Build.Obj("_Manager", typeof(MainMenuManager), typeof(Languages)).GetComponent<MainMenuManager>();
 		UI.Windows(manager);
+		manager.StartSinglePlayerPrefab = SinglePlayerWindow();
+		AppSettings settings = global::Build.Obj("_AppSettings", typeof(AppSettings)).GetComponent<AppSettings>();
+		settings.GameName = "Island";
+		settings.IsFreeGame = "1";
+		settings.GameVersion = "1.0";
+		settings.IsAdmin = "0";
+		global::Build.Obj("GameMemory", typeof(GameMemory));
 
 		global::Build.Gui("Logo", null, 0.5f, 0.82f, 0.4f, 0.2f, "Images/UI/logo");
 		GameObject menus = global::Build.Obj("MainMenus", typeof(MainMenuSlider));
@@ -20,6 +27,18 @@ public static class Titlescreen {
 		Entry(menus, "Button_Updates", -0.4f, typeof(ButtonActionToggleWindowPanel)).GetComponent<ButtonActionToggleWindowPanel>().window = "Updates";
 		Entry(menus, "Button_Contact", -1.2f, typeof(ButtonActionToggleWindowPanel)).GetComponent<ButtonActionToggleWindowPanel>().window = "Contact";
 		Entry(menus, "Button_Exit", -2f, typeof(ButtonActionToggleWindowPanel)).GetComponent<ButtonActionToggleWindowPanel>().window = "ConfirmWindowExit";
+	}
+
+	/// <summary>The saved games' window: its cells come from the game's list, beside the create and delete buttons.</summary>
+	static GameObject SinglePlayerWindow () {
+		GameObject window = UI.Window("StartSinglePlayer", "Single player");
+		window.tag = "SinglePlayerPanel";
+		StartSinglePlayerWindowPrefab list = window.AddComponent<StartSinglePlayerWindowPrefab>();
+		list.CellTexture = global::Build.Tex("Images/UI/cell");
+		list.SelectedCellTexture = global::Build.Tex("Images/UI/cellSelected");
+		global::Build.Button("Button_CreateNewGame", window.transform, 0.4f, 0.25f, "Images/UI/buttonCreate", typeof(CreateNewSinglePlayerButton));
+		global::Build.Button("Button_DeleteGame", window.transform, 0.6f, 0.25f, "Images/UI/buttonDelete", typeof(DeleteSinglePlayer));
+		return window;
 	}
 
 	/// <summary>A 3D menu entry in front of the camera: a box that ObjectClickEffect turns into a button.</summary>

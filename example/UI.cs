@@ -5,6 +5,7 @@ using UnityEngine;
 public static class UI {
 	public static void Common () {
 		global::Build.Obj("_CurrentGame", typeof(CurrentGame));
+		SettingsUI.Managers();
 		global::Build.Gui("ConfigBackIcon", null, 0.95f, 0.93f, 0.05f, 0.08f, "Images/UI/configIcon");
 		GameObject config = global::Build.Button("Button_Config_Window", null, 0.95f, 0.93f, "Images/UI/buttonRound", typeof(ButtonActionToggleWindowPanel));
 		config.transform.localScale = new Vector3(0.06f, 0.1f, 1);
@@ -19,7 +20,7 @@ public static class UI {
 	public static void Windows (MainMenuManager manager) {
 		manager.configIconTexture = global::Build.Tex("Images/UI/configIcon");
 		manager.backIconTexture = global::Build.Tex("Images/UI/backIcon");
-		manager.ConfigWindowPrefab = Window("Config", "Settings");
+		manager.ConfigWindowPrefab = SettingsUI.ConfigWindow();
 		manager.ContactPrefab = Window("Contact", "Contact");
 		GameObject updates = Window("Updates", "What's new");
 		global::Build.Button("Button_CloseUpdates", updates.transform, 0.5f, 0.25f, "Images/UI/buttonClose", typeof(CloseUpdatesButton));
@@ -29,6 +30,7 @@ public static class UI {
 		GameObject exit = Window("ConfirmWindowExit", "Are you sure you want to quit?");
 		global::Build.Button("Button_ConfirmExit", exit.transform, 0.5f, 0.35f, "Images/UI/buttonConfirm", typeof(ConfirmExitEffect));
 		manager.ConfirmGameExitPrefab = exit;
+		WorldAndScreen.Windows(manager);
 	}
 
 	/// <summary>A window prefab: a container that grows in, with its background and title.</summary>

@@ -1,17 +1,19 @@
+using System.Collections.Generic;
 using UnityEngine;
 
-public class ItemInventoryPrefab : MonoBehaviour {
-	public int movingCellNum = -1;
+/// <summary>
+/// The ItemInventory panel (tagged ItemInventoryPanel): the same cells over the inventory of the
+/// container the player opened, ContainerInventory, kept in GameMemory "Inventory&lt;n&gt;" as
+/// InventoryItemFunctions reads it. Taps go to InventoryItemCell's item inventory handler.
+/// </summary>
+public class ItemInventoryPrefab : PlayerInventoryPrefab {
+	public int ContainerInventory = 1;
 
-	public void MoveInventoryItem (int toCell) {
-		throw new System.NotImplementedException();
-	}
+	protected override int InventoryIndex { get { return ContainerInventory; } }
 
-	public void SelectInventoryItem (int cellNum, Transform cell) {
-		throw new System.NotImplementedException();
-	}
+	protected override string CellButtonMessage { get { return "ItemInventoryCellButtonAction"; } }
 
-	public Inventory_Item GetItemByIndex (int index) {
-		throw new System.NotImplementedException();
+	protected override void SaveItems (List<Inventory_Item> items) {
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "Inventory" + ContainerInventory, InventoryItemFunctions.ParseInventoryItemsToString(items));
 	}
 }

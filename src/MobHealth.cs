@@ -1,7 +1,16 @@
 using UnityEngine;
 
+/// <summary>
+/// On a creature (tagged "enemy"): a hit takes its health; at 0 it is gone.
+/// </summary>
 public class MobHealth : MonoBehaviour {
+	public int Health = 100;
+
 	public void GetHit (int damage) {
-		throw new System.NotImplementedException();
+		Health -= damage;
+		if (Health <= 0) {
+			Health = 0;
+			Destroy(gameObject);
+		}
 	}
 }

@@ -1,13 +1,61 @@
 using UnityEngine;
 
+/// <summary>
+/// On the trigger "PlayerHitCollider" in front of the player's character: tracks the object it
+/// touches, which a swing hits, "interact" activates and "take" picks up.
+/// </summary>
 public class PlayerHitColliderInteractionController : MonoBehaviour {
 	public GameObject currentCollidingObject;
 
-	public void ActivateObject () {
-		throw new System.NotImplementedException();
+	void OnTriggerEnter (Collider other) {
+		if (!IsOwnCharacter(other.transform)) {
+			currentCollidingObject = other.gameObject;
+		}
 	}
 
+	void OnTriggerExit (Collider other) {
+		if (other.gameObject == currentCollidingObject) {
+			currentCollidingObject = null;
+		}
+	}
+
+	bool IsOwnCharacter (Transform other) {
+		for (Transform t = other; t != null; t = t.parent) {
+			if (t == transform.parent) {
+				return true;
+			}
+		}
+		return false;
+	}
+
+	/// <summary>Sends the touched object "ActivateObject" (doors, horses, boats answer it).</summary>
+	public void ActivateObject () {
+		if (currentCollidingObject != null) {
+			currentCollidingObject.SendMessage("ActivateObject", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	/// <summary>Puts a placed takeable object ("Deployed_&lt;ItemName&gt;(Clone)") back in the inventory and removes it from the world and its save.</summary>
 	public void TakeObject () {
-		throw new System.NotImplementedException();
+		if (currentCollidingObject == null || !currentCollidingObject.name.StartsWith("Deployed_")) {
+			return;
+		}
+		string itemName = currentCollidingObject.name.Substring("Deployed_".Length).Replace("(Clone)", string.Empty);
+		Inventory_Item item = InventoryItemList.getItemClass(itemName);
+		if (!item.isTakeable) {
+			return;
+		}
+		if (!item.IsDestroyableInsteadOfTaking && !InventoryItemFunctions.AddItemToInventory(item)) {
+			ChatFunctions.AddChatMessage("game", Languages.instance.Translate("Your inventory is full") + ".");
+			return;
+		}
+
+		DeploySaving saving = currentCollidingObject.GetComponentInChildren<DeploySaving>();
+		if (saving != null) {
+			saving.RemoveDeploy();
+		}
+		Destroy(currentCollidingObject);
+		currentCollidingObject = null;
+		UIFunctions.RefreshConstantInventory();
 	}
 }

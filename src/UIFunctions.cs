@@ -1,15 +1,50 @@
+using System.Collections.Generic;
 using UnityEngine;
 
+/// <summary>
+/// The world's HUD: the hotbar (the player inventory's first cells as "ConstantCell &lt;n&gt;", the
+/// selected one marked by "ConstantSelectedBorder"), the action button's label "ActionButtonText"
+/// and the stat bar's "StaminaBar", "HungerBar" and "ThirstBar".
+/// </summary>
 public class UIFunctions : MonoBehaviour {
+	/// <summary>Redraws the hotbar and equips the selected item where the held item is another.</summary>
 	public static void RefreshConstantInventory () {
-		throw new System.NotImplementedException();
+		List<Inventory_Item> items = InventoryItemFunctions.GetInventoryItems(0);
+		int selectedCellNum = InventoryItemFunctions.GetSelectedConstantInventoryCellNum();
+		for (int n = 0; n < items.Count; n++) {
+			GameObject cell = GameObject.Find("ConstantCell " + n);
+			if (cell == null) {
+				break;
+			}
+			ShowItemInCell(cell.transform, items[n]);
+			if (n == selectedCellNum) {
+				GameObject.Find("ConstantSelectedBorder").transform.position = cell.transform.position;
+			}
+		}
+
+		Inventory_Item selected = InventoryItemFunctions.GetSelectedConstantInventoryItem();
+		if (WeaponController.instance != null && (WeaponController.instance.CurrentItem == null || WeaponController.instance.CurrentItem.ItemID != selected.ItemID)) {
+			WeaponController.instance.WearWeapon(selected);
+		}
 	}
 
 	public static void UpdatePlayerProgressBars () {
-		throw new System.NotImplementedException();
+		ShowStat("Stamina");
+		ShowStat("Hunger");
+		ShowStat("Thirst");
 	}
 
 	public static void DoActionButtonDisplay (Inventory_Item item) {
-		throw new System.NotImplementedException();
+		GameObject.Find("ActionButtonText").GetComponent<GUIText>().text = Languages.instance.Translate(item.ItemMainUsageButton);
+	}
+
+	/// <summary>An inventory or hotbar cell: the item's texture, and its amount where above 1.</summary>
+	public static void ShowItemInCell (Transform cell, Inventory_Item item) {
+		cell.GetComponent<GUITexture>().texture = item.ItemTexture;
+		cell.GetComponentInChildren<GUIText>().text = item.ItemAmount > 1 ? item.ItemAmount.ToString() : string.Empty;
+	}
+
+	static void ShowStat (string stat) {
+		GameObject.Find(stat + "Bar").GetComponent<GUIText>().text = Languages.instance.Translate(stat) + " " + GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Player" + stat);
 	}
 }

@@ -179,7 +179,7 @@ public class WeaponController : MonoBehaviour
         {
             UIFunctions.DoActionButtonDisplay(_item);
 
-            if (_item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.None
+            if (_item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.None && !_item.isCookable
                 || _item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Smeltable
                  || _item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Clothing)
             {

@@ -1,7 +1,13 @@
 using UnityEngine;
 
+/// <summary>
+/// On "WeaponHolder" in the character's hand: shows the held item's model, the child
+/// "WORN_&lt;ItemName&gt;", and hides the others.
+/// </summary>
 public class WeaponHolder : MonoBehaviour {
 	public void WeapWeapon (Inventory_Item item) {
-		throw new System.NotImplementedException();
+		foreach (Transform child in transform) {
+			child.gameObject.SetActive(child.name == "WORN_" + item.ItemName);
+		}
 	}
 }

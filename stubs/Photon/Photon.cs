@@ -1,7 +1,9 @@
 // Stand-in for the Photon networking library (PUN classic names): an offline room in this
 // process. No server and no network: the local player is connected by the host, remote players
-// are joined and left by stand-in calls, RPCs call every copy of a view in this process, and
-// each frame the owner's OnPhotonSerializeView is carried to the other copies of its view.
+// are joined and left by stand-in calls and have no characters of their own; each remote player
+// gets a copy of every object the local player instantiates (what that player sees), RPCs call
+// every copy of a view in this process, and each frame the owner's OnPhotonSerializeView is
+// carried to the other copies of its view.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -76,8 +78,7 @@ public class PhotonView : UnityEngine.MonoBehaviour {
 	public PhotonPlayer owner;
 	/// <summary>A copy of another view (the same view id as seen by another player): it reads, never writes.</summary>
 	internal bool isCopy;
-	internal string copyFor;
-	internal string prefabName;
+	internal PhotonPlayer copyFor;
 
 	/// <summary>The local player's own view; a scene view belongs to the master client.</summary>
 	public bool isMine {
@@ -108,13 +109,14 @@ public class PhotonView : UnityEngine.MonoBehaviour {
 public static class PhotonNetwork {
 	static readonly List<PhotonPlayer> players = new List<PhotonPlayer>();
 	static readonly List<PhotonView> views = new List<PhotonView>();
+	static readonly List<KeyValuePair<GameObject, string>> instantiated = new List<KeyValuePair<GameObject, string>>();
 	static int lastViewID;
 	static int lastPlayerID;
 
 	public static bool connected { get; private set; }
 	public static PhotonPlayer player { get; private set; }
 	public static PhotonPlayer[] playerList { get { return players.ToArray(); } }
-	public static PhotonPlayer masterClient { get { return players.Count > 0 ? players[0] : null; } }
+	public static PhotonPlayer masterClient { get; private set; }
 	public static bool isMasterClient { get { return connected && masterClient == player; } }
 
 	/// <summary>Stand-in call: the local player is in the room (an offline room in this process).</summary>
@@ -123,33 +125,31 @@ public static class PhotonNetwork {
 		connected = true;
 		player = new PhotonPlayer(true, ++lastPlayerID, playerName);
 		players.Add(player);
+		masterClient = player;
 	}
 
 	public static void Reset () {
 		connected = false;
 		player = null;
+		masterClient = null;
 		players.Clear();
 		views.Clear();
+		instantiated.Clear();
 		lastViewID = 0;
 		lastPlayerID = 0;
 	}
 
-	/// <summary>Stand-in call: a remote player joins. It gets its copy of every view the local
+	/// <summary>Stand-in call: a remote player joins. It gets its copy of every object the local
 	/// player instantiated, and every script hears OnPhotonPlayerConnected.</summary>
 	public static PhotonPlayer JoinRemotePlayer (string name) {
+		if (!connected) {
+			return null;
+		}
 		PhotonPlayer remote = new PhotonPlayer(false, ++lastPlayerID, name);
 		players.Add(remote);
-		foreach (PhotonView view in views.ToArray()) {
-			if (!view.isCopy && view.prefabName != null && view) {
-				GameObject copy = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(view.prefabName, typeof(GameObject)), view.transform.position, view.transform.rotation);
-				copy.name = view.gameObject.name + " (" + name + "'s copy)";
-				foreach (PhotonView v in copy.GetComponentsInChildren<PhotonView>(true)) {
-					v.viewID = view.viewID;
-					v.owner = view.owner;
-					v.isCopy = true;
-					v.copyFor = name;
-					views.Add(v);
-				}
+		foreach (KeyValuePair<GameObject, string> made in instantiated.ToArray()) {
+			if (made.Key) {
+				MakeCopy(made.Key, made.Value, remote);
 			}
 		}
 		Broadcast("OnPhotonPlayerConnected", remote);
@@ -164,12 +164,40 @@ public static class PhotonNetwork {
 		}
 		players.Remove(remote);
 		foreach (PhotonView view in views.ToArray()) {
-			if (view.isCopy && view.copyFor == name) {
+			if (view.copyFor == remote) {
 				UnityEngine.Object.Destroy(view.gameObject);
 				views.Remove(view);
 			}
 		}
+		if (masterClient == remote) {
+			SetMasterClient(players[0]);
+		}
 		Broadcast("OnPhotonPlayerDisconnected", remote);
+	}
+
+	/// <summary>Makes another player of the room the master client; every script hears OnMasterClientSwitched.</summary>
+	public static bool SetMasterClient (PhotonPlayer masterClientPlayer) {
+		if (!players.Contains(masterClientPlayer)) {
+			return false;
+		}
+		masterClient = masterClientPlayer;
+		Broadcast("OnMasterClientSwitched", masterClientPlayer);
+		return true;
+	}
+
+	/// <summary>The remote player's copy of an instantiated object: its views keep the original's ids and owner.</summary>
+	static void MakeCopy (GameObject original, string prefabName, PhotonPlayer remote) {
+		GameObject copy = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(prefabName, typeof(GameObject)), original.transform.position, original.transform.rotation);
+		copy.name = original.name + " (" + remote.name + "'s copy)";
+		PhotonView[] from = original.GetComponentsInChildren<PhotonView>(true);
+		PhotonView[] to = copy.GetComponentsInChildren<PhotonView>(true);
+		for (int i = 0; i < to.Length; i++) {
+			to[i].viewID = from[i].viewID;
+			to[i].owner = from[i].owner;
+			to[i].isCopy = true;
+			to[i].copyFor = remote;
+			views.Add(to[i]);
+		}
 	}
 
 	static void Broadcast (string message, object value) {
@@ -196,10 +224,15 @@ public static class PhotonNetwork {
 		foreach (PhotonView v in go.GetComponentsInChildren<PhotonView>(true)) {
 			v.viewID = ++lastViewID;
 			v.owner = player;
-			v.prefabName = prefabName;
 			views.Add(v);
 			if (first == null) {
 				first = v;
+			}
+		}
+		instantiated.Add(new KeyValuePair<GameObject, string>(go, prefabName));
+		foreach (PhotonPlayer p in players) {
+			if (!p.isLocal) {
+				MakeCopy(go, prefabName, p);
 			}
 		}
 		go.SendMessage("OnPhotonInstantiate", new PhotonMessageInfo(player, first), SendMessageOptions.DontRequireReceiver);
@@ -256,6 +289,7 @@ public static class PhotonNetwork {
 			return;
 		}
 		views.RemoveAll(v => !v);
+		instantiated.RemoveAll(made => !made.Key);
 		foreach (PhotonView view in views.ToArray()) {
 			if (view.isCopy || !view.isMine) {
 				continue;

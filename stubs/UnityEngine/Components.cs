@@ -82,12 +82,20 @@ namespace UnityEngine
 		public float distance { get; internal set; }
 	}
 
-	/// <summary>An axis-aligned box: the transform's position, sized by its scale.</summary>
+	/// <summary>An axis-aligned box: the transform's position, sized by its scale (and a box collider's center and size).</summary>
 	public class Collider : Component {
 		public bool enabled = true;
 		public bool isTrigger;
 
-		public Bounds bounds { get { return new Bounds(transform.position, Abs(transform.lossyScale)); } }
+		public Bounds bounds {
+			get {
+				BoxCollider box = this as BoxCollider;
+				if (box == null) {
+					return new Bounds(transform.position, Abs(transform.lossyScale));
+				}
+				return new Bounds(transform.TransformPoint(box.center), Abs(Vector3.Scale(transform.lossyScale, box.size)));
+			}
+		}
 
 		static Vector3 Abs (Vector3 v) {
 			return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z));
@@ -96,7 +104,10 @@ namespace UnityEngine
 		internal bool Live { get { return enabled && !IsDestroyed && !gameObject.isAsset && gameObject.activeInHierarchy; } }
 	}
 
-	public class BoxCollider : Collider { }
+	public class BoxCollider : Collider {
+		public Vector3 center = Vector3.zero;
+		public Vector3 size = Vector3.one;
+	}
 
 	public static class Physics {
 		static HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
@@ -271,9 +282,15 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
-		public float volume = 1f;
+		[SerializeField] float volumeLevel = 1f;
 		public bool loop;
 		float playStarted = -1f;
+
+		/// <summary>Kept within 0..1, as in Unity.</summary>
+		public float volume {
+			get { return volumeLevel; }
+			set { volumeLevel = Mathf.Clamp01(value); }
+		}
 
 		public void Play () {
 			playStarted = Time.time;

@@ -26,6 +26,26 @@ public static class Fresh {
 		});
 	}
 
+	/// <summary>A new process whose saved game "t" (slot 1) holds these items from the first cell on,
+	/// played from the title screen into the world.</summary>
+	public static void World (params Inventory_Item[] items) {
+		Host.Start();
+		List<Inventory_Item> cells = new List<Inventory_Item>(items);
+		while (cells.Count < 30) {
+			cells.Add(new Inventory_Empty());
+		}
+		PlayerPrefs.SetString("SavedGame1", "t");
+		PlayerPrefs.SetString("CurrentLoadingLevel t", "MainWorld");
+		PlayerPrefs.SetString("PlayerInventory t", InventoryItemFunctions.ParseInventoryItemsToString(cells));
+		Host.Execute("click Button_SinglePlayer");
+		Host.Execute("click Play 1");
+	}
+
+	public static Inventory_Item Item (Inventory_Item item, int amount) {
+		item.ItemAmount = amount;
+		return item;
+	}
+
 	/// <summary>The chat panel's lines, oldest first.</summary>
 	public static List<string> Chat () {
 		List<string> lines = new List<string>();

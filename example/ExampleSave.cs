@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The example host's saved game "Example" in the last slot, so that a user of the host finds
+/// a world with a few things to hold, eat, place and feed. Tests start without it.
+/// </summary>
+public static class ExampleSave {
+	const int InventoryCells = 30;
+
+	public static void Write () {
+		Inventory_Item[] items = {
+			new Inventory_IronHatchet(), Stack(new Inventory_Club(), 1), new Inventory_FlyFishingRod(), Stack(new Inventory_Feather(), 5),
+			Stack(new Inventory_Apple(), 3), Stack(new Inventory_RawRabbitMeat(), 2), new Inventory_StrengthBrew(), Stack(new Inventory_RadiationPill(), 2),
+			Stack(new Inventory_WoodenFoundation(), 4), Stack(new Inventory_WoodenWall(), 4), new Inventory_WoodenChest(), Stack(new Inventory_Blueberry(), 5),
+			new Inventory_WoodenDoor(), new Inventory_WoodenBoat(), new Inventory_HoundMeat(), new Inventory_WoodenBucketWater()
+		};
+		List<Inventory_Item> cells = new List<Inventory_Item>(items);
+		while (cells.Count < InventoryCells) {
+			cells.Add(new Inventory_Empty());
+		}
+		string slot = "SavedGame5";
+		PlayerPrefs.SetString(slot, "Example");
+		PlayerPrefs.SetString("CurrentLoadingLevel Example", "MainWorld");
+		PlayerPrefs.SetString("GameName Example", "Example");
+		PlayerPrefs.SetString("PlayerInventory Example", InventoryItemFunctions.ParseInventoryItemsToString(cells));
+	}
+
+	static Inventory_Item Stack (Inventory_Item item, int amount) {
+		item.ItemAmount = amount;
+		return item;
+	}
+}

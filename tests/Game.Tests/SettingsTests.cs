@@ -1,0 +1,152 @@
+using UnityEngine;
+using Xunit;
+
+public class SettingsTests {
+	static float X (string name) {
+		return GameObject.Find(name).transform.position.x;
+	}
+
+	static float Volume (GameObject source) {
+		return source.GetComponent<AudioSource>().volume;
+	}
+
+	static void OpenConfig () {
+		Host.Execute("click Button_Config_Window");
+		Host.Execute("wait 1.5");
+	}
+
+	[Fact]
+	public void StoredVolumePlacesTheKnobAndADragStoresAndAppliesTheNewOne () {
+		Host.Start();
+		GameMemory.Set(string.Empty, "SFXVolume", 0.5f);
+		OpenConfig();
+		Assert.Equal(0.34f + 0.5f * 0.37f, X("Knob_SFXVolume"), 4);
+		Assert.Equal(0.34f, X("Knob_DrawDistance"), 4);
+
+		Host.Execute("drag Knob_SFXVolume 40");
+		float value = (X("Knob_SFXVolume") - 0.34f) * 2.75f;
+		Assert.True(value > 0.5f);
+		Assert.Equal(value, GameMemory.GetFloat(string.Empty, "SFXVolume"), 4);
+		Assert.Equal(value, Volume(SoundManager.Instance.SoundEffect), 4);
+		Assert.Equal(0, Engine.ErrorCount);
+	}
+
+	[Fact]
+	public void InTheWorldStoredSettingsApplyAtStartAndDrawDistanceAndAimKnobsReachTheCamera () {
+		Host.Start();
+		GameMemory.Set(string.Empty, "DrawDistance", 0.5f);
+		Host.Execute("click Button_SinglePlayer");
+		Host.Execute("click Button_CreateNewGame");
+		Host.Execute("click Play 1");
+		OrbitCamera orbit = Camera.main.GetComponent<OrbitCamera>();
+		Assert.Equal(1050f, Camera.main.farClipPlane, 2);
+		Assert.Equal(1f, orbit.sensitivity);
+		OpenConfig();
+
+		Host.Execute("drag Knob_DrawDistance -40");
+		float value = (X("Knob_DrawDistance") - 0.34f) * 2.75f;
+		Assert.Equal(value, GameMemory.GetFloat(string.Empty, "DrawDistance"), 4);
+		Assert.Equal(value * 2000 + 50, Camera.main.farClipPlane, 2);
+
+		Input.mousePosition = Host.ScreenPoint(GameObject.Find("Knob_AimSensitivity"));
+		Input.PressMouse(0);
+		Engine.Frame();
+		Input.mousePosition = Input.mousePosition + new Vector3(30, 0, 0);
+		Engine.Frame();
+		float aim = (X("Knob_AimSensitivity") - 0.25f) * 2;
+		Assert.True(aim > 0);
+		Assert.Equal(aim, GameMemory.GetFloat(string.Empty, "AimSensitivity"), 4);
+		Assert.Equal(aim, orbit.sensitivity, 4);
+		Input.ReleaseMouse(0);
+		Engine.Frame();
+	}
+
+	[Fact]
+	public void SoundCheckboxUnticksAndTicksTheListenerAndIsReadBack () {
+		Host.Start();
+		AudioListener listener = Camera.main.GetComponent<AudioListener>();
+		OpenConfig();
+		Assert.False(GameObject.Find("Checkbox_Sound").transform.Find("Tick").gameObject.activeSelf);
+		Host.Execute("click Checkbox_Sound");
+		Assert.NotNull(GameObject.Find("Tick"));
+		Assert.Equal(1, GameMemory.GetInt(string.Empty, "Checkbox_Sound"));
+
+		Host.Execute("click Checkbox_Sound");
+		Assert.Null(GameObject.Find("Tick"));
+		Assert.False(listener.enabled);
+		Assert.Equal(-1, GameMemory.GetInt(string.Empty, "Checkbox_Sound"));
+
+		Host.Execute("click Button_Config_Window");
+		OpenConfig();
+		Assert.Null(GameObject.Find("Tick"));
+		Host.Execute("click Checkbox_Sound");
+		Assert.NotNull(GameObject.Find("Tick"));
+		Assert.True(listener.enabled);
+		Assert.Equal(1, GameMemory.GetInt(string.Empty, "Checkbox_Sound"));
+	}
+
+	[Fact]
+	public void EffectsPlayOnTheEffectSourceAndFadesStopAtTheirBound () {
+		Host.Start();
+		SoundManager sound = SoundManager.Instance;
+		AudioClip hit = new AudioClip { name = "hit" }, wind = new AudioClip { name = "wind" };
+		sound.PlaySound(hit, 0.075f);
+		AudioSource effect = sound.SoundEffect.GetComponent<AudioSource>();
+		Assert.Same(hit, effect.clip);
+		Assert.Equal(0.075f, effect.volume);
+		Assert.True(effect.isPlaying);
+
+		sound.SetMainAmbience(wind, 0);
+		sound.SetConstantSound(wind, 1);
+		Assert.True(sound.MainAmbience.GetComponent<AudioSource>().isPlaying);
+		sound.FadeInOutMainAmbience(true, 2);
+		sound.FadeInOutConstantAmbience(false, 2);
+		Engine.Run(1);
+		Assert.Equal(0.5f, Volume(sound.MainAmbience), 1);
+		Assert.Equal(0.5f, Volume(sound.ConstantSound), 1);
+		Engine.Run(1.5f);
+		Assert.Equal(1f, Volume(sound.MainAmbience));
+		Assert.Equal(0f, Volume(sound.ConstantSound));
+
+		sound.SetMainAmbience(wind, 0.3f);
+		sound.SetConstantSound(wind, 0.3f);
+		Engine.Run(1);
+		Assert.Equal(0.3f, Volume(sound.MainAmbience));
+		Assert.Equal(0.3f, Volume(sound.ConstantSound));
+	}
+
+	[Fact]
+	public void KnobsClampToTheirRangeAndMapItToZeroToOne () {
+		Host.Start();
+		OpenConfig();
+		Host.Execute("drag Knob_AmbienceVolume 2000");
+		Assert.Equal(0.71f, X("Knob_AmbienceVolume"), 4);
+		Assert.Equal(1.0175f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
+		Assert.Equal(1f, Volume(SoundManager.Instance.MainAmbience));
+		Host.Execute("drag Knob_SecondaryAmbienceVolume -2000");
+		Assert.Equal(0.34f, X("Knob_SecondaryAmbienceVolume"), 4);
+		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "SecondaryAmbienceVolume"), 4);
+		Assert.Equal(0f, Volume(SoundManager.Instance.SecondaryAmbience));
+
+		Host.Execute("drag Knob_AimSensitivity 2000");
+		Assert.Equal(0.75f, X("Knob_AimSensitivity"), 4);
+		Assert.Equal(1f, GameMemory.GetFloat(string.Empty, "AimSensitivity"), 4);
+		Host.Execute("drag Knob_AimSensitivity -2000");
+		Assert.Equal(0.25f, X("Knob_AimSensitivity"), 4);
+		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "AimSensitivity"), 4);
+	}
+
+	[Fact]
+	public void SettingWithoutSaveAppliesButStoresNothing () {
+		Host.Start();
+		Engine.Frame();
+		SettingsManager settings = GameObject.Find("_SettingsManager").GetComponent<SettingsManager>();
+		settings.SetSFXVolume(0.3f, false);
+		settings.SetMouseSensitivity(0.4f, false);
+		Assert.Equal(0.3f, Volume(SoundManager.Instance.SoundEffect));
+		Assert.False(GameMemory.floatVariables.ContainsKey("SFXVolume"));
+		Assert.False(GameMemory.floatVariables.ContainsKey("AimSensitivity"));
+		settings.SetSFXVolume(0.3f, true);
+		Assert.Equal(0.3f, GameMemory.GetFloat(string.Empty, "SFXVolume"));
+	}
+}
