@@ -29,7 +29,7 @@ public static class Host {
 		Engine.RegisterScene("LobbyMP", 4, Lobby.Build);
 		Engine.RegisterScene("LoadingScreen", 2, LoadingScene.Build);
 		Engine.RegisterScene("MainWorld", 3, World.Build);
-		Engine.RegisterScene("MainWorldMP", 5, World.Build);
+		Engine.RegisterScene("MainWorldMP", 5, Lobby.BuildWorld);
 		Engine.LoadSceneNow("Titlescreen");
 	}
 

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// The multiplayer lobby (build index 4): WorkerInGame spawns the local player and counts the
 /// room, the chat panel and the in-room chat with its input field, and the desktop controls.
+/// The multiplayer world (build index 5) is the world with the same network objects.
 /// </summary>
 public static class Lobby {
 	public static void Build () {
@@ -13,15 +14,7 @@ public static class Lobby {
 		global::Build.Obj("Main Camera", typeof(Camera), typeof(AudioListener)).tag = "MainCamera";
 		global::Build.Obj("ChatPanel", typeof(ChatPanelPrefab));
 		global::Build.Obj("PcControls", typeof(PcController));
-		global::Build.Obj("EventSystem", typeof(EventSystem));
-
-		GameObject chat = global::Build.Obj("InRoomChat", typeof(InRoomChat));
-		InputField field = global::Build.Obj("ChatInput", chat.transform, Vector3.zero, typeof(InputField)).GetComponent<InputField>();
-		GameObject placeholder = global::Build.Obj("Placeholder", field.transform, Vector3.zero, typeof(Text));
-		placeholder.GetComponent<Text>().text = "Say something...";
-		placeholder.SetActive(false);
-		field.placeholder = placeholder.GetComponent<Text>();
-		chat.GetComponent<InRoomChat>().inputField = field;
+		Chat();
 
 		WorkerInGame worker = global::Build.Obj("_WorkerInGame", typeof(PhotonView), typeof(WorkerInGame)).GetComponent<WorkerInGame>();
 		worker.PlayerPrefabM = ((GameObject)Resources.Load("Multiplayer/Players/PlayerMale", typeof(GameObject))).transform;
@@ -31,6 +24,24 @@ public static class Lobby {
 		global::Build.Text("WaitingText", worker.WaitingStatusTextsHolder.transform, 0.4f, 0.7f, "Waiting for players...");
 		worker.SecsCountDownText = global::Build.Text("SecsCountDownText", null, 0.4f, 0.7f, "");
 		worker.SecsCountDownText.SetActive(false);
+	}
+
+	public static void BuildWorld () {
+		World.Build();
+		global::Build.Obj("_MultiplayerMemory", typeof(MultiplayerMemory));
+		Chat();
+	}
+
+	/// <summary>The in-room chat: its input field with a placeholder shown while typing.</summary>
+	static void Chat () {
+		global::Build.Obj("EventSystem", typeof(EventSystem));
+		GameObject chat = global::Build.Obj("InRoomChat", typeof(InRoomChat));
+		InputField field = global::Build.Obj("ChatInput", chat.transform, Vector3.zero, typeof(InputField)).GetComponent<InputField>();
+		GameObject placeholder = global::Build.Obj("Placeholder", field.transform, Vector3.zero, typeof(Text));
+		placeholder.GetComponent<Text>().text = "Say something...";
+		placeholder.SetActive(false);
+		field.placeholder = placeholder.GetComponent<Text>();
+		chat.GetComponent<InRoomChat>().inputField = field;
 	}
 
 	/// <summary>The player prefabs WorkerInGame spawns through Photon, one a gender (called from Prefabs.Register).</summary>
