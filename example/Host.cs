@@ -204,7 +204,8 @@ public static class Host {
 			} else if (texture != null && texture.enabled) {
 				sb.AppendLine("  " + go.name + " texture " + (texture.texture != null ? texture.texture.name : "none") + " at " + go.transform.position);
 			} else if (renderer != null && renderer.enabled) {
-				sb.AppendLine("  " + go.name + " model at " + go.transform.position);
+				Color color = renderer.material.color;
+				sb.AppendLine("  " + go.name + " model at " + go.transform.position + (color == Color.white ? string.Empty : " coloured " + color));
 			}
 		}
 		foreach (KeyValuePair<Rect, string> label in GUI.labels) {

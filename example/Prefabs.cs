@@ -6,6 +6,7 @@ public static class Prefabs {
 		GameObject chatLine = Build.Prefab("ChatText", typeof(GUIText), typeof(ChatTextLine));
 		Resources.Register("Prefabs/UI/Chat/ChatText", chatLine);
 		Lobby.RegisterPlayers();
+		Building.RegisterPrefabs();
 
 		GameObject slot = Build.Prefab("Slot");
 		GameObject cell = Build.Gui("Cell", slot.transform, 0.45f, 0, 0.3f, 0.07f, "Images/UI/cell", typeof(ButtonEffect), typeof(SinglePlayerSelectCell));

@@ -39,7 +39,8 @@ public static class World {
 		Bar("TopStatBar", 0.9f, 1.2f, false);
 		HeldItems.ControlPanel();
 		HeldItems.Build(manager);
-		global::Build.Solid("Ground", null, new Vector3(0, -0.5f, 0), new Vector3(400, 1, 400)).tag = "Floor";
+		global::Build.Solid("Landscape", null, new Vector3(0, -0.5f, 0), new Vector3(400, 1, 400)).tag = "Floor";
+		Building.World();
 		WorldAndScreen.Build();
 		WorldInventory.Build(manager);
 	}

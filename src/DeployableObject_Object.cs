@@ -4,7 +4,7 @@ using UnityEngine;
 /// Preview of a free object placed a fixed distance in front of the player. It is blocked while its
 /// trigger overlaps any collider that is not in the ignore list.
 /// </summary>
-public class DeployableObject_Object : MonoBehaviour
+public class DeployableObject_Object : DeployableObjectController
 {
 	private Transform 	_transform;
 	private Transform 	playerTransform;
@@ -21,12 +21,8 @@ public class DeployableObject_Object : MonoBehaviour
 	private Vector3 	v3BackBottomLeft;
 	private Vector3 	v3BackBottomRight;
 	
-	public Vector3 lastSnappedPosition;
-	public Quaternion lastSnappedRotation;
-	
 	public bool MustBeInWater;
 	
-	public	bool	isPlacable = true;
 	private Color color = Color.green;
 
 	void Start()
@@ -90,24 +86,6 @@ public class DeployableObject_Object : MonoBehaviour
 			}
 			lastSnappedPosition = _transform.position;
 			lastSnappedRotation = _transform.rotation;
-		}
-	}
-	
-	public bool TryDeploy()
-	{
-		// These levels refuse deployment whatever the flag says.
-		if (Application.loadedLevelName == "CaveWorld" || Application.loadedLevelName == "Volcanic")
-		{
-			return false;
-		}
-		
-		if (!isPlacable)
-		{
-			return false;
-		}
-		else
-		{
-			return true;
 		}
 	}
 	

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Preview of a building part. It follows the screen-centre aim, snaps to a half-unit grid and 90
 /// degree steps, and turns red or green to show whether it can be placed.
 /// </summary>
-public class Deployable_BuildingComponent : MonoBehaviour
+public class Deployable_BuildingComponent : DeployableObjectController
 {
 	private Transform 	_transform;
 	private Transform 	playerTransform;
@@ -20,16 +20,11 @@ public class Deployable_BuildingComponent : MonoBehaviour
 	public bool MustBeOnWater;
 	public bool MustBeOnWall;
 	
-	public 	bool 	isPlacable = true;
-
 	private Vector3 	v3FrontTopLeft;
 	private Vector3 	v3FrontTopRight;
 	private Vector3 	v3BackTopLeft;
 	private Vector3 	v3BackTopRight;
 
-	public Vector3 lastSnappedPosition;
-	public Quaternion lastSnappedRotation;
-	
 	private string loadedLevelName;
 
 	void Start()

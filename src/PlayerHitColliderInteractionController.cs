@@ -28,10 +28,10 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 		return false;
 	}
 
-	/// <summary>Sends the touched object "ActivateObject" (doors, horses, boats answer it).</summary>
+	/// <summary>Sends the touched object and its children "ActivateObject" (doors, horses, a boat's Boatx answer it).</summary>
 	public void ActivateObject () {
 		if (currentCollidingObject != null) {
-			currentCollidingObject.SendMessage("ActivateObject", SendMessageOptions.DontRequireReceiver);
+			currentCollidingObject.BroadcastMessage("ActivateObject", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 
