@@ -168,14 +168,19 @@ public static class Host {
 		Output.WriteLine("no input field is selected");
 	}
 
-	/// <summary>Puts the player character just in front of the object, facing it, at the character's own height (the stand-in for walking there).</summary>
+	/// <summary>Puts the player character just in front of the object, facing it (the stand-in for walking
+	/// there). It keeps its height where that meets the object, else stands where the object stands
+	/// (at the surface of water).</summary>
 	public static void Walk (string name) {
 		GameObject target = Find(name);
 		Collider c = target.GetComponent<Collider>();
-		Vector3 to = target.transform.position;
-		float front = c != null ? c.bounds.min.z : to.z;
+		Bounds b = c != null ? c.bounds : new Bounds(target.transform.position, Vector3.zero);
 		GameObject player = GameObject.FindWithTag("Player");
-		player.transform.position = new Vector3(to.x, player.transform.position.y, front - 0.8f);
+		float y = player.transform.position.y;
+		if (b.max.y < y - 0.5f || b.min.y > y + 0.5f) {
+			y = (c != null && c.isTrigger ? b.max.y : b.min.y) + 1;
+		}
+		player.transform.position = new Vector3(b.center.x, y, b.min.z - 0.8f);
 		player.transform.rotation = Quaternion.identity;
 	}
 

@@ -43,6 +43,7 @@ public static class World {
 		Building.World();
 		WorldAndScreen.Build();
 		WorldInventory.Build(manager);
+		Horses.Build();
 	}
 
 	/// <summary>A character of the player: its body and controller, the hit collider in front of it and the held-item holder.</summary>

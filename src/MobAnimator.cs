@@ -1,7 +1,11 @@
 using UnityEngine;
 
+/// <summary>
+/// Plays a creature's animation of each MobBrain state (its Animation's clips are named after
+/// the states).
+/// </summary>
 public class MobAnimator : MonoBehaviour {
 	public void DoAnimation (MobBrain.MobStates state) {
-		throw new System.NotImplementedException();
+		GetComponent<Animation>().CrossFade(state.ToString());
 	}
 }
