@@ -7,8 +7,14 @@ public static class Program {
 		ExampleSave.Write();
 		string line;
 		while ((line = Console.ReadLine()) != null) {
-			if (!Host.Execute(line)) {
-				break;
+			try {
+				if (!Host.Execute(line)) {
+					break;
+				}
+			} catch (ArgumentException e) {
+				Console.WriteLine(e.Message);
+			} catch (FormatException e) {
+				Console.WriteLine(e.Message);
 			}
 		}
 		Console.WriteLine("host stopped");

@@ -21,7 +21,7 @@ namespace Photon
 	}
 }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered }
+public enum PhotonTargets { All, Others, OthersBuffered }
 
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
@@ -44,11 +44,9 @@ public class PhotonPlayer {
 
 public class PhotonMessageInfo {
 	public PhotonPlayer sender;
-	public PhotonView photonView;
 
-	public PhotonMessageInfo (PhotonPlayer sender, PhotonView view) {
+	public PhotonMessageInfo (PhotonPlayer sender) {
 		this.sender = sender;
-		photonView = view;
 	}
 }
 
@@ -61,8 +59,6 @@ public class PhotonStream {
 		isWriting = write;
 		this.data = data;
 	}
-
-	public bool isReading { get { return !isWriting; } }
 
 	public void SendNext (object obj) {
 		data.Add(obj);
@@ -220,14 +216,10 @@ public static class PhotonNetwork {
 			return null;
 		}
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
-		PhotonView first = null;
 		foreach (PhotonView v in go.GetComponentsInChildren<PhotonView>(true)) {
 			v.viewID = ++lastViewID;
 			v.owner = player;
 			views.Add(v);
-			if (first == null) {
-				first = v;
-			}
 		}
 		instantiated.Add(new KeyValuePair<GameObject, string>(go, prefabName));
 		foreach (PhotonPlayer p in players) {
@@ -235,7 +227,7 @@ public static class PhotonNetwork {
 				MakeCopy(go, prefabName, p);
 			}
 		}
-		go.SendMessage("OnPhotonInstantiate", new PhotonMessageInfo(player, first), SendMessageOptions.DontRequireReceiver);
+		go.SendMessage("OnPhotonInstantiate", new PhotonMessageInfo(player), SendMessageOptions.DontRequireReceiver);
 		return go;
 	}
 
@@ -255,7 +247,7 @@ public static class PhotonNetwork {
 	internal static void CallRpc (PhotonView view, string methodName, object[] parameters) {
 		object[] withInfo = new object[parameters.Length + 1];
 		parameters.CopyTo(withInfo, 0);
-		withInfo[parameters.Length] = new PhotonMessageInfo(player, view);
+		withInfo[parameters.Length] = new PhotonMessageInfo(player);
 		CallScripts(view, methodName, parameters, withInfo, true);
 	}
 
@@ -307,6 +299,6 @@ public static class PhotonNetwork {
 	}
 
 	static void SendSerialize (PhotonView view, PhotonStream stream) {
-		CallScripts(view, "OnPhotonSerializeView", new object[] { stream }, new object[] { stream, new PhotonMessageInfo(view.owner, view) }, false);
+		CallScripts(view, "OnPhotonSerializeView", new object[] { stream }, new object[] { stream, new PhotonMessageInfo(view.owner) }, false);
 	}
 }

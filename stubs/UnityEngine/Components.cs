@@ -6,15 +6,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Texture : Object {
-		public int width = 64;
-		public int height = 64;
-	}
+	public class Texture : Object { }
 
-	public class Texture2D : Texture {
-		public Texture2D () { }
-		public Texture2D (int width, int height) { this.width = width; this.height = height; }
-	}
+	public class Texture2D : Texture { }
 
 	public class AudioClip : Object {
 		public float length = 1f;
@@ -40,7 +34,6 @@ namespace UnityEngine
 	public class GUITexture : GUIElement {
 		public Texture texture;
 		public Rect pixelInset;
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 
 		/// <summary>Centred on the viewport position, sized by the scale, offset by the pixel inset, as in Unity.</summary>
 		public override Rect GetScreenRect () {
@@ -132,14 +125,6 @@ namespace UnityEngine
 			return Raycast(ray.origin, ray.direction, out hitInfo, Mathf.Infinity);
 		}
 
-		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float maxDistance) {
-			return Raycast(ray.origin, ray.direction, out hitInfo, maxDistance);
-		}
-
-		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo) {
-			return Raycast(origin, direction, out hitInfo, Mathf.Infinity);
-		}
-
 		/// <summary>The nearest enabled collider of an active object along the ray.</summary>
 		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) {
 			hitInfo = new RaycastHit();
@@ -207,7 +192,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour {
 		public float fieldOfView = 60f;
-		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000f;
 
 		/// <summary>The active, enabled camera tagged MainCamera.</summary>
@@ -296,10 +280,6 @@ namespace UnityEngine
 			playStarted = Time.time;
 		}
 
-		public void Stop () {
-			playStarted = -1f;
-		}
-
 		public bool isPlaying {
 			get { return playStarted >= 0 && (loop || clip == null || Time.time - playStarted < clip.length); }
 		}
@@ -307,21 +287,16 @@ namespace UnityEngine
 
 	public class Animator : Behaviour {
 		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
 		public void SetFloat (string name, float value) { floats[name] = value; }
 		public float GetFloat (string name) { float v; floats.TryGetValue(name, out v); return v; }
-		public void SetBool (string name, bool value) { bools[name] = value; }
-		public bool GetBool (string name) { bool v; bools.TryGetValue(name, out v); return v; }
 	}
 
 	public class Animation : Behaviour {
 		/// <summary>The clip last asked for.</summary>
 		public string current = string.Empty;
 
-		public void Play (string animation) { current = animation; }
 		public void CrossFade (string animation) { current = animation; }
 		public void PlayQueued (string animation) { current = animation; }
-		public bool IsPlaying (string name) { return current == name; }
 	}
 }

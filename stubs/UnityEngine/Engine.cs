@@ -62,15 +62,6 @@ namespace UnityEngine
 			pendingScene = name;
 		}
 
-		internal static string SceneName (int buildIndex) {
-			foreach (KeyValuePair<string, KeyValuePair<int, Action>> s in scenes) {
-				if (s.Value.Key == buildIndex) {
-					return s.Key;
-				}
-			}
-			return null;
-		}
-
 		/// <summary>Destroys what is not kept on load, builds the named scene and wakes it.</summary>
 		public static void LoadSceneNow (string name) {
 			KeyValuePair<int, Action> scene;
@@ -299,14 +290,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StopCoroutinesOf (MonoBehaviour owner) {
-			foreach (Coroutine co in coroutines) {
-				if ((object)co.owner == owner) {
-					co.done = true;
-				}
-			}
-		}
-
 		internal static void StopCoroutinesIn (GameObject go) {
 			foreach (Coroutine co in coroutines) {
 				if (!co.owner.go.activeInHierarchy) {
@@ -471,7 +454,6 @@ namespace UnityEngine
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			copy.tag = source.tag;
-			copy.layer = source.layer;
 			copy.activeSelfFlag = source.activeSelfFlag;
 			if ((object)parent != null) {
 				copy.transform.SetParent(parent, false);

@@ -6,7 +6,6 @@ namespace UnityEngine {
 		public float x, y, z;
 
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3 (float x, float y) { this.x = x; this.y = y; this.z = 0f; }
 
 		public static Vector3 zero { get { return new Vector3 (0f, 0f, 0f); } }
 		public static Vector3 one { get { return new Vector3 (1f, 1f, 1f); } }
@@ -38,7 +37,6 @@ namespace UnityEngine {
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator - (Vector3 a) { return new Vector3 (-a.x, -a.y, -a.z); }
 		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator * (float d, Vector3 a) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator / (Vector3 a, float d) { return new Vector3 (a.x / d, a.y / d, a.z / d); }
@@ -61,16 +59,8 @@ namespace UnityEngine {
 
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
 
-		public static Vector2 zero { get { return new Vector2 (0f, 0f); } }
-
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0f); }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
-
-		public static Vector2 operator + (Vector2 a, Vector2 b) { return new Vector2 (a.x + b.x, a.y + b.y); }
-		public static Vector2 operator - (Vector2 a, Vector2 b) { return new Vector2 (a.x - b.x, a.y - b.y); }
-		public static Vector2 operator - (Vector2 a) { return new Vector2 (-a.x, -a.y); }
-		public static Vector2 operator * (Vector2 a, float d) { return new Vector2 (a.x * d, a.y * d); }
-		public static Vector2 operator * (float d, Vector2 a) { return new Vector2 (a.x * d, a.y * d); }
 
 		public override string ToString () {
 			return string.Format (CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y);
@@ -111,7 +101,6 @@ namespace UnityEngine {
 				}
 				return new Vector3 (Wrap360 (ax * Mathf.Rad2Deg), Wrap360 (ay * Mathf.Rad2Deg), Wrap360 (az * Mathf.Rad2Deg));
 			}
-			set { this = Euler (value); }
 		}
 
 		static float Wrap360 (float deg) {
@@ -140,16 +129,6 @@ namespace UnityEngine {
 			t = Mathf.Clamp01 (t);
 			float s = Dot (a, b) < 0f ? -1f : 1f;
 			return Normalized (new Quaternion (a.x + (s * b.x - a.x) * t, a.y + (s * b.y - a.y) * t, a.z + (s * b.z - a.z) * t, a.w + (s * b.w - a.w) * t));
-		}
-
-		public static Quaternion Slerp (Quaternion a, Quaternion b, float t) {
-			t = Mathf.Clamp01 (t);
-			float d = Dot (a, b);
-			if (d < 0f) { b = new Quaternion (-b.x, -b.y, -b.z, -b.w); d = -d; }
-			if (d > 0.9995f) return Lerp (a, b, t);
-			double theta = System.Math.Acos (d), sin = System.Math.Sin (theta);
-			float wa = (float)(System.Math.Sin ((1 - t) * theta) / sin), wb = (float)(System.Math.Sin (t * theta) / sin);
-			return Normalized (new Quaternion (a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb));
 		}
 
 		public static float Angle (Quaternion a, Quaternion b) {
@@ -209,9 +188,6 @@ namespace UnityEngine {
 			return v + q.w * t + Vector3.Cross (u, t);
 		}
 
-		public static bool operator == (Quaternion a, Quaternion b) { return Dot (a, b) > 0.999999f; }
-		public static bool operator != (Quaternion a, Quaternion b) { return !(a == b); }
-
 		public override bool Equals (object other) {
 			if (!(other is Quaternion)) return false;
 			Quaternion q = (Quaternion)other;
@@ -229,16 +205,11 @@ namespace UnityEngine {
 		public float r, g, b, a;
 
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color (float r, float g, float b) { this.r = r; this.g = g; this.b = b; this.a = 1f; }
 
 		public static Color red { get { return new Color (1f, 0f, 0f, 1f); } }
 		public static Color green { get { return new Color (0f, 1f, 0f, 1f); } }
-		public static Color blue { get { return new Color (0f, 0f, 1f, 1f); } }
 		public static Color white { get { return new Color (1f, 1f, 1f, 1f); } }
-		public static Color black { get { return new Color (0f, 0f, 0f, 1f); } }
-		public static Color clear { get { return new Color (0f, 0f, 0f, 0f); } }
 		public static Color yellow { get { return new Color (1f, 0.92156863f, 0.015686275f, 1f); } }
-		public static Color gray { get { return new Color (0.5f, 0.5f, 0.5f, 1f); } }
 
 		public static bool operator == (Color p, Color q) {
 			float dr = p.r - q.r, dg = p.g - q.g, db = p.b - q.b, da = p.a - q.a;
@@ -264,15 +235,14 @@ namespace UnityEngine {
 
 		public Rect (float x, float y, float width, float height) { m_x = x; m_y = y; m_width = width; m_height = height; }
 
-		public float x { get { return m_x; } set { m_x = value; } }
-		public float y { get { return m_y; } set { m_y = value; } }
-		public float width { get { return m_width; } set { m_width = value; } }
-		public float height { get { return m_height; } set { m_height = value; } }
+		public float x { get { return m_x; } }
+		public float y { get { return m_y; } }
+		public float width { get { return m_width; } }
+		public float height { get { return m_height; } }
 		public float xMin { get { return Mathf.Min (m_x, m_x + m_width); } }
 		public float yMin { get { return Mathf.Min (m_y, m_y + m_height); } }
 		public float xMax { get { return Mathf.Max (m_x, m_x + m_width); } }
 		public float yMax { get { return Mathf.Max (m_y, m_y + m_height); } }
-		public Vector2 center { get { return new Vector2 (m_x + m_width / 2f, m_y + m_height / 2f); } }
 
 		public bool Contains (Vector2 point) {
 			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
@@ -289,9 +259,8 @@ namespace UnityEngine {
 
 		public Bounds (Vector3 center, Vector3 size) { m_center = center; m_extents = size * 0.5f; }
 
-		public Vector3 center { get { return m_center; } set { m_center = value; } }
-		public Vector3 size { get { return m_extents * 2f; } set { m_extents = value * 0.5f; } }
-		public Vector3 extents { get { return m_extents; } set { m_extents = value; } }
+		public Vector3 center { get { return m_center; } }
+		public Vector3 extents { get { return m_extents; } }
 		public Vector3 min { get { return m_center - m_extents; } }
 		public Vector3 max { get { return m_center + m_extents; } }
 
@@ -328,14 +297,6 @@ namespace UnityEngine {
 			distance = tmin > 0f ? tmin : 0f;
 			return true;
 		}
-
-		public void Encapsulate (Vector3 point) {
-			Vector3 lo = min, hi = max;
-			lo = new Vector3 (Mathf.Min (lo.x, point.x), Mathf.Min (lo.y, point.y), Mathf.Min (lo.z, point.z));
-			hi = new Vector3 (Mathf.Max (hi.x, point.x), Mathf.Max (hi.y, point.y), Mathf.Max (hi.z, point.z));
-			m_extents = (hi - lo) * 0.5f;
-			m_center = lo + m_extents;
-		}
 	}
 
 	public struct Ray {
@@ -343,8 +304,8 @@ namespace UnityEngine {
 
 		public Ray (Vector3 origin, Vector3 direction) { m_origin = origin; m_direction = direction.normalized; }
 
-		public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
-		public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
+		public Vector3 origin { get { return m_origin; } }
+		public Vector3 direction { get { return m_direction; } }
 
 		public Vector3 GetPoint (float distance) { return m_origin + m_direction * distance; }
 	}
@@ -357,13 +318,7 @@ namespace UnityEngine {
 		public static readonly float Epsilon = float.Epsilon;
 
 		public static float Round (float f) { return (float)System.Math.Round (f); }
-		public static int RoundToInt (float f) { return (int)System.Math.Round (f); }
 		public static float Ceil (float f) { return (float)System.Math.Ceiling (f); }
-		public static int CeilToInt (float f) { return (int)System.Math.Ceiling (f); }
-		public static float Floor (float f) { return (float)System.Math.Floor (f); }
-		public static int FloorToInt (float f) { return (int)System.Math.Floor (f); }
-		public static float Abs (float f) { return System.Math.Abs (f); }
-		public static int Abs (int v) { return System.Math.Abs (v); }
 		public static float Max (float a, float b) { return a > b ? a : b; }
 		public static float Max (params float[] values) {
 			if (values == null || values.Length == 0) return 0f;
@@ -377,21 +332,6 @@ namespace UnityEngine {
 		public static float Clamp (float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 		public static int Clamp (int value, int min, int max) { return value < min ? min : value > max ? max : value; }
 		public static float Clamp01 (float value) { return value < 0f ? 0f : value > 1f ? 1f : value; }
-		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp01 (t); }
-		public static float Sqrt (float f) { return (float)System.Math.Sqrt (f); }
-		public static float Sin (float f) { return (float)System.Math.Sin (f); }
-		public static float Cos (float f) { return (float)System.Math.Cos (f); }
-		public static float Tan (float f) { return (float)System.Math.Tan (f); }
-		public static float Atan2 (float y, float x) { return (float)System.Math.Atan2 (y, x); }
-		public static float Pow (float f, float p) { return (float)System.Math.Pow (f, p); }
-		public static float Sign (float f) { return f >= 0f ? 1f : -1f; }
-		public static bool Approximately (float a, float b) {
-			return Abs (b - a) < Max (1e-6f * Max (Abs (a), Abs (b)), Epsilon * 8f);
-		}
-		public static float MoveTowards (float current, float target, float maxDelta) {
-			if (Abs (target - current) <= maxDelta) return target;
-			return current + Sign (target - current) * maxDelta;
-		}
 	}
 
 	public static class Random {

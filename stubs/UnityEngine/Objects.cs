@@ -103,9 +103,6 @@ namespace UnityEngine
 		Transform ownTransform;
 
 		public string tag = "Untagged";
-		public int layer;
-
-		public GameObject () : this("New Game Object") { }
 
 		public GameObject (string name) {
 			this.name = name;
@@ -113,12 +110,6 @@ namespace UnityEngine
 			ownTransform.go = this;
 			components.Add(ownTransform);
 			Engine.Register(this);
-		}
-
-		public GameObject (string name, params Type[] components) : this(name) {
-			foreach (Type t in components) {
-				AddComponent(t);
-			}
 		}
 
 		public Transform transform { get { return ownTransform; } }
@@ -134,8 +125,6 @@ namespace UnityEngine
 				return (object)p == null || p.gameObject.activeInHierarchy;
 			}
 		}
-
-		public bool CompareTag (string t) { return tag == t; }
 
 		public void SetActive (bool value) {
 			if (activeSelfFlag == value) {
@@ -233,14 +222,6 @@ namespace UnityEngine
 			SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
 		}
 
-		public void SendMessage (string methodName, SendMessageOptions options) {
-			SendMessage(methodName, null, options);
-		}
-
-		public void SendMessage (string methodName, object value) {
-			SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-		}
-
 		public void SendMessage (string methodName, object value, SendMessageOptions options) {
 			bool received = activeInHierarchy && Engine.Deliver(this, methodName, value);
 			if (!received && options == SendMessageOptions.RequireReceiver) {
@@ -254,10 +235,6 @@ namespace UnityEngine
 
 		public void BroadcastMessage (string methodName, SendMessageOptions options) {
 			BroadcastMessage(methodName, null, options);
-		}
-
-		public void BroadcastMessage (string methodName, object parameter) {
-			BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver);
 		}
 
 		public void BroadcastMessage (string methodName, object parameter, SendMessageOptions options) {
@@ -305,10 +282,6 @@ namespace UnityEngine
 			return all.Length > 0 ? all[0] : null;
 		}
 
-		public static GameObject FindGameObjectWithTag (string tag) {
-			return FindWithTag(tag);
-		}
-
 		public static GameObject[] FindGameObjectsWithTag (string tag) {
 			List<GameObject> found = new List<GameObject>();
 			foreach (GameObject go in Engine.SceneObjects()) {
@@ -328,10 +301,7 @@ namespace UnityEngine
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go.transform; } }
 
-		public string tag {
-			get { return go.tag; }
-			set { go.tag = value; }
-		}
+		public string tag { get { return go.tag; } }
 
 		public override string name {
 			get { return go.name; }
@@ -341,19 +311,12 @@ namespace UnityEngine
 		/// <summary>The Unity 4 shortcut to the object's GUITexture.</summary>
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
-		public bool CompareTag (string t) { return go.tag == t; }
 		public T GetComponent<T> () { return go.GetComponent<T>(); }
-		public Component GetComponent (Type type) { return go.GetComponent(type); }
 		public T[] GetComponents<T> () { return go.GetComponents<T>(); }
 		public T GetComponentInChildren<T> () { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T> () { return go.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T> (bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
 		public void SendMessage (string methodName) { go.SendMessage(methodName); }
-		public void SendMessage (string methodName, object value) { go.SendMessage(methodName, value); }
-		public void SendMessage (string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
-		public void BroadcastMessage (string methodName) { go.BroadcastMessage(methodName); }
 		public void BroadcastMessage (string methodName, SendMessageOptions options) { go.BroadcastMessage(methodName, options); }
-		public void BroadcastMessage (string methodName, object parameter, SendMessageOptions options) { go.BroadcastMessage(methodName, parameter, options); }
 	}
 
 	public class Behaviour : Component {
@@ -363,8 +326,6 @@ namespace UnityEngine
 			get { return enabledFlag; }
 			set { enabledFlag = value; }
 		}
-
-		public bool isActiveAndEnabled { get { return enabledFlag && go.activeInHierarchy; } }
 	}
 
 	public class YieldInstruction { }
@@ -393,20 +354,6 @@ namespace UnityEngine
 
 		public void StopCoroutine (IEnumerator routine) {
 			Engine.StopCoroutine(this, routine);
-		}
-
-		public void StopCoroutine (Coroutine routine) {
-			if (routine != null) {
-				routine.done = true;
-			}
-		}
-
-		public void StopAllCoroutines () {
-			Engine.StopCoroutinesOf(this);
-		}
-
-		public static void print (object message) {
-			Debug.Log(message);
 		}
 	}
 }

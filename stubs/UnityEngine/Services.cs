@@ -6,43 +6,34 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum KeyCode {
-		None, Backspace, Tab, Return, Escape, Space, KeypadEnter, UpArrow, DownArrow, LeftArrow, RightArrow,
-		A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		Alpha0, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-		LeftShift, RightShift, LeftControl, RightControl, Mouse0, Mouse1
-	}
+	public enum KeyCode { None, Return, Escape, KeypadEnter }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Stationary, Ended }
 
 	public struct Touch {
-		public int fingerId;
 		public Vector2 position;
 		public TouchPhase phase;
 	}
 
-	public enum RuntimePlatform { WindowsPlayer, OSXPlayer, LinuxPlayer, WindowsEditor, OSXEditor, LinuxEditor, Android, IPhonePlayer }
+	public enum RuntimePlatform { LinuxPlayer, Android }
 
-	public enum DeviceType { Unknown, Handheld, Console, Desktop }
+	public enum DeviceType { Handheld, Desktop }
 
 	public static class Time {
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
 		public static float fixedDeltaTime = 0.02f;
 		public static float fixedTime;
-		public static int frameCount { get; private set; }
 
 		internal static void Reset () {
 			time = 0;
 			deltaTime = 0;
 			fixedTime = 0;
-			frameCount = 0;
 		}
 
 		internal static void Advance (float dt) {
 			deltaTime = dt;
 			time += dt;
-			frameCount++;
 		}
 	}
 
@@ -53,8 +44,6 @@ namespace UnityEngine
 		static readonly bool[] buttonsUp = new bool[3];
 		static readonly List<int> queuedPress = new List<int>();
 		static readonly List<int> queuedRelease = new List<int>();
-		static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
-		static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 		static readonly List<KeyValuePair<KeyCode, bool>> queuedKeys = new List<KeyValuePair<KeyCode, bool>>();
 		static Touch[] touchList = new Touch[0];
@@ -73,8 +62,6 @@ namespace UnityEngine
 			}
 			queuedPress.Clear();
 			queuedRelease.Clear();
-			keys.Clear();
-			keysDown.Clear();
 			keysUp.Clear();
 			queuedKeys.Clear();
 			touchList = new Touch[0];
@@ -94,14 +81,9 @@ namespace UnityEngine
 			}
 			queuedPress.Clear();
 			queuedRelease.Clear();
-			keysDown.Clear();
 			keysUp.Clear();
 			foreach (KeyValuePair<KeyCode, bool> k in queuedKeys) {
-				if (k.Value) {
-					keys.Add(k.Key);
-					keysDown.Add(k.Key);
-				} else {
-					keys.Remove(k.Key);
+				if (!k.Value) {
 					keysUp.Add(k.Key);
 				}
 			}
@@ -111,12 +93,9 @@ namespace UnityEngine
 		public static bool GetMouseButton (int button) { return buttons[button]; }
 		public static bool GetMouseButtonDown (int button) { return buttonsDown[button]; }
 		public static bool GetMouseButtonUp (int button) { return buttonsUp[button]; }
-		public static bool GetKey (KeyCode key) { return keys.Contains(key); }
-		public static bool GetKeyDown (KeyCode key) { return keysDown.Contains(key); }
 		public static bool GetKeyUp (KeyCode key) { return keysUp.Contains(key); }
 		public static int touchCount { get { return touchList.Length; } }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
-		public static Touch GetTouch (int index) { return touchList[index]; }
 	}
 
 	public static class Screen {
@@ -146,7 +125,6 @@ namespace UnityEngine
 		/// <summary>Not Android unless a test sets it.</summary>
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 		public static bool quitRequested { get; private set; }
-		public static bool isPlaying { get { return true; } }
 
 		internal static void Reset () {
 			loadedLevel = 0;
@@ -157,10 +135,6 @@ namespace UnityEngine
 
 		public static void LoadLevel (string name) {
 			Engine.RequestLoad(name);
-		}
-
-		public static void LoadLevel (int index) {
-			Engine.RequestLoad(Engine.SceneName(index));
 		}
 
 		public static void OpenURL (string url) {
@@ -196,9 +170,7 @@ namespace UnityEngine
 		public static void SetFloat (string key, float value) { values[key] = value; }
 		public static void SetString (string key, string value) { values[key] = value; }
 		public static bool HasKey (string key) { return values.ContainsKey(key); }
-		public static void DeleteKey (string key) { values.Remove(key); }
 		public static void DeleteAll () { values.Clear(); }
-		public static void Save () { }
 	}
 
 	/// <summary>Prefabs the host registers under a path; art that nothing registered is a blank placeholder.</summary>
@@ -216,10 +188,6 @@ namespace UnityEngine
 
 		internal static void Reset () {
 			assets.Clear();
-		}
-
-		public static Object Load (string path) {
-			return Load(path, typeof(Object));
 		}
 
 		public static Object Load (string path, Type systemTypeInstance) {
@@ -240,10 +208,6 @@ namespace UnityEngine
 	public static class Debug {
 		public static void Log (object message) {
 			Console.Error.WriteLine(message);
-		}
-
-		public static void LogWarning (object message) {
-			Console.Error.WriteLine("Warning: " + message);
 		}
 
 		public static void LogError (object message) {

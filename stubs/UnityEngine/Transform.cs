@@ -18,10 +18,6 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public void SetParent (Transform newParent) {
-			SetParent(newParent, true);
-		}
-
 		public void SetParent (Transform newParent, bool worldPositionStays) {
 			Vector3 worldPos = position;
 			Quaternion worldRot = rotation;
@@ -130,14 +126,8 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler(value); }
 		}
 
-		public Vector3 localEulerAngles {
-			get { return localRotation.eulerAngles; }
-			set { localRotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint (Vector3 point) {
 			return position + rotation * Vector3.Scale(lossyScale, point);
@@ -149,21 +139,9 @@ namespace UnityEngine
 			return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
 		}
 
-		public Vector3 TransformDirection (Vector3 direction) {
-			return rotation * direction;
-		}
-
 		/// <summary>Moves in the transform's own space, as Unity's default Space.Self does.</summary>
 		public void Translate (Vector3 translation) {
 			position = position + rotation * translation;
-		}
-
-		public void Rotate (Vector3 eulerAngles) {
-			localRotation = localRotation * Quaternion.Euler(eulerAngles);
-		}
-
-		public void LookAt (Transform target) {
-			rotation = Quaternion.LookRotation(target.position - position);
 		}
 	}
 }

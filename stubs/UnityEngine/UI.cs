@@ -7,10 +7,6 @@ namespace UnityEngine.SceneManagement
 		public static void LoadScene (string sceneName) {
 			Application.LoadLevel(sceneName);
 		}
-
-		public static void LoadScene (int sceneBuildIndex) {
-			Application.LoadLevel(sceneBuildIndex);
-		}
 	}
 }
 
@@ -20,8 +16,6 @@ namespace UnityEngine.EventSystems
 
 	public class EventSystem : UIBehaviour {
 		static EventSystem currentSystem;
-
-		public GameObject currentSelectedGameObject { get; private set; }
 
 		public static EventSystem current {
 			get {
@@ -36,9 +30,7 @@ namespace UnityEngine.EventSystems
 			currentSystem = this;
 		}
 
-		public void SetSelectedGameObject (GameObject selected) {
-			currentSelectedGameObject = selected;
-		}
+		public void SetSelectedGameObject (GameObject selected) { }
 	}
 }
 
