@@ -3,17 +3,18 @@ using UnityEngine;
 
 /// <summary>
 /// The example host's saved game "Example" in the last slot, so that a user of the host finds
-/// a world with a few things to hold, eat, place and feed. Tests start without it.
+/// a world with a few things to hold, eat, place and feed, and a tamed horse to ride. Tests start without it.
 /// </summary>
 public static class ExampleSave {
 	const int InventoryCells = 30;
 
 	public static void Write () {
 		Inventory_Item[] items = {
-			new Inventory_IronHatchet(), Stack(new Inventory_Club(), 1), new Inventory_FlyFishingRod(), Stack(new Inventory_Feather(), 5),
+			new Inventory_IronHatchet(), new Inventory_Longbow(), new Inventory_FlyFishingRod(), new Inventory_IronShovel(),
 			Stack(new Inventory_Apple(), 3), Stack(new Inventory_RawRabbitMeat(), 2), new Inventory_StrengthBrew(), Stack(new Inventory_RadiationPill(), 2),
 			Stack(new Inventory_WoodenFoundation(), 4), Stack(new Inventory_WoodenWall(), 4), new Inventory_WoodenChest(), Stack(new Inventory_Blueberry(), 5),
-			new Inventory_WoodenDoor(), new Inventory_WoodenBoat(), new Inventory_HoundMeat(), new Inventory_WoodenBucketWater()
+			new Inventory_WoodenDoor(), new Inventory_WoodenBoat(), new Inventory_HoundMeat(), new Inventory_WoodenBucketWater(),
+			new Inventory_Club(), Stack(new Inventory_Feather(), 5), Stack(new Inventory_WoodenArrow(), 10), new Inventory_WoodenBucket(), new Inventory_Firepit()
 		};
 		List<Inventory_Item> cells = new List<Inventory_Item>(items);
 		while (cells.Count < InventoryCells) {
@@ -24,6 +25,8 @@ public static class ExampleSave {
 		PlayerPrefs.SetString("CurrentLoadingLevel Example", "MainWorld");
 		PlayerPrefs.SetString("GameName Example", "Example");
 		PlayerPrefs.SetString("PlayerInventory Example", InventoryItemFunctions.ParseInventoryItemsToString(cells));
+		// the first horse is tamed, so that it can be ridden
+		PlayerPrefs.SetString("DeployedHorse_0 Example", "20,0,0,0");
 	}
 
 	static Inventory_Item Stack (Inventory_Item item, int amount) {

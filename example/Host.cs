@@ -92,11 +92,21 @@ public static class Host {
 		return float.Parse(arg.Substring(arg.LastIndexOf(' ') + 1), CultureInfo.InvariantCulture);
 	}
 
-	/// <summary>The active object of that name, nested ones too.</summary>
+	/// <summary>The active object of that name, nested ones too; where none has it, "NAME N" is the Nth
+	/// active object named NAME (so that objects sharing a name, like the two horses, are all reached).</summary>
 	public static GameObject Find (string name) {
 		foreach (GameObject go in Engine.AllObjects()) {
 			if (go.name == name && go.activeInHierarchy) {
 				return go;
+			}
+		}
+		int space = name.LastIndexOf(' ');
+		int nth;
+		if (space > 0 && int.TryParse(name.Substring(space + 1), out nth)) {
+			foreach (GameObject go in Engine.AllObjects()) {
+				if (go.name == name.Substring(0, space) && go.activeInHierarchy && --nth == 0) {
+					return go;
+				}
 			}
 		}
 		throw new ArgumentException("no active object named '" + name + "'");
@@ -169,19 +179,20 @@ public static class Host {
 	}
 
 	/// <summary>Puts the player character just in front of the object, facing it (the stand-in for walking
-	/// there). It keeps its height where that meets the object, else stands where the object stands
-	/// (at the surface of water).</summary>
+	/// there): the horse it rides with its rider, or the boat it sits in. It keeps its height where that
+	/// meets the object, else stands where the object stands (at the surface of water).</summary>
 	public static void Walk (string name) {
 		GameObject target = Find(name);
 		Collider c = target.GetComponent<Collider>();
 		Bounds b = c != null ? c.bounds : new Bounds(target.transform.position, Vector3.zero);
-		GameObject player = GameObject.FindWithTag("Player");
-		float y = player.transform.position.y;
+		Transform walker = GameObject.Find("ACTIVE_HORSE") != null ? GameObject.Find("ACTIVE_HORSE").transform
+			: GameObject.Find("ACTIVE_BOAT") != null ? GameObject.Find("ACTIVE_BOAT").transform.root : GameObject.FindWithTag("Player").transform;
+		float y = walker.position.y;
 		if (b.max.y < y - 0.5f || b.min.y > y + 0.5f) {
 			y = (c != null && c.isTrigger ? b.max.y : b.min.y) + 1;
 		}
-		player.transform.position = new Vector3(b.center.x, y, b.min.z - 0.8f);
-		player.transform.rotation = Quaternion.identity;
+		walker.position = new Vector3(b.center.x, y, b.min.z - 0.8f);
+		walker.rotation = Quaternion.identity;
 	}
 
 	/// <summary>Loads a scene as the editor can; a network scene connects the Photon stand-in first.</summary>
@@ -193,7 +204,8 @@ public static class Host {
 		Engine.Frame();
 	}
 
-	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position, and the last frame's labels.</summary>
+	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position (and a model's
+	/// animator values), and the last frame's labels.</summary>
 	public static string Show () {
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
@@ -210,11 +222,25 @@ public static class Host {
 				sb.AppendLine("  " + go.name + " texture " + (texture.texture != null ? texture.texture.name : "none") + " at " + go.transform.position);
 			} else if (renderer != null && renderer.enabled) {
 				Color color = renderer.material.color;
-				sb.AppendLine("  " + go.name + " model at " + go.transform.position + (color == Color.white ? string.Empty : " coloured " + color));
+				sb.AppendLine("  " + go.name + " model at " + go.transform.position + (color == Color.white ? string.Empty : " coloured " + color) + Animated(go));
 			}
 		}
 		foreach (KeyValuePair<Rect, string> label in GUI.labels) {
 			sb.AppendLine("  label \"" + label.Value + "\" in " + label.Key);
+		}
+		return sb.ToString();
+	}
+
+	/// <summary>The model's animator values that are not 0: the stand-in's picture of its animation.</summary>
+	static string Animated (GameObject go) {
+		StringBuilder sb = new StringBuilder();
+		Animator anim = go.GetComponent<Animator>();
+		if (anim != null) {
+			foreach (KeyValuePair<string, float> value in anim.floats) {
+				if (value.Value != 0) {
+					sb.Append(" " + value.Key + " " + value.Value.ToString(CultureInfo.InvariantCulture));
+				}
+			}
 		}
 		return sb.ToString();
 	}

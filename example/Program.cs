@@ -11,9 +11,7 @@ public static class Program {
 				if (!Host.Execute(line)) {
 					break;
 				}
-			} catch (ArgumentException e) {
-				Console.WriteLine(e.Message);
-			} catch (FormatException e) {
+			} catch (Exception e) {
 				Console.WriteLine(e.Message);
 			}
 		}

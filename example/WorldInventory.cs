@@ -29,12 +29,13 @@ public static class WorldInventory {
 
 		Transform bottomBar = GameObject.Find("BottomBar").transform;
 		for (int n = 0; n < HotbarCells; n++) {
-			GameObject cell = global::Build.Gui("ConstantCell " + n, bottomBar, (n - 2) * 0.15f, 0, 0.1f, 0.85f, "Images/UI/cell");
+			GameObject cell = global::Build.Gui("ConstantCell " + n, bottomBar, (n - 2) * 0.15f, 0, 0.1f, 0.85f, "Images/UI/cell", typeof(ButtonEffect), typeof(ConstantInventoryCellButton));
 			global::Build.Text("ConstantAmount " + n, cell.transform, 0.2f, -0.2f, string.Empty);
 		}
 		global::Build.Gui("ConstantSelectedBorder", bottomBar, -0.3f, 0, 0.1f, 0.85f, "Images/UI/cellSelected");
 
 		Transform statBar = GameObject.Find("TopStatBar").transform;
+		statBar.gameObject.AddComponent<UIFunctions>();
 		global::Build.Text("StaminaBar", statBar, -0.45f, 0.3f, string.Empty);
 		global::Build.Text("HungerBar", statBar, -0.15f, 0.3f, string.Empty);
 		global::Build.Text("ThirstBar", statBar, 0.15f, 0.3f, string.Empty);

@@ -35,14 +35,19 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 		}
 	}
 
-	/// <summary>Puts a placed takeable object ("Deployed_&lt;ItemName&gt;(Clone)") back in the inventory and removes it from the world and its save.</summary>
+	/// <summary>Puts the placed takeable object ("Deployed_&lt;ItemName&gt;(Clone)") of the touched object back in the inventory
+	/// and removes it from the world and its save; one destroyable instead of taking (the firepit) is only removed.</summary>
 	public void TakeObject () {
-		if (currentCollidingObject == null || !currentCollidingObject.name.StartsWith("Deployed_")) {
+		if (currentCollidingObject == null) {
 			return;
 		}
-		string itemName = currentCollidingObject.name.Substring("Deployed_".Length).Replace("(Clone)", string.Empty);
+		GameObject placed = currentCollidingObject.transform.root.gameObject;
+		if (!placed.name.StartsWith("Deployed_")) {
+			return;
+		}
+		string itemName = placed.name.Substring("Deployed_".Length).Replace("(Clone)", string.Empty);
 		Inventory_Item item = InventoryItemList.getItemClass(itemName);
-		if (!item.isTakeable) {
+		if (!item.isTakeable && !item.IsDestroyableInsteadOfTaking) {
 			return;
 		}
 		if (!item.IsDestroyableInsteadOfTaking && !InventoryItemFunctions.AddItemToInventory(item)) {
@@ -50,11 +55,11 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			return;
 		}
 
-		DeploySaving saving = currentCollidingObject.GetComponentInChildren<DeploySaving>();
+		DeploySaving saving = placed.GetComponentInChildren<DeploySaving>();
 		if (saving != null) {
 			saving.RemoveDeploy();
 		}
-		Destroy(currentCollidingObject);
+		Destroy(placed);
 		currentCollidingObject = null;
 		UIFunctions.RefreshConstantInventory();
 	}

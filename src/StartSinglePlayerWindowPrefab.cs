@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class StartSinglePlayerWindowPrefab : MonoBehaviour {
 	public int MaxSavedGames = 5;
-	public float FirstCellY = 0.62f;
-	public float CellSpacing = 0.09f;
+	public float FirstCellY = 0.68f;
+	public float CellSpacing = 0.08f;
 	public Texture2D CellTexture;
 	public Texture2D SelectedCellTexture;
 

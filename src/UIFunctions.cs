@@ -7,6 +7,11 @@ using UnityEngine;
 /// and the stat bar's "StaminaBar", "HungerBar" and "ThirstBar".
 /// </summary>
 public class UIFunctions : MonoBehaviour {
+	/// <summary>On the HUD: the stat bar shows the stored stats from the start.</summary>
+	void Start () {
+		UpdatePlayerProgressBars();
+	}
+
 	/// <summary>Redraws the hotbar and equips the selected item where the held item is another.</summary>
 	public static void RefreshConstantInventory () {
 		List<Inventory_Item> items = InventoryItemFunctions.GetInventoryItems(0);

@@ -901,7 +901,7 @@ public class WeaponController : MonoBehaviour
             {
 
                 //noob protection
-                if (GameObject.Find("PlayerHitCollider").GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject.name == "Daylight Water")
+                if (GameObject.Find("PlayerHitCollider").GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject != null && GameObject.Find("PlayerHitCollider").GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject.name == "Daylight Water")
                 {
                     // Interacting with "Daylight Water" has no cooldown, so it can be repeated at
                     // once.

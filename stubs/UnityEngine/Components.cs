@@ -286,7 +286,8 @@ namespace UnityEngine
 	}
 
 	public class Animator : Behaviour {
-		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+		/// <summary>The values set, for the host to show.</summary>
+		public readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
 		public void SetFloat (string name, float value) { floats[name] = value; }
 		public float GetFloat (string name) { float v; floats.TryGetValue(name, out v); return v; }

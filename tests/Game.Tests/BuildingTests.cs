@@ -189,6 +189,18 @@ public class BuildingTests {
 	}
 
 	[Fact]
+	public void TakeRemovesAPlacedFirepitAndItsSaveWithoutKeepingIt () {
+		Fresh.World(new Inventory_Firepit());
+		MovePlayer(new Vector3(-20, 1, 0), 0);
+		Use();
+		Host.Execute("walk Deployed_Firepit(Clone)");
+		Host.Execute("click SecondaryActionButtonImage_Interact");
+		Assert.Null(Placed("Firepit"));
+		Assert.Equal(string.Empty, GameMemory.GetString(Id, "DeployedObjects"));
+		Assert.Equal("empty", Cell(0).ItemName);
+	}
+
+	[Fact]
 	public void PreviewsSnapToTheGridAndTheNearestQuarterTurn () {
 		Fresh.World(new Inventory_WoodenFoundation(), new Inventory_WoodenChest());
 		MovePlayer(new Vector3(0, 1, 0), 130);

@@ -68,7 +68,7 @@ public class GameModelTests {
 		Assert.Equal("empty", InventoryItemFunctions.GetSelectedConstantInventoryItem().ItemName);
 
 		Assert.IsType<Inventory_WoodenArrow>(InventoryItemList.getItemClass("Wooden arrow"));
-		Assert.IsType<Inventory_Empty>(InventoryItemList.getItemClass("Longbow"));
+		Assert.IsType<Inventory_Empty>(InventoryItemList.getItemClass("Composite bow"));
 		items[1] = InventoryItemList.getItemClass("Iron Hatchet");
 		items[1].CurrentHealth = 7000;
 		GameMemory.Set(Id, "PlayerInventory", InventoryItemFunctions.ParseInventoryItemsToString(items));

@@ -157,19 +157,9 @@ public class HeldItemsTests {
 		Assert.Equal(1, Cell(1).ItemAmount);
 	}
 
-	static Inventory_Item Bow () {
-		Inventory_Item bow = new Inventory_Item();
-		bow.ItemName = "Longbow";
-		bow.InventoryItemTypeObject = Inventory_Item.InventoryItemType.Bow;
-		bow.InventoryItemRangeType = Inventory_Item.InventoryRangeType.Range;
-		bow.DamageMultiplier = 1.5f;
-		return bow;
-	}
-
 	[Fact]
 	public void TheBowChargesAndShootsAnArrowWithTheSummedDamage () {
-		Fresh.World(new Inventory_Empty(), Fresh.Item(new Inventory_WoodenArrow(), 2));
-		WeaponController.instance.WearWeapon(Bow());
+		Fresh.World(new Inventory_Longbow(), Fresh.Item(new Inventory_WoodenArrow(), 2));
 		Vector2 at = Host.ScreenPoint(GameObject.Find("ActionButtonImage_Use"));
 		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Began });
 		Engine.Frame();
@@ -194,8 +184,7 @@ public class HeldItemsTests {
 
 	[Fact]
 	public void TheBowWithoutArrowsSaysSo () {
-		Fresh.World();
-		WeaponController.instance.WearWeapon(Bow());
+		Fresh.World(new Inventory_Longbow());
 		Use();
 		Assert.Contains("You have no ammo to use this.", Fresh.Chat());
 		Assert.Equal(60, Camera.main.fieldOfView);
@@ -203,12 +192,7 @@ public class HeldItemsTests {
 
 	[Fact]
 	public void AShovelDigsIntoTheEmptyBucketOnlyWhereThereIsSomethingToDig () {
-		Inventory_Item shovel = new Inventory_Item();
-		shovel.ItemName = "Shovel";
-		shovel.InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;
-		shovel.InventoryItemLootToolType = Inventory_Item.InventoryLootToolType.Shovel;
-		Fresh.World();
-		WeaponController.instance.WearWeapon(shovel);
+		Fresh.World(new Inventory_IronShovel());
 		Use();
 		Assert.Contains("You must have an empty bucket to dig.", Fresh.Chat());
 
@@ -223,12 +207,14 @@ public class HeldItemsTests {
 		world.ItemToCollectWhenDigging = dug;
 		Engine.Run(2);
 		Use();
-		Assert.Equal(dug, Cell(0).ItemName);
+		Assert.Equal(dug, Cell(1).ItemName);
 	}
 
 	[Fact]
 	public void InteractActivatesWhatIsTouchedTakeReturnsAPlacedObjectJumpAndRunChangeTheCharacter () {
 		Fresh.World();
+		Host.Execute("click ActionButtonImage_Interact");
+		Assert.Equal(0, Engine.ErrorCount);
 		Activated thing = Build.Solid("Thing", null, new Vector3(-20, 1, 8), Vector3.one, typeof(Activated)).GetComponent<Activated>();
 		Build.Solid("Deployed_Wooden chest(Clone)", null, new Vector3(-25, 1, 8), Vector3.one);
 		Host.Execute("walk Thing");

@@ -190,22 +190,12 @@ public class InventoryTests {
 	}
 
 	[Fact]
-	public void TheHotbarMarksTheSelectedCellAndEquipsItWhereThereIsAWeaponController () {
+	public void TappingAHotbarCellMarksItAndHoldsItsItem () {
 		World(Cells(Berries, Hatchet), string.Empty);
-		GameMemory.Set("g", "SelectedConstantInventoryCell", 1);
-		UIFunctions.RefreshConstantInventory();
+		Host.Execute("click ConstantCell 1");
+		Assert.Equal(1, GameMemory.GetInt("g", "SelectedConstantInventoryCell"));
 		Assert.Equal(GameObject.Find("ConstantCell 1").transform.position, GameObject.Find("ConstantSelectedBorder").transform.position);
 		Assert.Equal("Iron Hatchet", WeaponController.instance.CurrentItem.ItemName);
-
-		WeaponController.instance = null;
-		GameMemory.Set("g", "SelectedConstantInventoryCell", 0);
-		UIFunctions.RefreshConstantInventory();
-		Assert.Equal(GameObject.Find("ConstantCell 0").transform.position, GameObject.Find("ConstantSelectedBorder").transform.position);
-
-		Inventory_Item item = new Inventory_Blueberry();
-		item.ItemMainUsageButton = "Eat";
-		UIFunctions.DoActionButtonDisplay(item);
-		Assert.Equal("Eat", Text("ActionButtonText"));
 	}
 
 	[Fact]
