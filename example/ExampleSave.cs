@@ -13,17 +13,23 @@ public static class ExampleSave {
 			new Inventory_IronHatchet(), Stack(new Inventory_Club(), 1), new Inventory_FlyFishingRod(), Stack(new Inventory_Feather(), 5),
 			Stack(new Inventory_Apple(), 3), Stack(new Inventory_RawRabbitMeat(), 2), new Inventory_StrengthBrew(), Stack(new Inventory_RadiationPill(), 2),
 			Stack(new Inventory_WoodenFoundation(), 4), Stack(new Inventory_WoodenWall(), 4), new Inventory_WoodenChest(), Stack(new Inventory_Blueberry(), 5),
-			new Inventory_WoodenDoor(), new Inventory_WoodenBoat(), new Inventory_HoundMeat(), new Inventory_WoodenBucketWater()
+			new Inventory_WoodenDoor(), new Inventory_WoodenBoat(), new Inventory_HoundMeat(), new Inventory_WoodenBucketWater(),
+			new Inventory_WoodLogs(), Stack(new Inventory_Wheat(), 2)
 		};
 		List<Inventory_Item> cells = new List<Inventory_Item>(items);
 		while (cells.Count < InventoryCells) {
 			cells.Add(new Inventory_Empty());
+		}
+		List<Inventory_Item> chest = new List<Inventory_Item> { Stack(new Inventory_Stone(), 6), new Inventory_Compass(), Stack(new Inventory_Strawberry(), 4) };
+		while (chest.Count < InventoryCells) {
+			chest.Add(new Inventory_Empty());
 		}
 		string slot = "SavedGame5";
 		PlayerPrefs.SetString(slot, "Example");
 		PlayerPrefs.SetString("CurrentLoadingLevel Example", "MainWorld");
 		PlayerPrefs.SetString("GameName Example", "Example");
 		PlayerPrefs.SetString("PlayerInventory Example", InventoryItemFunctions.ParseInventoryItemsToString(cells));
+		PlayerPrefs.SetString("Inventory1 Example", InventoryItemFunctions.ParseInventoryItemsToString(chest));
 	}
 
 	static Inventory_Item Stack (Inventory_Item item, int amount) {

@@ -16,7 +16,7 @@ public static class WorldInventory {
 		manager.ItemInventoryPanelPrefab = InventoryPanel("ItemInventory", "ItemInventoryPanel", typeof(ItemInventoryPrefab), "ItemDetails InventoryLoot");
 		manager.ItemDetailsPrefabRight = ItemDetails("ItemDetailsInventory");
 		manager.ItemInventoryItemDetailsPrefab = ItemDetails("ItemDetailsLoot");
-		manager.CraftingItemDetailsPrefab = Panel("ItemDetailsCraft", "CraftingItemDetailsPanel", "Crafting details", 0.36f);
+		manager.CraftingItemDetailsPrefab = CraftingDetails();
 		manager.EquipItemDetailsPrefab = Panel("ItemDetailsEquip", "EquipItemDetailsPanel", "Equip details", 0.36f);
 		manager.CraftingPanelPrefab = CraftingWindow();
 
@@ -74,7 +74,19 @@ public static class WorldInventory {
 		return panel;
 	}
 
-	/// <summary>The Crafting window: its tab buttons over the crafting tab and the (hidden) equip tab.</summary>
+	/// <summary>The crafting details: the chosen item's texture, name, description, materials and how many can be made, and the craft button.</summary>
+	static GameObject CraftingDetails () {
+		GameObject panel = Panel("ItemDetailsCraft", "CraftingItemDetailsPanel", "Crafting details", 0.36f);
+		global::Build.Gui("ItemImage", panel.transform, 0, 0.18f, 0.08f, 0.12f, "Images/UI/Transparent");
+		global::Build.Text("ItemName", panel.transform, -0.15f, 0.08f, string.Empty);
+		global::Build.Text("ItemDescription", panel.transform, -0.15f, 0.03f, string.Empty);
+		global::Build.Text("ItemRecipe", panel.transform, -0.15f, -0.02f, string.Empty);
+		global::Build.Text("ItemAmount", panel.transform, -0.15f, -0.07f, string.Empty);
+		global::Build.Button("Button_Craft", panel.transform, 0, -0.2f, "Images/UI/buttonCraft", typeof(CraftItemButton));
+		return panel;
+	}
+
+	/// <summary>The Crafting window: its tab buttons over the crafting tab, with its cells, and the (hidden) equip tab.</summary>
 	static GameObject CraftingWindow () {
 		GameObject window = Panel("Crafting", "CraftPanel", "Crafting", 0.42f);
 		CraftingPanelPrefab crafting = window.AddComponent<CraftingPanelPrefab>();
@@ -83,6 +95,9 @@ public static class WorldInventory {
 		crafting.CraftingTab = Tab("CraftingTab", window.transform, "Craftable items");
 		crafting.EquipTab = Tab("EquipTab", window.transform, "Worn items");
 		crafting.EquipTab.SetActive(false);
+		crafting.CellPrefab = global::Build.Prefab("CraftingCell", typeof(GUITexture));
+		crafting.CellPrefab.transform.localScale = new Vector3(0.07f, 0.085f, 1);
+		global::Build.Text("Amount", crafting.CellPrefab.transform, 0.2f, -0.2f, string.Empty);
 		return window;
 	}
 

@@ -40,6 +40,20 @@ public class InventoryItemList : MonoBehaviour
 		return new Inventory_Empty();
 	}
 
+	/// <summary>
+	/// A new instance of every item that has an ItemID.
+	/// </summary>
+	public static List<Inventory_Item> getAllItems ()
+	{
+		LoadCatalog();
+		List<Inventory_Item> items = new List<Inventory_Item>();
+		foreach (Type itemType in itemsByID.Values)
+		{
+			items.Add((Inventory_Item)Activator.CreateInstance(itemType));
+		}
+		return items;
+	}
+
 	private static void LoadCatalog ()
 	{
 		if (itemsByName != null)

@@ -180,6 +180,37 @@ public class InventoryTests {
 	}
 
 	[Fact]
+	public void ACraftTakesTheMaterialsAndAddsAmountCraftedOfTheItem () {
+		World(Cells(Berries, "7;2;0"), string.Empty);
+		Host.Execute("click Button_Crafting");
+		Assert.Equal("woodenStick", Texture("Cell 1"));
+		Assert.Equal("2", Amount("Cell 1"));
+		Host.Execute("click Cell 1");
+		Assert.Equal("Needs: Log 1", Text("ItemRecipe"));
+
+		Host.Execute("click Button_Craft");
+		Assert.Equal(new[] { Berries, "7;1;0", "72;5;0" }, new List<string>(Saved("PlayerInventory")).GetRange(0, 3).ToArray());
+		Assert.Equal("5", Amount("ConstantCell 2"));
+		Assert.Equal("woodenStick", Texture("Cell 0"));
+		Assert.Equal("Can craft: 1", Text("ItemAmount"));
+		Assert.Equal("You crafted 5 Wooden sticks.", Fresh.Chat()[0]);
+		Assert.Equal(0, Engine.ErrorCount);
+	}
+
+	[Fact]
+	public void ACraftWithTooFewMaterialsLeftMakesNothingAndTakesNothing () {
+		World(Cells("8;2;0", "1;3;0"), string.Empty);
+		Host.Execute("click Button_Crafting");
+		Host.Execute("click Cell 0");
+		Host.Execute("click Button_Craft");
+		Assert.Null(GameObject.Find("Cell 0"));
+		Host.Execute("click Button_Craft");
+		Assert.Equal(new[] { "8;1;0", "1;1;0", "9;1;75", Empty }, new List<string>(Saved("PlayerInventory")).GetRange(0, 4).ToArray());
+		Assert.Single(Fresh.Chat());
+		Assert.Equal(0, Engine.ErrorCount);
+	}
+
+	[Fact]
 	public void EatingFromTheHotbarShowsTheNewAmountAndStats () {
 		World(Cells(Berries), string.Empty);
 		Host.Execute("click ActionButtonImage_Use");

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// The crafting details' craft button: makes one craft of the item chosen in the crafting tab.
+/// </summary>
+public class CraftItemButton : MonoBehaviour {
+	void ButtonAction () {
+		GameObject.FindWithTag("CraftPanel").GetComponent<CraftingPanelPrefab>().CraftSelectedItem();
+	}
+}
