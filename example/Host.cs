@@ -193,7 +193,7 @@ public static class Host {
 		Engine.Frame();
 	}
 
-	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position, and the last frame's labels.</summary>
+	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position, each sound source that has a clip with its volume, a listener switched off, and the last frame's labels.</summary>
 	public static string Show () {
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
@@ -211,6 +211,13 @@ public static class Host {
 			} else if (renderer != null && renderer.enabled) {
 				Color color = renderer.material.color;
 				sb.AppendLine("  " + go.name + " model at " + go.transform.position + (color == Color.white ? string.Empty : " coloured " + color));
+			}
+			AudioSource source = go.GetComponent<AudioSource>();
+			if (source != null && source.clip != null) {
+				sb.AppendLine("  " + go.name + " sound " + source.clip.name + " at volume " + source.volume.ToString("0.###", CultureInfo.InvariantCulture));
+			}
+			if (go.GetComponent<AudioListener>() != null && !go.GetComponent<AudioListener>().enabled) {
+				sb.AppendLine("  " + go.name + " listener off");
 			}
 		}
 		foreach (KeyValuePair<Rect, string> label in GUI.labels) {

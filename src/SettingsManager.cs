@@ -3,85 +3,74 @@ using UnityEngine;
 /// <summary>
 /// On "_SettingsManager": applies the settings the config window's knobs report (draw distance and
 /// sensitivity to the main camera's OrbitCamera, volumes to SoundManager's sources) and stores them
-/// under the empty game id when asked. At start it applies the settings that were stored.
+/// under the empty game id when asked. At start it applies the settings that were stored, and
+/// switches the main camera's listener off for a game whose sound checkbox stored -1.
 /// </summary>
 public class SettingsManager : MonoBehaviour {
 	/// <summary>"On" or "Off"; with "Off" the weather shows no particles.</summary>
 	public string ParticlesSetting = "On";
 
-	void Awake () {
-		string particles = GameMemory.GetString(string.Empty, "ParticlesSetting");
-		if (particles != string.Empty) {
-			ParticlesSetting = particles;
-		}
-	}
-
 	void Start () {
-		if (Stored("DrawDistance")) {
-			SetDrawDistance(GameMemory.GetFloat(string.Empty, "DrawDistance"), false);
-		}
-		if (Stored("AimSensitivity")) {
-			SetMouseSensitivity(GameMemory.GetFloat(string.Empty, "AimSensitivity"), false);
-		}
-		if (Stored("AmbienceVolume")) {
-			SetAmbienceVolume(GameMemory.GetFloat(string.Empty, "AmbienceVolume"), false);
-		}
-		if (Stored("SecondaryAmbienceVolume")) {
-			SetSecondaryAmbienceVolume(GameMemory.GetFloat(string.Empty, "SecondaryAmbienceVolume"), false);
-		}
-		if (Stored("SFXVolume")) {
-			SetSFXVolume(GameMemory.GetFloat(string.Empty, "SFXVolume"), false);
-		}
+		SetDrawDistance(Stored("DrawDistance", 0.475f), false);
+		SetMouseSensitivity(Stored("AimSensitivity", 1), false);
+		SetAmbienceVolume(Stored("AmbienceVolume", 1), false);
+		SetSecondaryAmbienceVolume(Stored("SecondaryAmbienceVolume", 1), false);
+		Stored("SFXVolume", 1);
+		Camera.main.GetComponent<AudioListener>().enabled = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Checkbox_Sound") != -1;
 	}
 
-	/// <summary>A setting never stored leaves the scene's own value.</summary>
-	static bool Stored (string key) {
-		return GameMemory.floatVariables.ContainsKey(key) || PlayerPrefs.HasKey(key);
+	/// <summary>A setting never stored is stored at the scene's own value (draw distance 1000, the
+	/// others 1), so that the knobs show it.</summary>
+	static float Stored (string _key, float _default) {
+		if (!GameMemory.floatVariables.ContainsKey(_key) && !PlayerPrefs.HasKey(_key)) {
+			GameMemory.Set(string.Empty, _key, _default);
+		}
+		return GameMemory.GetFloat(string.Empty, _key);
 	}
 
 	/// <summary>The knob's 0..1 gives a draw distance of 50 to 2050, as SliderKnobDraw maps it.</summary>
-	public void SetDrawDistance (float value, bool save) {
+	public void SetDrawDistance (float _value, bool _save) {
 		OrbitCamera orbitCamera = MainOrbitCamera();
 		if (orbitCamera != null) {
-			orbitCamera.SetDrawDistance(value * 2000 + 50);
+			orbitCamera.SetDrawDistance(_value * 2000 + 50);
 		}
-		Save("DrawDistance", value, save);
+		Save("DrawDistance", _value, _save);
 	}
 
-	public void SetMouseSensitivity (float value, bool save) {
+	public void SetMouseSensitivity (float _value, bool _save) {
 		OrbitCamera orbitCamera = MainOrbitCamera();
 		if (orbitCamera != null) {
-			orbitCamera.SetSensitivity(value);
+			orbitCamera.SetSensitivity(_value);
 		}
-		Save("AimSensitivity", value, save);
+		Save("AimSensitivity", _value, _save);
 	}
 
-	public void SetAmbienceVolume (float value, bool save) {
-		SetVolume(SoundManager.Instance.MainAmbience, value);
-		Save("AmbienceVolume", value, save);
+	public void SetAmbienceVolume (float _value, bool _save) {
+		SetVolume(SoundManager.Instance.MainAmbience, _value);
+		Save("AmbienceVolume", _value, _save);
 	}
 
-	public void SetSecondaryAmbienceVolume (float value, bool save) {
-		SetVolume(SoundManager.Instance.SecondaryAmbience, value);
-		Save("SecondaryAmbienceVolume", value, save);
+	public void SetSecondaryAmbienceVolume (float _value, bool _save) {
+		SetVolume(SoundManager.Instance.SecondaryAmbience, _value);
+		Save("SecondaryAmbienceVolume", _value, _save);
 	}
 
-	public void SetSFXVolume (float value, bool save) {
-		SetVolume(SoundManager.Instance.SoundEffect, value);
-		Save("SFXVolume", value, save);
+	/// <summary>SoundManager.PlaySound scales each effect by the stored level.</summary>
+	public void SetSFXVolume (float _value, bool _save) {
+		Save("SFXVolume", _value, _save);
 	}
 
 	static OrbitCamera MainOrbitCamera () {
 		return Camera.main != null ? Camera.main.GetComponent<OrbitCamera>() : null;
 	}
 
-	static void SetVolume (GameObject source, float value) {
-		source.GetComponent<AudioSource>().volume = value;
+	static void SetVolume (GameObject _source, float _value) {
+		_source.GetComponent<AudioSource>().volume = _value;
 	}
 
-	static void Save (string key, float value, bool save) {
-		if (save) {
-			GameMemory.Set(string.Empty, key, value);
+	static void Save (string _key, float _value, bool _save) {
+		if (_save) {
+			GameMemory.Set(string.Empty, _key, _value);
 		}
 	}
 }

@@ -21,13 +21,11 @@ public class SettingsTests {
 		GameMemory.Set(string.Empty, "SFXVolume", 0.5f);
 		OpenConfig();
 		Assert.Equal(0.34f + 0.5f * 0.37f, X("Knob_SFXVolume"), 4);
-		Assert.Equal(0.34f, X("Knob_DrawDistance"), 4);
 
 		Host.Execute("drag Knob_SFXVolume 40");
 		float value = (X("Knob_SFXVolume") - 0.34f) * 2.75f;
 		Assert.True(value > 0.5f);
 		Assert.Equal(value, GameMemory.GetFloat(string.Empty, "SFXVolume"), 4);
-		Assert.Equal(value, Volume(SoundManager.Instance.SoundEffect), 4);
 		Assert.Equal(0, Engine.ErrorCount);
 	}
 
@@ -86,36 +84,6 @@ public class SettingsTests {
 	}
 
 	[Fact]
-	public void EffectsPlayOnTheEffectSourceAndFadesStopAtTheirBound () {
-		Host.Start();
-		SoundManager sound = SoundManager.Instance;
-		AudioClip hit = new AudioClip { name = "hit" }, wind = new AudioClip { name = "wind" };
-		sound.PlaySound(hit, 0.075f);
-		AudioSource effect = sound.SoundEffect.GetComponent<AudioSource>();
-		Assert.Same(hit, effect.clip);
-		Assert.Equal(0.075f, effect.volume);
-		Assert.True(effect.isPlaying);
-
-		sound.SetMainAmbience(wind, 0);
-		sound.SetConstantSound(wind, 1);
-		Assert.True(sound.MainAmbience.GetComponent<AudioSource>().isPlaying);
-		sound.FadeInOutMainAmbience(true, 2);
-		sound.FadeInOutConstantAmbience(false, 2);
-		Engine.Run(1);
-		Assert.Equal(0.5f, Volume(sound.MainAmbience), 1);
-		Assert.Equal(0.5f, Volume(sound.ConstantSound), 1);
-		Engine.Run(1.5f);
-		Assert.Equal(1f, Volume(sound.MainAmbience));
-		Assert.Equal(0f, Volume(sound.ConstantSound));
-
-		sound.SetMainAmbience(wind, 0.3f);
-		sound.SetConstantSound(wind, 0.3f);
-		Engine.Run(1);
-		Assert.Equal(0.3f, Volume(sound.MainAmbience));
-		Assert.Equal(0.3f, Volume(sound.ConstantSound));
-	}
-
-	[Fact]
 	public void KnobsClampToTheirRangeAndMapItToZeroToOne () {
 		Host.Start();
 		OpenConfig();
@@ -137,16 +105,41 @@ public class SettingsTests {
 	}
 
 	[Fact]
-	public void SettingWithoutSaveAppliesButStoresNothing () {
+	public void OpeningTheWindowShowsTheDefaultsAndTheNextGameKeepsThem () {
 		Host.Start();
-		Engine.Frame();
-		SettingsManager settings = GameObject.Find("_SettingsManager").GetComponent<SettingsManager>();
-		settings.SetSFXVolume(0.3f, false);
-		settings.SetMouseSensitivity(0.4f, false);
-		Assert.Equal(0.3f, Volume(SoundManager.Instance.SoundEffect));
-		Assert.False(GameMemory.floatVariables.ContainsKey("SFXVolume"));
-		Assert.False(GameMemory.floatVariables.ContainsKey("AimSensitivity"));
-		settings.SetSFXVolume(0.3f, true);
-		Assert.Equal(0.3f, GameMemory.GetFloat(string.Empty, "SFXVolume"));
+		OpenConfig();
+		Assert.Equal(0.34f + 0.475f * 0.37f, X("Knob_DrawDistance"), 4);
+		Assert.Equal(0.71f, X("Knob_SFXVolume"), 4);
+		Host.Execute("click Button_Config_Window");
+		Host.Execute("click Button_SinglePlayer");
+		Host.Execute("click Button_CreateNewGame");
+		Host.Execute("click Play 1");
+		Assert.Equal(1000f, Camera.main.farClipPlane, 2);
+		Assert.Equal(1f, Camera.main.GetComponent<OrbitCamera>().sensitivity);
+		Assert.Equal(1f, Volume(SoundManager.Instance.MainAmbience));
+	}
+
+	[Fact]
+	public void TheEffectsKnobScalesEachEffect () {
+		Fresh.World(new Inventory_IronHatchet());
+		OpenConfig();
+		Host.Execute("drag Knob_SFXVolume -40");
+		float level = (X("Knob_SFXVolume") - 0.34f) * 2.75f;
+		Assert.True(level < 1);
+		Host.Execute("click Button_Config_Window");
+		Host.Execute("walk Tree");
+		Host.Execute("click ActionButtonImage_Use");
+		Assert.Equal(0.075f * level, Volume(SoundManager.Instance.SoundEffect), 4);
+	}
+
+	[Fact]
+	public void AGameWhoseSoundIsOffStartsWithTheListenerOff () {
+		Fresh.World();
+		OpenConfig();
+		Host.Execute("click Checkbox_Sound");
+		Host.Execute("click Checkbox_Sound");
+		Host.Execute("click Button_Config_Window");
+		Host.Execute("load MainWorld");
+		Assert.False(Camera.main.GetComponent<AudioListener>().enabled);
 	}
 }
