@@ -17,12 +17,12 @@ public class BrewsController : MonoBehaviour
 	/// "SpeedBrewTimeEnd"; memory stores the player's position as the GameMemory string
 	/// "SpawnPoint", "x;y;z".
 	/// </summary>
-	public static void DoBrewEffect (Inventory_Item item)
+	public static void DoBrewEffect (Inventory_Item _item)
 	{
 		string gameID = CurrentGame.instance.CURRENT_GAME_ID;
 		float endTime = Time.time + BrewEffectTime;
 
-		if (item.ItemName == "Strength brew")
+		if (_item.ItemName == "Strength brew")
 		{
 			if (WeaponController.instance != null)
 			{
@@ -30,27 +30,27 @@ public class BrewsController : MonoBehaviour
 				WeaponController.instance.TimeToEndBonusDamage = endTime;
 			}
 		}
-		else if (item.ItemName == "Energy brew")
+		else if (_item.ItemName == "Energy brew")
 		{
-			PlayerFunctions.AddPlayerStamina(item.HungerHealAmount);
+			PlayerFunctions.AddPlayerStamina(_item.HungerHealAmount);
 		}
-		else if (item.ItemName == "Temperature resist brews")
+		else if (_item.ItemName == "Temperature resist brews")
 		{
 			PlayerFunctions.SetTemperatureResistTime(endTime);
 		}
-		else if (item.ItemName == "Radiation brew")
+		else if (_item.ItemName == "Radiation brew")
 		{
 			PlayerFunctions.SetRadiationResistTime(endTime);
 		}
-		else if (item.ItemName == "Defense brew")
+		else if (_item.ItemName == "Defense brew")
 		{
 			GameMemory.Set(gameID, "DefenseBrewTimeEnd", endTime);
 		}
-		else if (item.ItemName == "Speed brew")
+		else if (_item.ItemName == "Speed brew")
 		{
 			GameMemory.Set(gameID, "SpeedBrewTimeEnd", endTime);
 		}
-		else if (item.ItemName == "Memory brew")
+		else if (_item.ItemName == "Memory brew")
 		{
 			GameObject player = GameObject.FindWithTag("Player");
 			if (player != null)

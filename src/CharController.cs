@@ -31,14 +31,14 @@ public class CharController : MonoBehaviour {
 	}
 
 	/// <summary>In water the character swims.</summary>
-	void OnTriggerEnter (Collider other) {
-		if (other.tag == "Water") {
+	void OnTriggerEnter (Collider _collider) {
+		if (_collider.tag == "Water") {
 			IsSwimming = true;
 		}
 	}
 
-	void OnTriggerExit (Collider other) {
-		if (other.tag == "Water") {
+	void OnTriggerExit (Collider _collider) {
+		if (_collider.tag == "Water") {
 			IsSwimming = false;
 		}
 	}

@@ -37,9 +37,9 @@ public class CraftingPanelPrefab : MonoBehaviour {
 	}
 
 	/// <summary>"craft" or "equip": shows that tab's panel and hides the other.</summary>
-	public void OpenCraftingOrEquipPanel (string panel) {
-		CraftingTab.SetActive(panel == "craft");
-		EquipTab.SetActive(panel == "equip");
+	public void OpenCraftingOrEquipPanel (string _panel) {
+		CraftingTab.SetActive(_panel == "craft");
+		EquipTab.SetActive(_panel == "equip");
 		ShowCraftableItems();
 	}
 

@@ -11,7 +11,7 @@ public class DeploySaving : MonoBehaviour {
 	public int DeployID;
 
 	/// <summary>Records the placed object (the root this sits on) with its pose and the extra string.</summary>
-	public void SaveNewDeploy (string extra) {
+	public void SaveNewDeploy (string _extra) {
 		string game = CurrentGame.instance.CURRENT_GAME_ID;
 		DeployID = GameMemory.GetInt(game, "LastDeployID") + 1;
 		GameMemory.Set(game, "LastDeployID", DeployID);
@@ -20,7 +20,7 @@ public class DeploySaving : MonoBehaviour {
 		string itemName = placed.name.Substring("Deployed_".Length).Replace("(Clone)", string.Empty);
 		List<string> records = Records();
 		records.Add(DeployID + ";" + itemName + ";" + Join(placed.position.x, placed.position.y, placed.position.z) + ";"
-			+ Join(placed.rotation.x, placed.rotation.y, placed.rotation.z, placed.rotation.w) + ";" + extra);
+			+ Join(placed.rotation.x, placed.rotation.y, placed.rotation.z, placed.rotation.w) + ";" + _extra);
 		Store(records);
 	}
 
@@ -51,20 +51,20 @@ public class DeploySaving : MonoBehaviour {
 		return stored == string.Empty ? new List<string>() : new List<string>(stored.Split('|'));
 	}
 
-	static void Store (List<string> records) {
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DeployedObjects", string.Join("|", records.ToArray()));
+	static void Store (List<string> _records) {
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DeployedObjects", string.Join("|", _records.ToArray()));
 	}
 
-	static string Join (params float[] values) {
-		string[] parts = new string[values.Length];
-		for (int i = 0; i < values.Length; i++) {
-			parts[i] = values[i].ToString("R", CultureInfo.InvariantCulture);
+	static string Join (params float[] _values) {
+		string[] parts = new string[_values.Length];
+		for (int i = 0; i < _values.Length; i++) {
+			parts[i] = _values[i].ToString("R", CultureInfo.InvariantCulture);
 		}
 		return string.Join(",", parts);
 	}
 
-	static float[] Numbers (string field) {
-		string[] parts = field.Split(',');
+	static float[] Numbers (string _field) {
+		string[] parts = _field.Split(',');
 		float[] values = new float[parts.Length];
 		for (int i = 0; i < parts.Length; i++) {
 			values[i] = float.Parse(parts[i], CultureInfo.InvariantCulture);

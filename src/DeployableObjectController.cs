@@ -10,17 +10,9 @@ public class DeployableObjectController : MonoBehaviour {
 	public Vector3 lastSnappedPosition;
 	public Quaternion lastSnappedRotation;
 
-	public bool TryDeploy () {
-		// These levels refuse deployment whatever the flag says.
-		if (Application.loadedLevelName == "CaveWorld" || Application.loadedLevelName == "Volcanic") {
-			return false;
-		}
-
-		if (!isPlacable) {
-			return false;
-		} else {
-			return true;
-		}
+	/// <summary>Whether the preview may be placed now.</summary>
+	public virtual bool TryDeploy () {
+		return isPlacable;
 	}
 
 	public Vector3 GetLastSnappedPos () {

@@ -89,6 +89,24 @@ public class DeployableObject_Object : DeployableObjectController
 		}
 	}
 	
+	public override bool TryDeploy()
+	{
+		// These levels refuse deployment whatever the flag says.
+		if (Application.loadedLevelName == "CaveWorld" || Application.loadedLevelName == "Volcanic")
+		{
+			return false;
+		}
+		
+		if (!isPlacable)
+		{
+			return false;
+		}
+		else
+		{
+			return true;
+		}
+	}
+	
 	void LateUpdate()
 	{
 		Vector3 objectRotation = playerTransform.eulerAngles;

@@ -38,46 +38,46 @@ public class Fire_Cook : MonoBehaviour
 	/// item, should it have moved) and its result put in its place or, where the cell keeps units
 	/// or a reusable, added to the inventory. A full inventory leaves the unit uncooked.
 	/// </summary>
-	private IEnumerator Cook (int cellNum, Inventory_Item item)
+	private IEnumerator Cook (int _cellNum, Inventory_Item _item)
 	{
 		isCooking = true;
-		yield return new WaitForSeconds(item.TimeToCook);
+		yield return new WaitForSeconds(_item.TimeToCook);
 		isCooking = false;
 
 		List<Inventory_Item> items = InventoryItemFunctions.GetInventoryItems(0);
-		if (cellNum >= items.Count || items[cellNum].ItemID != item.ItemID)
+		if (_cellNum >= items.Count || items[_cellNum].ItemID != _item.ItemID)
 		{
-			cellNum = InventoryItemFunctions.CheckForFirstItemByItemReturnCellNum(item.ItemName);
+			_cellNum = InventoryItemFunctions.CheckForFirstItemByItemReturnCellNum(_item.ItemName);
 		}
-		if (cellNum == -1)
+		if (_cellNum == -1)
 		{
-			ChatFunctions.AddChatMessage("game", "You no longer have " + item.ItemName + " to cook.");
+			ChatFunctions.AddChatMessage("game", "You no longer have " + _item.ItemName + " to cook.");
 			yield break;
 		}
 
-		Inventory_Item held = items[cellNum];
-		Inventory_Item result = item.ItemAfterCooked;
-		string verb = item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Smeltable ? "smelted" : "cooked";
+		Inventory_Item held = items[_cellNum];
+		Inventory_Item result = _item.ItemAfterCooked;
+		string verb = _item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Smeltable ? "smelted" : "cooked";
 		if (result.ItemID == 0)
 		{
-			InventoryItemFunctions.UseItem(cellNum, 1);
-			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " and nothing was left.");
+			InventoryItemFunctions.UseItem(_cellNum, 1);
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + _item.ItemName + " and nothing was left.");
 		}
 		else if (held.ItemAmount <= 1 && held.isReusable == null)
 		{
-			InventoryItemFunctions.ChangeItemToNewFromCellNum(cellNum, result);
-			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " into " + result.ItemName + ".");
+			InventoryItemFunctions.ChangeItemToNewFromCellNum(_cellNum, result);
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + _item.ItemName + " into " + result.ItemName + ".");
 		}
 		else
 		{
-			InventoryItemFunctions.UseItem(cellNum, 1);
+			InventoryItemFunctions.UseItem(_cellNum, 1);
 			if (!InventoryItemFunctions.AddItemToInventory(result))
 			{
-				InventoryItemFunctions.ChangeItemToNewFromCellNum(cellNum, held);
-				ChatFunctions.AddChatMessage("game", "Your inventory is full: the " + item.ItemName + " stays uncooked.");
+				InventoryItemFunctions.ChangeItemToNewFromCellNum(_cellNum, held);
+				ChatFunctions.AddChatMessage("game", "Your inventory is full: the " + _item.ItemName + " stays uncooked.");
 				yield break;
 			}
-			ChatFunctions.AddChatMessage("game", "You " + verb + " " + item.ItemName + " into " + result.ItemName + ".");
+			ChatFunctions.AddChatMessage("game", "You " + verb + " " + _item.ItemName + " into " + result.ItemName + ".");
 		}
 
 		if (WeaponController.instance != null)

@@ -12,16 +12,13 @@ public class GameController : MonoBehaviour {
 		instance = this;
 	}
 
-	public void TogglePausedInput (bool paused) {
-		pausedInput = paused;
+	public void TogglePausedInput (bool _paused) {
+		pausedInput = _paused;
 
 		GameObject player = GameObject.FindWithTag("Player");
 		if (player != null && player.GetComponent<CharController>() != null) {
-			player.GetComponent<CharController>().DisableInput = paused;
+			player.GetComponent<CharController>().DisableInput = _paused;
 		}
-		GameObject pcControls = GameObject.Find("PcControls");
-		if (pcControls != null) {
-			pcControls.GetComponent<PcController>().AllowInput = !paused;
-		}
+		GameObject.Find("PcControls").GetComponent<PcController>().AllowInput = !_paused;
 	}
 }

@@ -26,27 +26,27 @@ public class HorseDisplayBar : MonoBehaviour {
 	}
 
 	/// <summary>Shows the value until the player gets off the horse.</summary>
-	public void ShowDisplay (int value) {
+	public void ShowDisplay (int _value) {
 		whileRiding = true;
-		Show(value);
+		Show(_value);
 	}
 
 	/// <summary>Shows the value for TempDisplayTime seconds.</summary>
-	public void ShowDisplayTemp (int value) {
+	public void ShowDisplayTemp (int _value) {
 		whileRiding = false;
 		hideTime = Time.time + TempDisplayTime;
-		Show(value);
+		Show(_value);
 	}
 
-	void Show (int value) {
-		valueText.text = "Taming " + value + "/100";
+	void Show (int _value) {
+		valueText.text = "Taming " + _value + "/100";
 		Vector3 scale = Fill.transform.localScale;
-		Fill.transform.localScale = new Vector3(fullWidth * value / 100f, scale.y, scale.z);
+		Fill.transform.localScale = new Vector3(fullWidth * _value / 100f, scale.y, scale.z);
 		SetVisible(true);
 	}
 
-	void SetVisible (bool visible) {
-		valueText.enabled = visible;
-		Fill.enabled = visible;
+	void SetVisible (bool _visible) {
+		valueText.enabled = _visible;
+		Fill.enabled = _visible;
 	}
 }

@@ -12,7 +12,6 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// Cells of a new game's inventory; the hotbar is its first cells.
 	/// </summary>
 	private const int InventorySize = 30;
-	private const string EmptyCell = "0;1;0";
 
 	public static Inventory_Item GetSelectedConstantInventoryItem ()
 	{
@@ -37,10 +36,10 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// Uses up that many units of the cell. A cell that runs out holds the item's isReusable (a
 	/// drunk brew leaves its glass vial) or the empty hand.
 	/// </summary>
-	public static void UseItem (int cellNum, int amount)
+	public static void UseItem (int _cellNum, int _amount)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
-		if (TakeUnits(items, cellNum, amount, true))
+		if (TakeUnits(items, _cellNum, _amount, true))
 		{
 			SavePlayerInventory(items);
 		}
@@ -50,7 +49,7 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// Wears the selected item: its CurrentHealth falls by the amount, and at 0 or below one unit is
 	/// used up (as UseItem) and the next unit starts at ItemMaxHealth.
 	/// </summary>
-	public static void DamageUseInventoryItem (int amount)
+	public static void DamageUseInventoryItem (int _amount)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
 		int cellNum = GetSelectedConstantInventoryCellNum();
@@ -60,7 +59,7 @@ public class InventoryItemFunctions : MonoBehaviour
 		}
 
 		Inventory_Item item = items[cellNum];
-		item.CurrentHealth -= amount;
+		item.CurrentHealth -= _amount;
 		if (item.CurrentHealth <= 0)
 		{
 			item.CurrentHealth = item.ItemMaxHealth;
@@ -69,11 +68,11 @@ public class InventoryItemFunctions : MonoBehaviour
 		SavePlayerInventory(items);
 	}
 
-	public static Inventory_Item CheckForFirstItemByItemAmmoType (Inventory_Item.InventoryAmmoType ammoType)
+	public static Inventory_Item CheckForFirstItemByItemAmmoType (Inventory_Item.InventoryAmmoType _ammoType)
 	{
 		foreach (Inventory_Item item in GetInventoryItems(0))
 		{
-			if (item.ItemID != 0 && item.ItemAmmoType == ammoType)
+			if (item.ItemID != 0 && item.ItemAmmoType == _ammoType)
 			{
 				return item;
 			}
@@ -81,10 +80,10 @@ public class InventoryItemFunctions : MonoBehaviour
 		return new Inventory_Empty();
 	}
 
-	public static Inventory_Item CheckForFirstItemByItem (string itemName)
+	public static Inventory_Item CheckForFirstItemByItem (string _itemName)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
-		int cellNum = FindCell(items, itemName);
+		int cellNum = FindCell(items, _itemName);
 		if (cellNum == -1)
 		{
 			return new Inventory_Empty();
@@ -95,33 +94,28 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// <summary>
 	/// The first cell holding the item, or -1.
 	/// </summary>
-	public static int CheckForFirstItemByItemReturnCellNum (string itemName)
+	public static int CheckForFirstItemByItemReturnCellNum (string _itemName)
 	{
-		return FindCell(GetInventoryItems(0), itemName);
+		return FindCell(GetInventoryItems(0), _itemName);
 	}
 
 	/// <summary>
-	/// Puts the new item in the cell in place of what it held; a cell out of range (-1) changes
-	/// nothing.
+	/// Puts the new item in the cell in place of what it held.
 	/// </summary>
-	public static void ChangeItemToNewFromCellNum (int cellNum, Inventory_Item newItem)
+	public static void ChangeItemToNewFromCellNum (int _cellNum, Inventory_Item _newItem)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
-		if (cellNum < 0 || cellNum >= items.Count)
-		{
-			return;
-		}
-		items[cellNum] = newItem == null ? new Inventory_Empty() : newItem;
+		items[_cellNum] = _newItem;
 		SavePlayerInventory(items);
 	}
 
 	/// <summary>
 	/// Removes one unit of the first cell holding the item; false where there is none.
 	/// </summary>
-	public static bool DeductAnItem (string itemName)
+	public static bool DeductAnItem (string _itemName)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
-		int cellNum = FindCell(items, itemName);
+		int cellNum = FindCell(items, _itemName);
 		if (cellNum == -1)
 		{
 			return false;
@@ -135,9 +129,9 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// The inventory's cells; 0 is the player's. An inventory never stored is InventorySize empty
 	/// cells.
 	/// </summary>
-	public static List<Inventory_Item> GetInventoryItems (int inventoryIndex)
+	public static List<Inventory_Item> GetInventoryItems (int _inventoryIndex)
 	{
-		string stored = GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, InventoryKey(inventoryIndex));
+		string stored = GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, InventoryKey(_inventoryIndex));
 		List<Inventory_Item> items = new List<Inventory_Item>();
 		if (string.IsNullOrEmpty(stored))
 		{
@@ -159,28 +153,21 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// Removes that many units from the slot of the list, which it returns; the slot holds the empty
 	/// hand when they run out. Nothing is saved.
 	/// </summary>
-	public static List<Inventory_Item> RemoveInventoryItemAtSlotNumber (List<Inventory_Item> items, int slot, int amount)
+	public static List<Inventory_Item> RemoveInventoryItemAtSlotNumber (List<Inventory_Item> _items, int _slot, int _amount)
 	{
-		TakeUnits(items, slot, amount, false);
-		return items;
+		TakeUnits(_items, _slot, _amount, false);
+		return _items;
 	}
 
 	/// <summary>
 	/// The stored form of an inventory: "ItemID;ItemAmount;CurrentHealth" per cell, joined by commas.
 	/// </summary>
-	public static string ParseInventoryItemsToString (List<Inventory_Item> items)
+	public static string ParseInventoryItemsToString (List<Inventory_Item> _items)
 	{
 		List<string> cells = new List<string>();
-		foreach (Inventory_Item item in items)
+		foreach (Inventory_Item item in _items)
 		{
-			if (item == null || item.ItemID == 0)
-			{
-				cells.Add(EmptyCell);
-			}
-			else
-			{
-				cells.Add(item.ItemID + ";" + item.ItemAmount + ";" + item.CurrentHealth);
-			}
+			cells.Add(item.ItemID + ";" + item.ItemAmount + ";" + item.CurrentHealth);
 		}
 		return string.Join(",", cells.ToArray());
 	}
@@ -188,12 +175,12 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// <summary>
 	/// Units of the item held across all cells of the player's inventory.
 	/// </summary>
-	public static int GetTotalItemAmountInInventory (Inventory_Item item)
+	public static int GetTotalItemAmountInInventory (Inventory_Item _item)
 	{
 		int total = 0;
 		foreach (Inventory_Item held in GetInventoryItems(0))
 		{
-			if (held.ItemID != 0 && held.ItemID == item.ItemID)
+			if (held.ItemID != 0 && held.ItemID == _item.ItemID)
 			{
 				total += held.ItemAmount;
 			}
@@ -202,36 +189,25 @@ public class InventoryItemFunctions : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Removes the item's ItemAmount units from the cell, or from the first cells holding it when
-	/// cellNum is -1. Where there are not enough it returns false and leaves the inventory as it was.
+	/// Removes the item's ItemAmount units from the first cells holding it (every caller passes -1
+	/// for the cell). Where there are not enough it returns false and leaves the inventory as it was.
 	/// </summary>
-	public static bool RemovePlayerInventoryItem (Inventory_Item item, int cellNum)
+	public static bool RemovePlayerInventoryItem (Inventory_Item _item, int _cellNum)
 	{
 		List<Inventory_Item> items = GetInventoryItems(0);
-		int toRemove = item.ItemAmount;
-		if (cellNum == -1)
+		int toRemove = _item.ItemAmount;
+		if (GetTotalItemAmountInInventory(_item) < toRemove)
 		{
-			if (GetTotalItemAmountInInventory(item) < toRemove)
-			{
-				return false;
-			}
-			for (int i = 0; i < items.Count && toRemove > 0; i++)
-			{
-				if (items[i].ItemID != 0 && items[i].ItemID == item.ItemID)
-				{
-					int taken = Mathf.Min(toRemove, items[i].ItemAmount);
-					TakeUnits(items, i, taken, false);
-					toRemove -= taken;
-				}
-			}
+			return false;
 		}
-		else
+		for (int i = 0; i < items.Count && toRemove > 0; i++)
 		{
-			if (cellNum < 0 || cellNum >= items.Count || items[cellNum].ItemID != item.ItemID || items[cellNum].ItemAmount < toRemove)
+			if (items[i].ItemID != 0 && items[i].ItemID == _item.ItemID)
 			{
-				return false;
+				int taken = Mathf.Min(toRemove, items[i].ItemAmount);
+				TakeUnits(items, i, taken, false);
+				toRemove -= taken;
 			}
-			TakeUnits(items, cellNum, toRemove, false);
 		}
 		SavePlayerInventory(items);
 		return true;
@@ -239,22 +215,17 @@ public class InventoryItemFunctions : MonoBehaviour
 
 	/// <summary>
 	/// Adds a picked-up or gathered item: a stackable item joins a cell of the same item, others take
-	/// the first empty cell. False when the inventory is full or the item is the empty hand.
+	/// the first empty cell. False when the inventory is full.
 	/// </summary>
-	public static bool AddItemToInventory (Inventory_Item item)
+	public static bool AddItemToInventory (Inventory_Item _item)
 	{
-		if (item == null || item.ItemID == 0)
-		{
-			return false;
-		}
-
 		List<Inventory_Item> items = GetInventoryItems(0);
 		int cellNum = -1;
-		if (item.ItemIsStackable)
+		if (_item.ItemIsStackable)
 		{
 			for (int i = 0; i < items.Count; i++)
 			{
-				if (items[i].ItemID == item.ItemID)
+				if (items[i].ItemID == _item.ItemID)
 				{
 					cellNum = i;
 					break;
@@ -264,7 +235,7 @@ public class InventoryItemFunctions : MonoBehaviour
 
 		if (cellNum != -1)
 		{
-			items[cellNum].ItemAmount += item.ItemAmount;
+			items[cellNum].ItemAmount += _item.ItemAmount;
 		}
 		else
 		{
@@ -273,46 +244,36 @@ public class InventoryItemFunctions : MonoBehaviour
 			{
 				return false;
 			}
-			items[cellNum] = item;
+			items[cellNum] = _item;
 		}
 		SavePlayerInventory(items);
 		return true;
 	}
 
-	private static string InventoryKey (int inventoryIndex)
+	private static string InventoryKey (int _inventoryIndex)
 	{
-		return inventoryIndex == 0 ? "PlayerInventory" : "Inventory" + inventoryIndex;
+		return _inventoryIndex == 0 ? "PlayerInventory" : "Inventory" + _inventoryIndex;
 	}
 
-	private static void SavePlayerInventory (List<Inventory_Item> items)
+	private static void SavePlayerInventory (List<Inventory_Item> _items)
 	{
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerInventory", ParseInventoryItemsToString(items));
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerInventory", ParseInventoryItemsToString(_items));
 	}
 
-	private static Inventory_Item ParseCell (string cell)
+	private static Inventory_Item ParseCell (string _cell)
 	{
-		string[] values = cell.Split(';');
-		int itemID, amount, health;
-		if (values.Length < 3 || !int.TryParse(values[0], out itemID) || !int.TryParse(values[1], out amount) || !int.TryParse(values[2], out health))
-		{
-			return new Inventory_Empty();
-		}
-
-		Inventory_Item item = InventoryItemList.getItemClassById(itemID);
-		if (item.ItemID == 0)
-		{
-			return item;
-		}
-		item.ItemAmount = amount;
-		item.CurrentHealth = health;
+		string[] values = _cell.Split(';');
+		Inventory_Item item = InventoryItemList.getItemClassById(int.Parse(values[0]));
+		item.ItemAmount = int.Parse(values[1]);
+		item.CurrentHealth = int.Parse(values[2]);
 		return item;
 	}
 
-	private static int FindCell (List<Inventory_Item> items, string itemName)
+	private static int FindCell (List<Inventory_Item> _items, string _itemName)
 	{
-		for (int i = 0; i < items.Count; i++)
+		for (int i = 0; i < _items.Count; i++)
 		{
-			if (items[i].ItemName == itemName)
+			if (_items[i].ItemName == _itemName)
 			{
 				return i;
 			}
@@ -324,26 +285,26 @@ public class InventoryItemFunctions : MonoBehaviour
 	/// Takes units from a cell of the list; a cell that runs out holds the empty hand, or, where
 	/// leaveReusable is set, the item's isReusable. False where the cell holds nothing.
 	/// </summary>
-	private static bool TakeUnits (List<Inventory_Item> items, int cellNum, int amount, bool leaveReusable)
+	private static bool TakeUnits (List<Inventory_Item> _items, int _cellNum, int _amount, bool _leaveReusable)
 	{
-		if (items == null || cellNum < 0 || cellNum >= items.Count || items[cellNum].ItemID == 0)
+		if (_cellNum < 0 || _cellNum >= _items.Count || _items[_cellNum].ItemID == 0)
 		{
 			return false;
 		}
 
-		Inventory_Item item = items[cellNum];
-		item.ItemAmount -= amount;
+		Inventory_Item item = _items[_cellNum];
+		item.ItemAmount -= _amount;
 		if (item.ItemAmount <= 0)
 		{
-			if (leaveReusable && item.isReusable != null)
+			if (_leaveReusable && item.isReusable != null)
 			{
 				Inventory_Item leftBehind = InventoryItemList.getItemClassById(item.isReusable.ItemID);
 				leftBehind.ItemAmount = 1;
-				items[cellNum] = leftBehind;
+				_items[_cellNum] = leftBehind;
 			}
 			else
 			{
-				items[cellNum] = new Inventory_Empty();
+				_items[_cellNum] = new Inventory_Empty();
 			}
 		}
 		return true;

@@ -14,11 +14,11 @@ public class InventoryItemList : MonoBehaviour
 	/// <summary>
 	/// A new instance of the item with this ItemName, or Inventory_Empty where none has it.
 	/// </summary>
-	public static Inventory_Item getItemClass (string itemName)
+	public static Inventory_Item getItemClass (string _itemName)
 	{
 		LoadCatalog();
 		Type itemType;
-		if (itemName != null && itemsByName.TryGetValue(itemName, out itemType))
+		if (_itemName != null && itemsByName.TryGetValue(_itemName, out itemType))
 		{
 			return (Inventory_Item)Activator.CreateInstance(itemType);
 		}
@@ -29,11 +29,11 @@ public class InventoryItemList : MonoBehaviour
 	/// A new instance of the item with this ItemID, as a stored inventory names it, or
 	/// Inventory_Empty where none has it.
 	/// </summary>
-	public static Inventory_Item getItemClassById (int itemID)
+	public static Inventory_Item getItemClassById (int _itemID)
 	{
 		LoadCatalog();
 		Type itemType;
-		if (itemsByID.TryGetValue(itemID, out itemType))
+		if (itemsByID.TryGetValue(_itemID, out itemType))
 		{
 			return (Inventory_Item)Activator.CreateInstance(itemType);
 		}
@@ -63,27 +63,12 @@ public class InventoryItemList : MonoBehaviour
 
 		Dictionary<string, Type> byName = new Dictionary<string, Type>();
 		Dictionary<int, Type> byID = new Dictionary<int, Type>();
-		List<Type> itemTypes = new List<Type>();
 		foreach (Type type in typeof(Inventory_Item).Assembly.GetTypes())
 		{
-			if (type.IsSubclassOf(typeof(Inventory_Item)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+			if (type.IsSubclassOf(typeof(Inventory_Item)))
 			{
-				itemTypes.Add(type);
-			}
-		}
-		// Sorted by class name so that, should two classes ever share a name or an ID, the same one
-		// wins on every run.
-		itemTypes.Sort((a, b) => string.CompareOrdinal(a.Name, b.Name));
-
-		foreach (Type type in itemTypes)
-		{
-			Inventory_Item item = (Inventory_Item)Activator.CreateInstance(type);
-			if (!byName.ContainsKey(item.ItemName))
-			{
+				Inventory_Item item = (Inventory_Item)Activator.CreateInstance(type);
 				byName.Add(item.ItemName, type);
-			}
-			if (item.ItemID >= 0 && !byID.ContainsKey(item.ItemID))
-			{
 				byID.Add(item.ItemID, type);
 			}
 		}

@@ -10,16 +10,16 @@ public class InworldItem : MonoBehaviour {
 	private bool isHighlighted;
 	private Color normalColor;
 
-	void OnTriggerEnter (Collider other) {
-		if (other.name == "PlayerHitCollider" && !isHighlighted) {
+	void OnTriggerEnter (Collider _collider) {
+		if (_collider.name == "PlayerHitCollider" && !isHighlighted) {
 			isHighlighted = true;
 			normalColor = GetComponent<Renderer>().material.color;
 			GetComponent<Renderer>().material.color = HighlightColor;
 		}
 	}
 
-	void OnTriggerExit (Collider other) {
-		if (other.name == "PlayerHitCollider") {
+	void OnTriggerExit (Collider _collider) {
+		if (_collider.name == "PlayerHitCollider") {
 			DeactivateHighlighted();
 		}
 	}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// An item details panel (tagged ItemDetailsPanel) beside an inventory panel: shows the item of
-/// "CurrentSelectedItemDetails" (ItemID;ItemAmount;CurrentHealth), or nothing when none is selected.
+/// "CurrentSelectedItemDetails" (ItemID;ItemAmount;CurrentHealth).
 /// </summary>
 public class ItemDetailsPrefab : MonoBehaviour {
 	public GUITexture ItemImage;
@@ -13,18 +13,9 @@ public class ItemDetailsPrefab : MonoBehaviour {
 	/// <summary>The tag of the inventory panel the shown item is in, for the move button.</summary>
 	public string PanelTag = string.Empty;
 
-	public void UpdateDisplay (string panelTag) {
-		PanelTag = panelTag;
+	public void UpdateDisplay (string _panelTag) {
+		PanelTag = _panelTag;
 		string selected = GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails");
-		if (selected == string.Empty) {
-			ItemImage.texture = null;
-			NameText.text = string.Empty;
-			DescriptionText.text = string.Empty;
-			AmountText.text = string.Empty;
-			HealthText.text = string.Empty;
-			return;
-		}
-
 		string[] values = selected.Split(';');
 		Inventory_Item item = InventoryItemList.getItemClassById(int.Parse(values[0]));
 		ItemImage.texture = item.ItemTexture;

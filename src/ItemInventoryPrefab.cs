@@ -13,7 +13,7 @@ public class ItemInventoryPrefab : PlayerInventoryPrefab {
 
 	protected override string CellButtonMessage { get { return "ItemInventoryCellButtonAction"; } }
 
-	protected override void SaveItems (List<Inventory_Item> items) {
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "Inventory" + ContainerInventory, InventoryItemFunctions.ParseInventoryItemsToString(items));
+	protected override void SaveItems (List<Inventory_Item> _items) {
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "Inventory" + ContainerInventory, InventoryItemFunctions.ParseInventoryItemsToString(_items));
 	}
 }

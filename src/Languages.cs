@@ -11,7 +11,7 @@ public class Languages : MonoBehaviour {
 	/// The game's text is written in English, and no other language is chosen, so a key is its
 	/// own English text.
 	/// </summary>
-	public string Translate (string key) {
-		return key;
+	public string Translate (string _key) {
+		return _key;
 	}
 }

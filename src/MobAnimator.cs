@@ -5,7 +5,7 @@ using UnityEngine;
 /// the states).
 /// </summary>
 public class MobAnimator : MonoBehaviour {
-	public void DoAnimation (MobBrain.MobStates state) {
-		GetComponent<Animation>().CrossFade(state.ToString());
+	public void DoAnimation (MobBrain.MobStates _state) {
+		GetComponent<Animation>().CrossFade(_state.ToString());
 	}
 }

@@ -6,8 +6,8 @@ using UnityEngine;
 public class MobHealth : MonoBehaviour {
 	public int Health = 100;
 
-	public void GetHit (int damage) {
-		Health -= damage;
+	public void GetHit (int _damage) {
+		Health -= _damage;
 		if (Health <= 0) {
 			Health = 0;
 			Destroy(gameObject);

@@ -46,8 +46,8 @@ public class MobRoam : MonoBehaviour {
 		SetState(MobBrain.MobStates.Idle);
 	}
 
-	void SetState (MobBrain.MobStates state) {
-		GetComponent<MobBrain>().CurrentState = state;
-		GetComponent<MobAnimator>().DoAnimation(state);
+	void SetState (MobBrain.MobStates _state) {
+		GetComponent<MobBrain>().CurrentState = _state;
+		GetComponent<MobAnimator>().DoAnimation(_state);
 	}
 }

@@ -35,16 +35,16 @@ public class OrbitCamera : MonoBehaviour {
 		transform.rotation = Quaternion.LookRotation(followed.position + Vector3.up * lookHeight - transform.position);
 	}
 
-	public void SetTarget (Transform newTarget) {
-		target = newTarget;
+	public void SetTarget (Transform _newTarget) {
+		target = _newTarget;
 	}
 
-	public void SetSensitivity (float newSensitivity) {
-		sensitivity = newSensitivity;
+	public void SetSensitivity (float _newSensitivity) {
+		sensitivity = _newSensitivity;
 	}
 
 	/// <summary>How far the camera sees.</summary>
-	public void SetDrawDistance (float drawDistance) {
-		GetComponent<Camera>().farClipPlane = drawDistance;
+	public void SetDrawDistance (float _drawDistance) {
+		GetComponent<Camera>().farClipPlane = _drawDistance;
 	}
 }

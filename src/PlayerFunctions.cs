@@ -8,42 +8,42 @@ public class PlayerFunctions : MonoBehaviour
 {
 	private const int StatMax = 100;
 
-	public static void AddPlayerStamina (int amount)
+	public static void AddPlayerStamina (int _amount)
 	{
-		AddToStat("PlayerStamina", amount);
+		AddToStat("PlayerStamina", _amount);
 	}
 
-	public static void AddPlayerHunger (int amount)
+	public static void AddPlayerHunger (int _amount)
 	{
-		AddToStat("PlayerHunger", amount);
+		AddToStat("PlayerHunger", _amount);
 	}
 
-	public static void AddPlayerThirst (int amount)
+	public static void AddPlayerThirst (int _amount)
 	{
-		AddToStat("PlayerThirst", amount);
+		AddToStat("PlayerThirst", _amount);
 	}
 
 	/// <summary>
 	/// The resist setters take absolute Time.time deadlines.
 	/// </summary>
-	public static void SetHungerResistTime (float endTime)
+	public static void SetHungerResistTime (float _endTime)
 	{
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "HungerResistTimeEnd", endTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "HungerResistTimeEnd", _endTime);
 	}
 
-	public static void SetThirstResistTime (float endTime)
+	public static void SetThirstResistTime (float _endTime)
 	{
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "ThirstResistTimeEnd", endTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "ThirstResistTimeEnd", _endTime);
 	}
 
-	public static void SetTemperatureResistTime (float endTime)
+	public static void SetTemperatureResistTime (float _endTime)
 	{
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "TemperatureResistTimeEnd", endTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "TemperatureResistTimeEnd", _endTime);
 	}
 
-	public static void SetRadiationResistTime (float endTime)
+	public static void SetRadiationResistTime (float _endTime)
 	{
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "RadiationResistTimeEnd", endTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "RadiationResistTimeEnd", _endTime);
 	}
 
 	/// <summary>
@@ -59,9 +59,9 @@ public class PlayerFunctions : MonoBehaviour
 		return gender;
 	}
 
-	private static void AddToStat (string statName, int amount)
+	private static void AddToStat (string _statName, int _amount)
 	{
-		int value = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, statName) + amount;
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, statName, Mathf.Clamp(value, 0, StatMax));
+		int value = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, _statName) + _amount;
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, _statName, Mathf.Clamp(value, 0, StatMax));
 	}
 }

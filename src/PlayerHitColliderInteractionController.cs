@@ -7,20 +7,20 @@ using UnityEngine;
 public class PlayerHitColliderInteractionController : MonoBehaviour {
 	public GameObject currentCollidingObject;
 
-	void OnTriggerEnter (Collider other) {
-		if (!IsOwnCharacter(other.transform)) {
-			currentCollidingObject = other.gameObject;
+	void OnTriggerEnter (Collider _collider) {
+		if (!IsOwnCharacter(_collider.transform)) {
+			currentCollidingObject = _collider.gameObject;
 		}
 	}
 
-	void OnTriggerExit (Collider other) {
-		if (other.gameObject == currentCollidingObject) {
+	void OnTriggerExit (Collider _collider) {
+		if (_collider.gameObject == currentCollidingObject) {
 			currentCollidingObject = null;
 		}
 	}
 
-	bool IsOwnCharacter (Transform other) {
-		for (Transform t = other; t != null; t = t.parent) {
+	bool IsOwnCharacter (Transform _other) {
+		for (Transform t = _other; t != null; t = t.parent) {
 			if (t == transform.parent) {
 				return true;
 			}

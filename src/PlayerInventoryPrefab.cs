@@ -56,9 +56,9 @@ public class PlayerInventoryPrefab : MonoBehaviour {
 		}
 	}
 
-	void TapCellAt (Vector3 screenPosition) {
+	void TapCellAt (Vector3 _screenPosition) {
 		foreach (Transform cell in transform) {
-			if (cell.GetComponent<InventoryItemCell>() != null && cell.GetComponent<GUITexture>().HitTest(screenPosition)) {
+			if (cell.GetComponent<InventoryItemCell>() != null && cell.GetComponent<GUITexture>().HitTest(_screenPosition)) {
 				cell.SendMessage(CellButtonMessage);
 				return;
 			}
@@ -66,27 +66,27 @@ public class PlayerInventoryPrefab : MonoBehaviour {
 	}
 
 	/// <summary>Swaps the pending cell's item with toCell's, saves the inventory and ends the move.</summary>
-	public void MoveInventoryItem (int toCell) {
+	public void MoveInventoryItem (int _toCell) {
 		List<Inventory_Item> items = InventoryItemFunctions.GetInventoryItems(InventoryIndex);
 		Inventory_Item moved = items[movingCellNum];
-		items[movingCellNum] = items[toCell];
-		items[toCell] = moved;
+		items[movingCellNum] = items[_toCell];
+		items[_toCell] = moved;
 		SaveItems(items);
 		movingCellNum = -1;
 		ShowItems();
 	}
 
-	public void SelectInventoryItem (int cellNum, Transform cell) {
+	public void SelectInventoryItem (int _cellNum, Transform _cell) {
 		selectedBorder.SetActive(true);
-		selectedBorder.transform.position = cell.position;
+		selectedBorder.transform.position = _cell.position;
 	}
 
-	public Inventory_Item GetItemByIndex (int index) {
-		return InventoryItemFunctions.GetInventoryItems(InventoryIndex)[index];
+	public Inventory_Item GetItemByIndex (int _index) {
+		return InventoryItemFunctions.GetInventoryItems(InventoryIndex)[_index];
 	}
 
-	protected virtual void SaveItems (List<Inventory_Item> items) {
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerInventory", InventoryItemFunctions.ParseInventoryItemsToString(items));
+	protected virtual void SaveItems (List<Inventory_Item> _items) {
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerInventory", InventoryItemFunctions.ParseInventoryItemsToString(_items));
 	}
 
 	/// <summary>Draws each cell's item; the player's inventory also redraws the hotbar, its first cells.</summary>

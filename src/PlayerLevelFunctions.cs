@@ -14,20 +14,20 @@ public class PlayerLevelFunctions : MonoBehaviour
 	/// Experience counts double while Time.time is before "DoubleExpTimeEnd" (set by eating hound
 	/// meat).
 	/// </summary>
-	public static void AddPlayerExperience (string skill, int amount)
+	public static void AddPlayerExperience (string _skill, int _amount)
 	{
 		string gameID = CurrentGame.instance.CURRENT_GAME_ID;
 		if (Time.time < GameMemory.GetFloat(gameID, "DoubleExpTimeEnd"))
 		{
-			amount *= 2;
+			_amount *= 2;
 		}
-		int experience = GameMemory.GetInt(gameID, skill + "Experience") + amount;
-		GameMemory.Set(gameID, skill + "Experience", Mathf.Max(experience, 0));
+		int experience = GameMemory.GetInt(gameID, _skill + "Experience") + _amount;
+		GameMemory.Set(gameID, _skill + "Experience", Mathf.Max(experience, 0));
 	}
 
-	public static int GetPlayerLevel (string skill)
+	public static int GetPlayerLevel (string _skill)
 	{
-		int experience = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, skill + "Experience");
+		int experience = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, _skill + "Experience");
 		int level = 1 + (int)System.Math.Sqrt(experience / (double)ExperiencePerLevelSquared);
 		return Mathf.Min(level, MaxLevel);
 	}

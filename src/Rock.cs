@@ -1,6 +1,6 @@
 /// <summary>A rock (tagged "rock"): a hit gives a stone and Mining experience.</summary>
 public class Rock : GatherObject {
-	public Rock () {
+	void Awake () {
 		ItemGiven = "Stone";
 		Skill = "Mining";
 	}

@@ -19,7 +19,7 @@ public class StartSinglePlayerWindowPrefab : MonoBehaviour {
 	}
 
 	/// <summary>Stores a new game with a new id in the first free slot: it starts in MainWorld with an empty inventory.</summary>
-	public void CreateNewGame (string gameName) {
+	public void CreateNewGame (string _gameName) {
 		for (int n = 1; n <= MaxSavedGames; n++) {
 			if (PlayerPrefs.GetString("SavedGame" + n) == string.Empty) {
 				int idNumber = PlayerPrefs.GetInt("LastCreatedGameID") + 1;
@@ -28,7 +28,7 @@ public class StartSinglePlayerWindowPrefab : MonoBehaviour {
 
 				PlayerPrefs.SetString("SavedGame" + n, gameID);
 				PlayerPrefs.SetString("CurrentLoadingLevel " + gameID, "MainWorld");
-				GameMemory.Set(gameID, "GameName", gameName);
+				GameMemory.Set(gameID, "GameName", _gameName);
 				GameMemory.Set(gameID, "PlayerInventory", string.Empty);
 				ListSavedGames();
 				return;
@@ -36,8 +36,8 @@ public class StartSinglePlayerWindowPrefab : MonoBehaviour {
 		}
 	}
 
-	public void SelectNewCell (int cellNum) {
-		selectedCellNum = cellNum;
+	public void SelectNewCell (int _cellNum) {
+		selectedCellNum = _cellNum;
 		ListSavedGames();
 	}
 

@@ -1,6 +1,6 @@
 /// <summary>A tree (tagged "tree"): a hit gives a log and Lumbering experience.</summary>
 public class Tree : GatherObject {
-	public Tree () {
+	void Awake () {
 		ItemGiven = "Log";
 		Skill = "Lumbering";
 	}

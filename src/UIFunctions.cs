@@ -28,7 +28,7 @@ public class UIFunctions : MonoBehaviour {
 		}
 
 		Inventory_Item selected = InventoryItemFunctions.GetSelectedConstantInventoryItem();
-		if (WeaponController.instance != null && (WeaponController.instance.CurrentItem == null || WeaponController.instance.CurrentItem.ItemID != selected.ItemID)) {
+		if (WeaponController.instance.CurrentItem.ItemID != selected.ItemID) {
 			WeaponController.instance.WearWeapon(selected);
 		}
 	}
@@ -39,17 +39,17 @@ public class UIFunctions : MonoBehaviour {
 		ShowStat("Thirst");
 	}
 
-	public static void DoActionButtonDisplay (Inventory_Item item) {
-		GameObject.Find("ActionButtonText").GetComponent<GUIText>().text = Languages.instance.Translate(item.ItemMainUsageButton);
+	public static void DoActionButtonDisplay (Inventory_Item _item) {
+		GameObject.Find("ActionButtonText").GetComponent<GUIText>().text = Languages.instance.Translate(_item.ItemMainUsageButton);
 	}
 
 	/// <summary>An inventory or hotbar cell: the item's texture, and its amount where above 1.</summary>
-	public static void ShowItemInCell (Transform cell, Inventory_Item item) {
-		cell.GetComponent<GUITexture>().texture = item.ItemTexture;
-		cell.GetComponentInChildren<GUIText>().text = item.ItemAmount > 1 ? item.ItemAmount.ToString() : string.Empty;
+	public static void ShowItemInCell (Transform _cell, Inventory_Item _item) {
+		_cell.GetComponent<GUITexture>().texture = _item.ItemTexture;
+		_cell.GetComponentInChildren<GUIText>().text = _item.ItemAmount > 1 ? _item.ItemAmount.ToString() : string.Empty;
 	}
 
-	static void ShowStat (string stat) {
-		GameObject.Find(stat + "Bar").GetComponent<GUIText>().text = Languages.instance.Translate(stat) + " " + GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Player" + stat);
+	static void ShowStat (string _stat) {
+		GameObject.Find(_stat + "Bar").GetComponent<GUIText>().text = Languages.instance.Translate(_stat) + " " + GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Player" + _stat);
 	}
 }

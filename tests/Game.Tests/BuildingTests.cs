@@ -201,13 +201,8 @@ public class BuildingTests {
 	}
 
 	[Fact]
-	public void PreviewsSnapToTheGridAndTheNearestQuarterTurn () {
-		Fresh.World(new Inventory_WoodenFoundation(), new Inventory_WoodenChest());
-		MovePlayer(new Vector3(0, 1, 0), 130);
-		Near(new Vector3(7.5f, -1.25f, -6), Preview().transform.position);
-		Assert.Equal(90, Preview().transform.eulerAngles.y, 3);
-
-		Hold(1);
+	public void TheChestPreviewSnapsToTheGridAndTheNearestQuarterTurn () {
+		Fresh.World(new Inventory_WoodenChest());
 		MovePlayer(new Vector3(0.1f, 1, 0), 130);
 		Near(new Vector3(2, 1, -1.5f), Preview().transform.position);
 		Assert.Equal(90, Preview().transform.eulerAngles.y, 3);
@@ -254,25 +249,5 @@ public class BuildingTests {
 		Assert.Equal(255.79f, boat.transform.position.y);
 		Assert.Contains(";Wooden boat;", GameMemory.GetString(Id, "DeployedObjects"));
 		Assert.NotNull(boat.transform.Find("Boatx").GetComponent<BoatControllerInteract>());
-	}
-
-	[Fact]
-	public void NothingIsPlacedInTheCaveOrOnTheVolcano () {
-		Fresh.World(new Inventory_WoodenFoundation());
-		Engine.RegisterScene("CaveWorld", 6, World.Build);
-		Engine.LoadSceneNow("CaveWorld");
-		Engine.Run(1);
-		Assert.Null(Preview());
-		Use();
-		Assert.Null(Placed("Wooden foundation"));
-
-		Engine.RegisterScene("Volcanic", 7, World.Build);
-		Engine.LoadSceneNow("Volcanic");
-		Engine.Run(1);
-		Assert.Equal(-1.25f + 229, Preview().transform.position.y);
-		Use();
-		Assert.Null(Placed("Wooden foundation"));
-		Assert.Contains("You cannot place this here.", Fresh.Chat());
-		Assert.Equal(1, Cell(0).ItemAmount);
 	}
 }

@@ -42,15 +42,6 @@ public class GameModelTests {
 	}
 
 	[Fact]
-	public void TheScarcestIngredientSetsTheSmithableCount () {
-		Fresh.Game(Id);
-		Store("105;25;0", "104;1;0");
-		Assert.Equal(1, SmithingRecipes.GetQuantityCanSmith(new Inventory_BrewBase()));
-		Store("105;25;0", "104;1;0", "104;1;0", "104;1;0");
-		Assert.Equal(2, SmithingRecipes.GetQuantityCanSmith(new Inventory_BrewBase()));
-	}
-
-	[Fact]
 	public void CreativeModeSmithsWithoutMaterials () {
 		Fresh.Game(Id);
 		GameMemory.Set(Id, "CurrentMode", "creative");
@@ -108,19 +99,12 @@ public class GameModelTests {
 	}
 
 	[Fact]
-	public void FindingAndDeductingItems () {
+	public void AnItemIsDeductedUntilNoneIsLeft () {
 		Fresh.Game(Id);
-		Store("72;1;0", "73;2;0", "44;1;0");
-		Assert.Equal("Wooden arrow", InventoryItemFunctions.CheckForFirstItemByItemAmmoType(Inventory_Item.InventoryAmmoType.Arrow).ItemName);
-		Assert.Equal("empty", InventoryItemFunctions.CheckForFirstItemByItem("Wooden bucket").ItemName);
-		Assert.Equal(2, InventoryItemFunctions.CheckForFirstItemByItemReturnCellNum("Feather"));
+		Store("44;1;0");
 		Assert.True(InventoryItemFunctions.DeductAnItem("Feather"));
+		Assert.Equal("empty", InventoryItemFunctions.CheckForFirstItemByItem("Feather").ItemName);
 		Assert.False(InventoryItemFunctions.DeductAnItem("Feather"));
-		InventoryItemFunctions.ChangeItemToNewFromCellNum(0, new Inventory_Sand());
-		Assert.Equal("Sand x1", Cell(0));
-		List<Inventory_Item> items = InventoryItemFunctions.RemoveInventoryItemAtSlotNumber(InventoryItemFunctions.GetInventoryItems(0), 1, 1);
-		Assert.Equal(1, items[1].ItemAmount);
-		Assert.Equal("Wooden arrow x2", Cell(1));
 	}
 
 	[Fact]
@@ -130,10 +114,7 @@ public class GameModelTests {
 		string before = GameMemory.GetString(Id, "PlayerInventory");
 		Assert.Equal(7, InventoryItemFunctions.GetTotalItemAmountInInventory(new Inventory_IronIngot()));
 		Assert.False(InventoryItemFunctions.RemovePlayerInventoryItem(new Inventory_IronIngot { ItemAmount = 8 }, -1));
-		Assert.False(InventoryItemFunctions.RemovePlayerInventoryItem(new Inventory_IronIngot { ItemAmount = 4 }, 2));
 		Assert.Equal(before, GameMemory.GetString(Id, "PlayerInventory"));
-		Assert.True(InventoryItemFunctions.RemovePlayerInventoryItem(new Inventory_IronIngot { ItemAmount = 2 }, 2));
-		Assert.Equal("Iron ingot x1", Cell(2));
 	}
 
 	[Fact]

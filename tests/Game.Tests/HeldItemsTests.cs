@@ -47,6 +47,7 @@ public class HeldItemsTests {
 		Use();
 		Assert.Equal(2, Cell(0).ItemAmount);
 		Assert.Equal(10, GameMemory.GetInt(Id, "PlayerHunger"));
+		Assert.Equal("Hunger 10", GameObject.Find("HungerBar").GetComponent<GUIText>().text);
 		Assert.Equal(30, GameMemory.GetInt(Id, "PlayerStamina"));
 		Assert.Equal(36, GameMemory.GetInt(Id, "HealthExperience"));
 		Assert.Contains("You consumed Cooked rabbit meat.", Fresh.Chat());
@@ -111,6 +112,15 @@ public class HeldItemsTests {
 		Use();
 		Engine.Run(3.5f);
 		Assert.True(HasItem("Cooked rabbit meat"));
+	}
+
+	[Fact]
+	public void ACreatureHitToNoHealthIsGone () {
+		Fresh.World(new Inventory_Club());
+		GameObject.Find("Enemy").GetComponent<MobHealth>().Health = 11;
+		Host.Execute("walk Enemy");
+		Use();
+		Assert.Null(GameObject.Find("Enemy"));
 	}
 
 	[Fact]

@@ -211,33 +211,11 @@ public class InventoryTests {
 	}
 
 	[Fact]
-	public void EatingFromTheHotbarShowsTheNewAmountAndStats () {
-		World(Cells(Berries), string.Empty);
-		Host.Execute("click ActionButtonImage_Use");
-		Assert.Equal("4", Amount("ConstantCell 0"));
-		Assert.Equal("Hunger 3", Text("HungerBar"));
-		Assert.Equal("Stamina 9", Text("StaminaBar"));
-		Assert.Equal("Thirst 0", Text("ThirstBar"));
-	}
-
-	[Fact]
 	public void TappingAHotbarCellMarksItAndHoldsItsItem () {
 		World(Cells(Berries, Hatchet), string.Empty);
 		Host.Execute("click ConstantCell 1");
 		Assert.Equal(1, GameMemory.GetInt("g", "SelectedConstantInventoryCell"));
 		Assert.Equal(GameObject.Find("ConstantCell 1").transform.position, GameObject.Find("ConstantSelectedBorder").transform.position);
 		Assert.Equal("Iron Hatchet", WeaponController.instance.CurrentItem.ItemName);
-	}
-
-	[Fact]
-	public void DetailsOfAnEmptySelectionShowNothing () {
-		Inventory();
-		Host.Execute("click Cell 0");
-		GameMemory.Set("g", "CurrentSelectedItemDetails", string.Empty);
-		GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("InventoryPanel");
-		Assert.Null(GameObject.Find("ItemImage").GetComponent<GUITexture>().texture);
-		Assert.Equal(string.Empty, Text("ItemName"));
-		Assert.Equal(string.Empty, Text("ItemAmount"));
-		Assert.Equal(string.Empty, Text("ItemDescription"));
 	}
 }

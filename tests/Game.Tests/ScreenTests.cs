@@ -246,8 +246,16 @@ public class ScreenTests {
 	}
 
 	[Fact]
-	public void ButtonShowDrawsItsLabelInItsRect () {
-		Fresh.World();
-		Assert.Contains("label \"Play\" in " + new Rect(20, 80, 120, 30), Host.Show());
+	public void ChatLinesMoveUpForEachNewOneAndLeaveAboveTheChatArea () {
+		Fresh.Game("g");
+		ChatFunctions.AddChatMessage("game", "first");
+		ChatFunctions.AddChatMessage("game", "second");
+		Assert.Equal(0.23f, GameObject.Find("ChatPanel").transform.GetChild(0).position.y, 3);
+		for (int i = 0; i < 5; i++) {
+			ChatFunctions.AddChatMessage("game", "more");
+		}
+		Engine.Frame();
+		Assert.DoesNotContain("first", Fresh.Chat());
+		Assert.Contains("second", Fresh.Chat());
 	}
 }
