@@ -9,9 +9,10 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+// The chat script only names this namespace in a using directive; a type is needed for it to exist.
 namespace ExitGames.Client.Photon
 {
-	public class Hashtable : System.Collections.Hashtable { }
+	public static class NamespaceOnly { }
 }
 
 namespace Photon
@@ -21,7 +22,7 @@ namespace Photon
 	}
 }
 
-public enum PhotonTargets { All, Others, OthersBuffered }
+public enum PhotonTargets { All }
 
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
@@ -38,7 +39,7 @@ public class PhotonPlayer {
 	}
 
 	public override string ToString () {
-		return "#" + ID.ToString("00") + " '" + name + "'";
+		return name + " (player " + ID + ")";
 	}
 }
 
@@ -90,13 +91,10 @@ public class PhotonView : UnityEngine.MonoBehaviour {
 		return component.GetComponent<PhotonView>();
 	}
 
-	/// <summary>Calls the [PunRPC] method on every copy of this view (Others: all but this one),
-	/// adding a PhotonMessageInfo from the local player where the method takes one.</summary>
+	/// <summary>Calls the [PunRPC] method on every copy of this view, adding a PhotonMessageInfo
+	/// from the local player where the method takes one.</summary>
 	public void RPC (string methodName, PhotonTargets target, params object[] parameters) {
 		foreach (PhotonView view in PhotonNetwork.Copies(this)) {
-			if ((target == PhotonTargets.Others || target == PhotonTargets.OthersBuffered) && view == this) {
-				continue;
-			}
 			PhotonNetwork.CallRpc(view, methodName, parameters);
 		}
 	}
@@ -206,16 +204,7 @@ public static class PhotonNetwork {
 
 	/// <summary>Loads the prefab from Resources and makes it the local player's, with new view ids.</summary>
 	public static GameObject Instantiate (string prefabName, Vector3 position, Quaternion rotation, int group) {
-		if (!connected) {
-			Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Client should be in a room.");
-			return null;
-		}
-		UnityEngine.Object prefab = Resources.Load(prefabName, typeof(GameObject));
-		if (prefab == null) {
-			Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Verify the Prefab is in a Resources folder.");
-			return null;
-		}
-		GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(prefabName, typeof(GameObject)), position, rotation);
 		foreach (PhotonView v in go.GetComponentsInChildren<PhotonView>(true)) {
 			v.viewID = ++lastViewID;
 			v.owner = player;

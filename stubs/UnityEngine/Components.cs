@@ -10,9 +10,7 @@ namespace UnityEngine
 
 	public class Texture2D : Texture { }
 
-	public class AudioClip : Object {
-		public float length = 1f;
-	}
+	public class AudioClip : Object { }
 
 	[Serializable]
 	public class Material {
@@ -75,7 +73,7 @@ namespace UnityEngine
 		public float distance { get; internal set; }
 	}
 
-	/// <summary>An axis-aligned box: the transform's position, sized by its scale (and a box collider's center and size).</summary>
+	/// <summary>An axis-aligned box: the transform's position, sized by its scale (and a box collider's size).</summary>
 	public class Collider : Component {
 		public bool enabled = true;
 		public bool isTrigger;
@@ -86,7 +84,7 @@ namespace UnityEngine
 				if (box == null) {
 					return new Bounds(transform.position, Abs(transform.lossyScale));
 				}
-				return new Bounds(transform.TransformPoint(box.center), Abs(Vector3.Scale(transform.lossyScale, box.size)));
+				return new Bounds(transform.position, Abs(Vector3.Scale(transform.lossyScale, box.size)));
 			}
 		}
 
@@ -98,7 +96,6 @@ namespace UnityEngine
 	}
 
 	public class BoxCollider : Collider {
-		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 	}
 
@@ -268,7 +265,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		[SerializeField] float volumeLevel = 1f;
 		public bool loop;
-		float playStarted = -1f;
 
 		/// <summary>Kept within 0..1, as in Unity.</summary>
 		public float volume {
@@ -276,13 +272,7 @@ namespace UnityEngine
 			set { volumeLevel = Mathf.Clamp01(value); }
 		}
 
-		public void Play () {
-			playStarted = Time.time;
-		}
-
-		public bool isPlaying {
-			get { return playStarted >= 0 && (loop || clip == null || Time.time - playStarted < clip.length); }
-		}
+		public void Play () { }
 	}
 
 	public class Animator : Behaviour {
@@ -294,10 +284,7 @@ namespace UnityEngine
 	}
 
 	public class Animation : Behaviour {
-		/// <summary>The clip last asked for.</summary>
-		public string current = string.Empty;
-
-		public void CrossFade (string animation) { current = animation; }
-		public void PlayQueued (string animation) { current = animation; }
+		public void CrossFade (string animation) { }
+		public void PlayQueued (string animation) { }
 	}
 }

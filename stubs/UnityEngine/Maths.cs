@@ -61,10 +61,6 @@ namespace UnityEngine {
 
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0f); }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
-
-		public override string ToString () {
-			return string.Format (CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y);
-		}
 	}
 
 	public struct Quaternion {
@@ -187,18 +183,6 @@ namespace UnityEngine {
 			Vector3 t = 2f * Vector3.Cross (u, v);
 			return v + q.w * t + Vector3.Cross (u, t);
 		}
-
-		public override bool Equals (object other) {
-			if (!(other is Quaternion)) return false;
-			Quaternion q = (Quaternion)other;
-			return x.Equals (q.x) && y.Equals (q.y) && z.Equals (q.z) && w.Equals (q.w);
-		}
-		public override int GetHashCode () {
-			return x.GetHashCode () ^ (y.GetHashCode () << 2) ^ (z.GetHashCode () >> 2) ^ (w.GetHashCode () >> 1);
-		}
-		public override string ToString () {
-			return string.Format (CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w);
-		}
 	}
 
 	public struct Color {
@@ -217,14 +201,6 @@ namespace UnityEngine {
 		}
 		public static bool operator != (Color p, Color q) { return !(p == q); }
 
-		public override bool Equals (object other) {
-			if (!(other is Color)) return false;
-			Color c = (Color)other;
-			return r.Equals (c.r) && g.Equals (c.g) && b.Equals (c.b) && a.Equals (c.a);
-		}
-		public override int GetHashCode () {
-			return r.GetHashCode () ^ (g.GetHashCode () << 2) ^ (b.GetHashCode () >> 2) ^ (a.GetHashCode () >> 1);
-		}
 		public override string ToString () {
 			return string.Format (CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
 		}

@@ -61,10 +61,6 @@ namespace UnityEngine
 			return base.GetHashCode();
 		}
 
-		public override string ToString () {
-			return name + " (" + GetType().FullName + ")";
-		}
-
 		/// <summary>Destroys the object at the end of the frame; a null or destroyed object is ignored.</summary>
 		public static void Destroy (Object obj) {
 			if (!IsNull(obj)) {

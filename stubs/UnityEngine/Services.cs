@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum KeyCode { None, Return, Escape, KeypadEnter }
+	public enum KeyCode { Return, Escape, KeypadEnter }
 
 	public enum TouchPhase { Began, Stationary, Ended }
 
@@ -151,20 +151,17 @@ namespace UnityEngine
 	public static class PlayerPrefs {
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-		public static int GetInt (string key) { return GetInt(key, 0); }
-		public static int GetInt (string key, int defaultValue) {
+		public static int GetInt (string key) {
 			object v;
-			return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
+			return values.TryGetValue(key, out v) && v is int ? (int)v : 0;
 		}
-		public static float GetFloat (string key) { return GetFloat(key, 0f); }
-		public static float GetFloat (string key, float defaultValue) {
+		public static float GetFloat (string key) {
 			object v;
-			return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
+			return values.TryGetValue(key, out v) && v is float ? (float)v : 0f;
 		}
-		public static string GetString (string key) { return GetString(key, string.Empty); }
-		public static string GetString (string key, string defaultValue) {
+		public static string GetString (string key) {
 			object v;
-			return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
+			return values.TryGetValue(key, out v) && v is string ? (string)v : string.Empty;
 		}
 		public static void SetInt (string key, int value) { values[key] = value; }
 		public static void SetFloat (string key, float value) { values[key] = value; }
