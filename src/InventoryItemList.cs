@@ -41,15 +41,17 @@ public class InventoryItemList : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A new instance of every item that has an ItemID.
+	/// A new instance of every item, in the order of their ItemIDs.
 	/// </summary>
 	public static List<Inventory_Item> getAllItems ()
 	{
 		LoadCatalog();
+		List<int> itemIDs = new List<int>(itemsByID.Keys);
+		itemIDs.Sort();
 		List<Inventory_Item> items = new List<Inventory_Item>();
-		foreach (Type itemType in itemsByID.Values)
+		foreach (int itemID in itemIDs)
 		{
-			items.Add((Inventory_Item)Activator.CreateInstance(itemType));
+			items.Add(getItemClassById(itemID));
 		}
 		return items;
 	}

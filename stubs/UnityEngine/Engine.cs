@@ -66,7 +66,7 @@ namespace UnityEngine
 		public static void LoadSceneNow (string name) {
 			KeyValuePair<int, Action> scene;
 			if (!scenes.TryGetValue(name, out scene)) {
-				Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings");
+				Debug.LogError("no scene named " + name + " is registered");
 				return;
 			}
 			foreach (GameObject go in objects.ToArray()) {

@@ -11,8 +11,8 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute {
-		public Type m_Type0;
-		public RequireComponent (Type requiredComponent) { m_Type0 = requiredComponent; }
+		public Type required;
+		public RequireComponent (Type _required) { required = _required; }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
@@ -140,8 +140,8 @@ namespace UnityEngine
 
 		public Component AddComponent (Type type) {
 			foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true)) {
-				if (GetComponent(req.m_Type0) == null) {
-					AddComponent(req.m_Type0);
+				if (GetComponent(req.required) == null) {
+					AddComponent(req.required);
 				}
 			}
 			Component c = Cloner.NewComponent(type);
@@ -221,7 +221,7 @@ namespace UnityEngine
 		public void SendMessage (string methodName, object value, SendMessageOptions options) {
 			bool received = activeInHierarchy && Engine.Deliver(this, methodName, value);
 			if (!received && options == SendMessageOptions.RequireReceiver) {
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+				Debug.LogError(name + ": no script answers " + methodName);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace UnityEngine
 		public void BroadcastMessage (string methodName, object parameter, SendMessageOptions options) {
 			bool received = BroadcastIn(this, methodName, parameter);
 			if (!received && options == SendMessageOptions.RequireReceiver) {
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+				Debug.LogError(name + " and its children: no script answers " + methodName);
 			}
 		}
 
