@@ -18,7 +18,7 @@ public class InventoryItemList : MonoBehaviour
 	{
 		LoadCatalog();
 		Type itemType;
-		if (_itemName != null && itemsByName.TryGetValue(_itemName, out itemType))
+		if (itemsByName.TryGetValue(_itemName, out itemType))
 		{
 			return (Inventory_Item)Activator.CreateInstance(itemType);
 		}
