@@ -7,7 +7,8 @@ using UnityEngine;
 /// player that a tool is used on.
 /// </summary>
 public static class HeldItems {
-	/// <summary>The trigger in front of the character and the holder of the held items' models.</summary>
+	/// <summary>The trigger in front of the character and the holder of the held items' models: one for
+	/// each item that WeaponController.WearWeapon hands to the holder (not one held as the empty hand, nor a deployable).</summary>
 	public static void AddTo (GameObject character) {
 		GameObject hit = global::Build.Obj("PlayerHitCollider", character.transform, new Vector3(0, 0, 1), typeof(BoxCollider), typeof(PlayerHitColliderInteractionController));
 		hit.GetComponent<BoxCollider>().isTrigger = true;
@@ -18,7 +19,8 @@ public static class HeldItems {
 			}
 			Inventory_Item item = (Inventory_Item)Activator.CreateInstance(t);
 			Inventory_Item.InventoryItemType type = item.InventoryItemTypeObject;
-			if (type == Inventory_Item.InventoryItemType.Tool || type == Inventory_Item.InventoryItemType.FishingRod || type == Inventory_Item.InventoryItemType.Bow) {
+			bool heldAsTheHand = type == Inventory_Item.InventoryItemType.None && !item.isCookable || type == Inventory_Item.InventoryItemType.Smeltable || type == Inventory_Item.InventoryItemType.Clothing;
+			if (!heldAsTheHand && type != Inventory_Item.InventoryItemType.Deployable) {
 				GameObject model = global::Build.Obj("WORN_" + item.ItemName, holder.transform, Vector3.zero, typeof(MeshRenderer), typeof(Animation));
 				model.SetActive(false);
 			}

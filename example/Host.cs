@@ -10,19 +10,22 @@ using UnityEngine;
 /// runs the frame loop of the engine stand-in and passes the user's input, one command a line.
 /// </summary>
 public static class Host {
-	/// <summary>Game time run after each command, so that delayed button actions land.</summary>
-	public const float SettleSeconds = 1f;
+	/// <summary>Game time run after each command, so that delayed button actions land; `settle SECONDS` sets it.</summary>
+	public static float SettleSeconds = 1f;
 
 	static readonly HashSet<GUIText> printedChat = new HashSet<GUIText>();
 	public static TextWriter Output = Console.Out;
 
-	/// <summary>A process just started: every scene registered, the title screen loaded.</summary>
+	/// <summary>A process just started on the touch device the game's controls are made for: every scene
+	/// registered, the title screen loaded.</summary>
 	public static void Start () {
 		Engine.Reset();
+		SystemInfo.deviceType = DeviceType.Handheld;
 		GameMemory.stringVariables.Clear();
 		GameMemory.intVariables.Clear();
 		GameMemory.floatVariables.Clear();
 		printedChat.Clear();
+		SettleSeconds = 1f;
 		Engine.FrameEnded += PrintChat;
 		Engine.Build(Prefabs.Register);
 		Engine.RegisterScene("Titlescreen", 1, Titlescreen.Build);
@@ -62,6 +65,9 @@ public static class Host {
 		case "wait":
 			Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
 			return !Application.quitRequested;
+		case "settle":
+			SettleSeconds = float.Parse(arg, CultureInfo.InvariantCulture);
+			return true;
 		case "load":
 			Load(arg);
 			break;
@@ -124,8 +130,21 @@ public static class Host {
 		return Camera.main.WorldToScreenPoint(centre);
 	}
 
+	/// <summary>Whether the object is seen on the screen, where a user can press it; if not, that is reported.</summary>
+	static bool OnScreen (string name) {
+		Vector3 at = ScreenPoint(Find(name));
+		if (at.x >= 0 && at.x <= Screen.width && at.y >= 0 && at.y <= Screen.height) {
+			return true;
+		}
+		Output.WriteLine(name + " is off the screen, at " + at + ": nothing is pressed");
+		return false;
+	}
+
 	/// <summary>Presses the left button over the object for one frame and releases it the next.</summary>
 	public static void Click (string name) {
+		if (!OnScreen(name)) {
+			return;
+		}
 		Input.mousePosition = ScreenPoint(Find(name));
 		Input.PressMouse(0);
 		Engine.Frame();
@@ -135,6 +154,9 @@ public static class Host {
 
 	/// <summary>Touches the object and keeps touching for that long, then lifts.</summary>
 	public static void Hold (string name, float seconds) {
+		if (!OnScreen(name)) {
+			return;
+		}
 		Vector2 at = ScreenPoint(Find(name));
 		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Began });
 		Engine.Frame();
@@ -147,6 +169,9 @@ public static class Host {
 
 	/// <summary>Presses over the object, moves the mouse that far across over a few frames, releases.</summary>
 	public static void Drag (string name, float pixels) {
+		if (!OnScreen(name)) {
+			return;
+		}
 		Input.mousePosition = ScreenPoint(Find(name));
 		Input.PressMouse(0);
 		Engine.Frame();
@@ -205,8 +230,8 @@ public static class Host {
 	}
 
 	/// <summary>The stand-in's screen: the scene, each active GUI element and 3D object with its position (and a model's
-	/// animator values), each sound source that has a clip with its volume, a listener switched off, and the last
-	/// frame's labels.</summary>
+	/// animator values), each sound source that has a clip with its volume, a listener switched off, the sky's hour,
+	/// and the last frame's labels.</summary>
 	public static string Show () {
 		StringBuilder sb = new StringBuilder();
 		sb.AppendLine("scene " + Application.loadedLevelName + " (" + Application.loadedLevel + ")");
@@ -231,6 +256,9 @@ public static class Host {
 			}
 			if (go.GetComponent<AudioListener>() != null && !go.GetComponent<AudioListener>().enabled) {
 				sb.AppendLine("  " + go.name + " listener off");
+			}
+			if (go.GetComponent<TOD_Sky>() != null) {
+				sb.AppendLine("  " + go.name + " hour " + go.GetComponent<TOD_Sky>().Cycle.Hour.ToString(CultureInfo.InvariantCulture));
 			}
 		}
 		foreach (KeyValuePair<Rect, string> label in GUI.labels) {

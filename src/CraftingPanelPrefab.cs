@@ -36,11 +36,13 @@ public class CraftingPanelPrefab : MonoBehaviour {
 		}
 	}
 
-	/// <summary>"craft" or "equip": shows that tab's panel and hides the other.</summary>
+	/// <summary>"craft" or "equip": shows that tab's panel and hides the other; the crafting tab's cells are built anew.</summary>
 	public void OpenCraftingOrEquipPanel (string _panel) {
 		CraftingTab.SetActive(_panel == "craft");
 		EquipTab.SetActive(_panel == "equip");
-		ShowCraftableItems();
+		if (_panel == "craft") {
+			ShowCraftableItems();
+		}
 	}
 
 	/// <summary>

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Bow that shoots the first arrows of the inventory. A shot's damage is its DamageMultiplier added
-/// to the arrow's, scaled by 10.
+/// Bow that shoots the first arrows of the inventory; a shot hits an enemy that the camera's centre
+/// ray meets, with the Hunting damage and the arrow's DamageMultiplier added to its own.
 /// </summary>
 public class Inventory_Longbow : Inventory_Item
 {
@@ -28,5 +28,6 @@ public class Inventory_Longbow : Inventory_Item
         //A bow charges while held down and shoots on release; it hits from afar.
         InventoryItemTypeObject = InventoryItemType.Bow;
         InventoryItemRangeType = InventoryRangeType.Range;
+        TagsUsableWith.Add("enemy");
     }
 }

@@ -4,7 +4,8 @@ using UnityEngine;
 /// On "_SettingsManager": applies the settings the config window's knobs report (draw distance and
 /// sensitivity to the main camera's OrbitCamera, volumes to SoundManager's sources) and stores them
 /// under the empty game id when asked. At start it applies the settings that were stored, and
-/// switches the main camera's listener off for a game whose sound checkbox stored -1.
+/// switches the main camera's listener off for a game whose sound checkbox stored -1; a game that
+/// stored nothing has the sound stored on (1), so that the checkbox shows it ticked.
 /// </summary>
 public class SettingsManager : MonoBehaviour {
 	/// <summary>"On" or "Off"; with "Off" the weather shows no particles.</summary>
@@ -16,6 +17,9 @@ public class SettingsManager : MonoBehaviour {
 		SetAmbienceVolume(Stored("AmbienceVolume", 1), false);
 		SetSecondaryAmbienceVolume(Stored("SecondaryAmbienceVolume", 1), false);
 		Stored("SFXVolume", 1);
+		if (GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Checkbox_Sound") == 0) {
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "Checkbox_Sound", 1);
+		}
 		Camera.main.GetComponent<AudioListener>().enabled = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "Checkbox_Sound") != -1;
 	}
 

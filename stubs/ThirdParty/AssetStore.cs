@@ -30,21 +30,14 @@ namespace firearrows
 		}
 	}
 
-	/// <summary>Flies straight on; what it reaches first gets GetHit with its damage, then it is gone.</summary>
+	/// <summary>Flies straight on until its time is up, then is gone; the game itself deals the hit.</summary>
 	public class FlyingArrow : MonoBehaviour {
 		public float speed;
 		public float damage;
 		public float lifeTime = 5f;
 
 		void Update () {
-			float step = speed * Time.deltaTime;
-			RaycastHit hit;
-			if (Physics.Raycast(transform.position, transform.forward, out hit, step)) {
-				hit.collider.gameObject.SendMessage("GetHit", (int)damage, SendMessageOptions.DontRequireReceiver);
-				Destroy(gameObject);
-				return;
-			}
-			transform.position = transform.position + transform.forward * step;
+			transform.position = transform.position + transform.forward * speed * Time.deltaTime;
 			lifeTime -= Time.deltaTime;
 			if (lifeTime <= 0) {
 				Destroy(gameObject);

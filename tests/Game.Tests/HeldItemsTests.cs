@@ -168,8 +168,9 @@ public class HeldItemsTests {
 	}
 
 	[Fact]
-	public void TheBowChargesAndShootsAnArrowWithTheSummedDamage () {
+	public void TheBowChargesShootsAnArrowAndHitsTheEnemyWithTheSummedDamage () {
 		Fresh.World(new Inventory_Longbow(), Fresh.Item(new Inventory_WoodenArrow(), 2));
+		Host.Execute("walk Enemy");
 		Vector2 at = Host.ScreenPoint(GameObject.Find("ActionButtonImage_Use"));
 		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Began });
 		Engine.Frame();
@@ -190,6 +191,10 @@ public class HeldItemsTests {
 			}
 		}
 		Assert.Equal(25, arrow.damage);
+		Engine.Run(1);
+		Assert.Equal(100 - 25, GameObject.Find("Enemy").GetComponent<MobHealth>().Health);
+		Assert.Equal(8000 - 2970 / 99, Cell(0).CurrentHealth);
+		Assert.Equal(12, GameMemory.GetInt(Id, "HuntingExperience"));
 	}
 
 	[Fact]

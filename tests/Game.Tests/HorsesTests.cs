@@ -156,7 +156,7 @@ public class HorsesTests {
 	[Fact]
 	public void APlacedDoorOpensAQuarterTurnAboutItsHingeAndClosesAgain () {
 		Fresh.World();
-		GameObject door = (GameObject)Object.Instantiate(Resources.Load("Prefabs/Deployed/Deployed_Wooden door", typeof(GameObject)), new Vector3(0, 1.5f, 5), Quaternion.identity);
+		GameObject door = (GameObject)Object.Instantiate(Resources.Load("Prefabs/Deployed/Deployed_Wooden door", typeof(GameObject)), new Vector3(-20, 1.5f, 5), Quaternion.identity);
 		Transform leaf = door.GetComponentInChildren<Door>().transform;
 		Vector3 closed = leaf.position;
 		float half = leaf.lossyScale.x / 2;

@@ -161,8 +161,8 @@ public class InventoryTests {
 	}
 
 	[Fact]
-	public void TheCraftingTabsSwitchFirstClosingAnOpenDetailsPanel () {
-		World(Cells(), string.Empty);
+	public void TheCraftingTabsSwitchFirstClosingAnOpenDetailsPanelAndOnlyTheCraftingTabHasCells () {
+		World(Cells("7;2;0"), string.Empty);
 		Host.Execute("click Button_Crafting");
 		Assert.NotNull(GameObject.Find("CraftingTab"));
 		Assert.Null(GameObject.Find("EquipTab"));
@@ -176,6 +176,7 @@ public class InventoryTests {
 		Assert.Equal("Crafting", Manager.LeftPanelString);
 		Assert.NotNull(GameObject.Find("CraftingTab"));
 		Assert.Null(GameObject.Find("EquipTab"));
+		Assert.Single(Engine.AllObjects(), go => go.name == "Cell 0");
 		Assert.Equal(0, Engine.ErrorCount);
 	}
 

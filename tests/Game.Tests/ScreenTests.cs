@@ -97,12 +97,13 @@ public class ScreenTests {
 	public void HudPanelsSlideAsTheirButtonsAndTheMenuAsk () {
 		Fresh.World();
 		GUIText label = GameObject.Find("ButtonMinimizeLevelPanelText").GetComponent<GUIText>();
-		Assert.Equal("G", label.text);
+		Assert.Equal("<", label.text);
 		Host.Execute("click Button_MinimizeLevelPanel");
 		Assert.Equal(-0.32f, At("PlayerLevelUI").x);
-		Assert.Equal("G", label.text);
+		Assert.Equal(">", label.text);
 		Host.Execute("click Button_MinimizeLevelPanel");
 		Assert.Equal(0.02f, At("PlayerLevelUI").x);
+		Assert.Equal("<", label.text);
 
 		Assert.Equal(1.1f, At("EnemyStatUI").y);
 		GameObject.Find("EnemyStatUI").GetComponent<TopPanelEnemyEffect>().ToggleVisible(true);
@@ -129,17 +130,15 @@ public class ScreenTests {
 	}
 
 	[Fact]
-	public void TheLevelPanelButtonShowsArrowsOnAHandheld () {
+	public void TheLevelPanelButtonKeepsGOnADesktop () {
 		Fresh.World();
-		SystemInfo.deviceType = DeviceType.Handheld;
+		SystemInfo.deviceType = DeviceType.Desktop;
 		Engine.LoadSceneNow("MainWorld");
 		Engine.Frame();
 		GUIText label = GameObject.Find("ButtonMinimizeLevelPanelText").GetComponent<GUIText>();
-		Assert.Equal("<", label.text);
+		Assert.Equal("G", label.text);
 		Host.Execute("click Button_MinimizeLevelPanel");
-		Assert.Equal(">", label.text);
-		Host.Execute("click Button_MinimizeLevelPanel");
-		Assert.Equal("<", label.text);
+		Assert.Equal("G", label.text);
 	}
 
 	[Fact]

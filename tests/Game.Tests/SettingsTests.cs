@@ -60,14 +60,12 @@ public class SettingsTests {
 	}
 
 	[Fact]
-	public void SoundCheckboxUnticksAndTicksTheListenerAndIsReadBack () {
+	public void SoundCheckboxShowsTheSoundOnUnticksAndTicksTheListenerAndIsReadBack () {
 		Host.Start();
 		AudioListener listener = Camera.main.GetComponent<AudioListener>();
 		OpenConfig();
-		Assert.False(GameObject.Find("Checkbox_Sound").transform.Find("Tick").gameObject.activeSelf);
-		Host.Execute("click Checkbox_Sound");
 		Assert.NotNull(GameObject.Find("Tick"));
-		Assert.Equal(1, GameMemory.GetInt(string.Empty, "Checkbox_Sound"));
+		Assert.True(listener.enabled);
 
 		Host.Execute("click Checkbox_Sound");
 		Assert.Null(GameObject.Find("Tick"));
@@ -136,7 +134,6 @@ public class SettingsTests {
 	public void AGameWhoseSoundIsOffStartsWithTheListenerOff () {
 		Fresh.World();
 		OpenConfig();
-		Host.Execute("click Checkbox_Sound");
 		Host.Execute("click Checkbox_Sound");
 		Host.Execute("click Button_Config_Window");
 		Host.Execute("load MainWorld");
