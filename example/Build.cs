@@ -74,9 +74,4 @@ public static class Build {
 		}
 		return go;
 	}
-
-	public static T With<T> (this GameObject go) where T : Component {
-		T c = go.GetComponent<T>();
-		return c != null ? c : go.AddComponent<T>();
-	}
 }

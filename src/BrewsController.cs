@@ -24,11 +24,8 @@ public class BrewsController : MonoBehaviour
 
 		if (_item.ItemName == "Strength brew")
 		{
-			if (WeaponController.instance != null)
-			{
-				WeaponController.instance.EnemyDamageMultiplier = StrengthDamageMultiplier;
-				WeaponController.instance.TimeToEndBonusDamage = endTime;
-			}
+			WeaponController.instance.EnemyDamageMultiplier = StrengthDamageMultiplier;
+			WeaponController.instance.TimeToEndBonusDamage = endTime;
 		}
 		else if (_item.ItemName == "Energy brew")
 		{
@@ -52,13 +49,9 @@ public class BrewsController : MonoBehaviour
 		}
 		else if (_item.ItemName == "Memory brew")
 		{
-			GameObject player = GameObject.FindWithTag("Player");
-			if (player != null)
-			{
-				Vector3 position = player.transform.position;
-				GameMemory.Set(gameID, "SpawnPoint", position.x.ToString(CultureInfo.InvariantCulture) + ";"
-					+ position.y.ToString(CultureInfo.InvariantCulture) + ";" + position.z.ToString(CultureInfo.InvariantCulture));
-			}
+			Vector3 position = GameObject.FindWithTag("Player").transform.position;
+			GameMemory.Set(gameID, "SpawnPoint", position.x.ToString(CultureInfo.InvariantCulture) + ";"
+				+ position.y.ToString(CultureInfo.InvariantCulture) + ";" + position.z.ToString(CultureInfo.InvariantCulture));
 		}
 	}
 }

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// On a fire tagged "fire": cooks or smelts one unit of the held item (the selected hotbar cell)
-/// into its ItemAfterCooked after TimeToCook seconds, one unit at a time, and says in chat what it
-/// did or why not.
+/// On a fire tagged "fire": cooks or smelts one unit of the held item (the selected hotbar cell,
+/// one that lists "fire" and so has an ItemAfterCooked) into its ItemAfterCooked after TimeToCook
+/// seconds, one unit at a time, and says in chat what it did or why not.
 /// </summary>
 public class Fire_Cook : MonoBehaviour
 {
@@ -17,14 +17,6 @@ public class Fire_Cook : MonoBehaviour
 		if (isCooking)
 		{
 			ChatFunctions.AddChatMessage("game", "Something is already cooking on this fire.");
-		}
-		else if (item.ItemName == "empty")
-		{
-			ChatFunctions.AddChatMessage("game", "Hold something to cook on the fire.");
-		}
-		else if (item.ItemAfterCooked == null)
-		{
-			ChatFunctions.AddChatMessage("game", "You cannot cook " + item.ItemName + ".");
 		}
 		else
 		{
@@ -80,10 +72,7 @@ public class Fire_Cook : MonoBehaviour
 			ChatFunctions.AddChatMessage("game", "You " + verb + " " + _item.ItemName + " into " + result.ItemName + ".");
 		}
 
-		if (WeaponController.instance != null)
-		{
-			WeaponController.instance.WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
-		}
+		WeaponController.instance.WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
 		UIFunctions.RefreshConstantInventory();
 	}
 }

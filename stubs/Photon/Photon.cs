@@ -163,9 +163,6 @@ public static class PhotonNetwork {
 				views.Remove(view);
 			}
 		}
-		if (masterClient == remote) {
-			SetMasterClient(players[0]);
-		}
 		Broadcast("OnPhotonPlayerDisconnected", remote);
 	}
 

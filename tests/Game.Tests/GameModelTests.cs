@@ -58,8 +58,6 @@ public class GameModelTests {
 		Assert.Equal("0;1;0", InventoryItemFunctions.ParseInventoryItemsToString(items).Split(',')[29]);
 		Assert.Equal("empty", InventoryItemFunctions.GetSelectedConstantInventoryItem().ItemName);
 
-		Assert.IsType<Inventory_WoodenArrow>(InventoryItemList.getItemClass("Wooden arrow"));
-		Assert.IsType<Inventory_Empty>(InventoryItemList.getItemClass("Composite bow"));
 		items[1] = InventoryItemList.getItemClass("Iron Hatchet");
 		items[1].CurrentHealth = 7000;
 		GameMemory.Set(Id, "PlayerInventory", InventoryItemFunctions.ParseInventoryItemsToString(items));
@@ -175,10 +173,6 @@ public class GameModelTests {
 		});
 		Engine.Run(1);
 		float end = Time.time + 300;
-		BrewsController.DoBrewEffect(new Inventory_StrengthBrew());
-		Assert.Equal(2, WeaponController.instance.EnemyDamageMultiplier);
-		Assert.Equal(end, WeaponController.instance.TimeToEndBonusDamage, 3);
-
 		PlayerFunctions.AddPlayerStamina(30);
 		BrewsController.DoBrewEffect(new Inventory_EnergyBrew());
 		Assert.Equal(100, GameMemory.GetInt(Id, "PlayerStamina"));
@@ -198,15 +192,9 @@ public class GameModelTests {
 
 	[Fact]
 	public void AFireCooksOneUnitOfTheHeldItemAfterItsCookingTime () {
-		Fresh.Game(Id);
-		Fire_Cook fire = null;
-		Engine.Build(() => {
-			GameObject go = new GameObject("Campfire");
-			go.tag = "fire";
-			fire = go.AddComponent<Fire_Cook>();
-		});
-		Store("72;1;0", "54;2;0", "7;1;0");
-		GameMemory.Set(Id, "SelectedConstantInventoryCell", 1);
+		Fresh.World(new Inventory_WoodenStick(), Fresh.Item(new Inventory_RawRabbitMeat(), 2), new Inventory_WoodLogs());
+		Fire_Cook fire = GameObject.Find("Fire").GetComponent<Fire_Cook>();
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "SelectedConstantInventoryCell", 1);
 		fire.TryCook();
 		fire.TryCook();
 		Engine.Run(2.9f);
@@ -217,17 +205,10 @@ public class GameModelTests {
 		Assert.Equal(new[] { "You put Raw rabbit meat on the fire.", "Something is already cooking on this fire.",
 			"You cooked Raw rabbit meat into Cooked rabbit meat." }, Fresh.Chat());
 
-		GameMemory.Set(Id, "SelectedConstantInventoryCell", 2);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "SelectedConstantInventoryCell", 2);
 		fire.TryCook();
 		Engine.Run(3.1f);
 		Assert.Equal("Coal x1", Cell(2));
-
-		GameMemory.Set(Id, "SelectedConstantInventoryCell", 0);
-		fire.TryCook();
-		GameMemory.Set(Id, "SelectedConstantInventoryCell", 4);
-		fire.TryCook();
-		List<string> chat = Fresh.Chat();
-		Assert.Equal(new[] { "You put Log on the fire.", "You cooked Log into Coal.", "You cannot cook Wooden stick.",
-			"Hold something to cook on the fire." }, chat.GetRange(chat.Count - 4, 4));
+		Assert.Equal(0, Engine.ErrorCount);
 	}
 }

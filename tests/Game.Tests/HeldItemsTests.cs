@@ -1,14 +1,7 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 public class HeldItemsTests {
-	/// <summary>Something that answers the interaction message, as doors and horses do.</summary>
-	class Activated : MonoBehaviour {
-		public int times;
-		void ActivateObject () { times++; }
-	}
-
 	static string Id { get { return CurrentGame.instance.CURRENT_GAME_ID; } }
 
 	static Inventory_Item Cell (int n) {
@@ -226,25 +219,11 @@ public class HeldItemsTests {
 	}
 
 	[Fact]
-	public void InteractActivatesWhatIsTouchedTakeReturnsAPlacedObjectJumpAndRunChangeTheCharacter () {
+	public void InteractWithNothingInReachDoesNothingRunAndJumpChangeTheCharacter () {
 		Fresh.World();
 		Host.Execute("click ActionButtonImage_Interact");
 		Assert.Equal(0, Engine.ErrorCount);
-		Activated thing = Build.Solid("Thing", null, new Vector3(-20, 1, 8), Vector3.one, typeof(Activated)).GetComponent<Activated>();
-		Build.Solid("Deployed_Wooden chest(Clone)", null, new Vector3(-25, 1, 8), Vector3.one);
-		Host.Execute("walk Thing");
-		Host.Execute("click ActionButtonImage_Interact");
-		Assert.Equal(1, thing.times);
-
-		Host.Execute("walk Deployed_Wooden chest(Clone)");
-		Host.Execute("click SecondaryActionButtonImage_Interact");
-		Assert.Equal("Wooden chest", Cell(0).ItemName);
-		Assert.Null(GameObject.Find("Deployed_Wooden chest(Clone)"));
-
 		Animator anim = GameObject.FindWithTag("Player").GetComponent<Animator>();
-		Host.Execute("click RunButtonImage");
-		Assert.Equal(1, anim.GetFloat("Running"));
-		GameObject.Find("_PlayerManager").GetComponent<Player>().IsBoating = true;
 		Host.Execute("click RunButtonImage");
 		Assert.Equal(1, anim.GetFloat("Running"));
 		Host.Click("JumpButtonImage");

@@ -65,7 +65,7 @@ public class InventoryTests {
 	}
 
 	[Fact]
-	public void ACellShowsItsDetailsAnotherReplacesThemAndTheSameAgainDeselectsAndGoesBack () {
+	public void ACellShowsItsDetailsAnotherReplacesThemTheSameAgainDeselectsAndBackClosesDetailsThenInventory () {
 		Inventory();
 		Host.Execute("click Cell 0");
 		Assert.Equal("Blueberry", Text("ItemName"));
@@ -83,6 +83,14 @@ public class InventoryTests {
 		Assert.Null(GameObject.FindWithTag("SelectedBorder"));
 		Assert.Null(GameObject.FindWithTag("ItemDetailsPanel"));
 		Assert.Equal("Inventory", Manager.LeftPanelString);
+
+		Host.Execute("click Cell 0");
+		Host.Execute("click Button_Config_Window");
+		Assert.Null(GameObject.FindWithTag("ItemDetailsPanel"));
+		Assert.Equal("Inventory", Manager.LeftPanelString);
+		Host.Execute("click Button_Config_Window");
+		Assert.Equal(string.Empty, Manager.LeftPanelString);
+		Assert.False(Manager.anyWindowOpen);
 		Assert.Equal(0, Engine.ErrorCount);
 	}
 

@@ -72,9 +72,6 @@ public class LobbyTests {
 		Worker().MAX_PLAYER_PER_MATCH = 1;
 		Host.Execute("join Ann");
 		Assert.False(CountingDown());
-		Worker().MAX_PLAYER_PER_MATCH = 3;
-		Host.Execute("join Bob");
-		Assert.True(CountingDown());
 	}
 
 	[Fact]

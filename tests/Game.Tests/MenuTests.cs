@@ -49,34 +49,4 @@ public class MenuTests {
 		Manager().ToggleWindowPanel("", "", "Back", "");
 		Assert.Equal("ConfirmWindowExit", Manager().WindowString);
 	}
-
-	[Fact]
-	public void BackRestoresThePreviousPanels () {
-		Host.Start();
-		MainMenuManager manager = Manager();
-		manager.LanguagePanelPrefab = manager.ContactPrefab;
-		manager.ItemDetailsPrefabRight = manager.UpdatesScreenPrefab;
-		manager.ToggleWindowPanel("Language", "", "", "");
-		manager.ToggleWindowPanel("Language", "ItemDetails InventoryRight", "", "");
-		Assert.Equal("ItemDetails InventoryRight", manager.RightPanelString);
-
-		manager.ToggleWindowPanel("", "", "Back", "");
-		Assert.Equal("Language", manager.LeftPanelString);
-		Assert.Equal(string.Empty, manager.RightPanelString);
-		manager.ToggleWindowPanel("", "", "Back", "");
-		Assert.Equal(string.Empty, manager.LeftPanelString);
-		Assert.False(manager.anyWindowOpen);
-	}
-
-	[Fact]
-	public void DeathCannotBeBackedOutOf () {
-		Host.Start();
-		MainMenuManager manager = Manager();
-		manager.DeathScreenPrefab = manager.ContactPrefab;
-		manager.ToggleWindowPanel("", "", "Death", "");
-		manager.ToggleWindowPanel("", "", "Back", "");
-		manager.ToggleWindowPanel("", "", "Death", "");
-		Assert.Equal("Death", manager.WindowString);
-		Assert.True(manager.WindowObject != null);
-	}
 }

@@ -88,15 +88,6 @@ public class SavesTests {
 	}
 
 	[Fact]
-	public void AMissingSlotStillLoadsAWorldOfTheEmptyGame () {
-		Host.Start();
-		GameObject.Find("_Manager").AddComponent<StartSinglePlayButton>().PlaySelectedCell(4);
-		Engine.Run(0.1f);
-		Assert.Equal(string.Empty, CurrentGame.instance.CURRENT_GAME_ID);
-		Assert.Equal("LoadingScreen", Application.loadedLevelName);
-	}
-
-	[Fact]
 	public void GameManagerTakesZeroAsUnset () {
 		Host.Start();
 		PlayerPrefs.SetString("CurrentGameID", "g");

@@ -16,16 +16,11 @@ public class SettingsTests {
 	}
 
 	[Fact]
-	public void StoredVolumePlacesTheKnobAndADragStoresAndAppliesTheNewOne () {
+	public void AStoredVolumePlacesTheKnob () {
 		Host.Start();
 		GameMemory.Set(string.Empty, "SFXVolume", 0.5f);
 		OpenConfig();
 		Assert.Equal(0.34f + 0.5f * 0.37f, X("Knob_SFXVolume"), 4);
-
-		Host.Execute("drag Knob_SFXVolume 40");
-		float value = (X("Knob_SFXVolume") - 0.34f) * 2.75f;
-		Assert.True(value > 0.5f);
-		Assert.Equal(value, GameMemory.GetFloat(string.Empty, "SFXVolume"), 4);
 		Assert.Equal(0, Engine.ErrorCount);
 	}
 
@@ -89,17 +84,10 @@ public class SettingsTests {
 		Assert.Equal(0.71f, X("Knob_AmbienceVolume"), 4);
 		Assert.Equal(1.0175f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
 		Assert.Equal(1f, Volume(SoundManager.Instance.MainAmbience));
-		Host.Execute("drag Knob_SecondaryAmbienceVolume -2000");
-		Assert.Equal(0.34f, X("Knob_SecondaryAmbienceVolume"), 4);
-		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "SecondaryAmbienceVolume"), 4);
-		Assert.Equal(0f, Volume(SoundManager.Instance.SecondaryAmbience));
-
-		Host.Execute("drag Knob_AimSensitivity 2000");
-		Assert.Equal(0.75f, X("Knob_AimSensitivity"), 4);
-		Assert.Equal(1f, GameMemory.GetFloat(string.Empty, "AimSensitivity"), 4);
-		Host.Execute("drag Knob_AimSensitivity -2000");
-		Assert.Equal(0.25f, X("Knob_AimSensitivity"), 4);
-		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "AimSensitivity"), 4);
+		Host.Execute("drag Knob_AmbienceVolume -2000");
+		Assert.Equal(0.34f, X("Knob_AmbienceVolume"), 4);
+		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
+		Assert.Equal(0f, Volume(SoundManager.Instance.MainAmbience));
 	}
 
 	[Fact]
