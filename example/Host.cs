@@ -130,9 +130,8 @@ public static class Host {
 		return Camera.main.WorldToScreenPoint(centre);
 	}
 
-	/// <summary>Whether the object is seen on the screen, where a user can press it; if not, that is reported.</summary>
-	static bool OnScreen (string name) {
-		Vector3 at = ScreenPoint(Find(name));
+	/// <summary>Whether the object's point is on the screen, where a user can press it; if not, that is reported.</summary>
+	static bool OnScreen (string name, Vector3 at) {
 		if (at.x >= 0 && at.x <= Screen.width && at.y >= 0 && at.y <= Screen.height) {
 			return true;
 		}
@@ -142,10 +141,11 @@ public static class Host {
 
 	/// <summary>Presses the left button over the object for one frame and releases it the next.</summary>
 	public static void Click (string name) {
-		if (!OnScreen(name)) {
+		Vector3 at = ScreenPoint(Find(name));
+		if (!OnScreen(name, at)) {
 			return;
 		}
-		Input.mousePosition = ScreenPoint(Find(name));
+		Input.mousePosition = at;
 		Input.PressMouse(0);
 		Engine.Frame();
 		Input.ReleaseMouse(0);
@@ -154,10 +154,10 @@ public static class Host {
 
 	/// <summary>Touches the object and keeps touching for that long, then lifts.</summary>
 	public static void Hold (string name, float seconds) {
-		if (!OnScreen(name)) {
+		Vector3 at = ScreenPoint(Find(name));
+		if (!OnScreen(name, at)) {
 			return;
 		}
-		Vector2 at = ScreenPoint(Find(name));
 		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Began });
 		Engine.Frame();
 		Input.SetTouches(new Touch { position = at, phase = TouchPhase.Stationary });
@@ -169,10 +169,11 @@ public static class Host {
 
 	/// <summary>Presses over the object, moves the mouse that far across over a few frames, releases.</summary>
 	public static void Drag (string name, float pixels) {
-		if (!OnScreen(name)) {
+		Vector3 at = ScreenPoint(Find(name));
+		if (!OnScreen(name, at)) {
 			return;
 		}
-		Input.mousePosition = ScreenPoint(Find(name));
+		Input.mousePosition = at;
 		Input.PressMouse(0);
 		Engine.Frame();
 		const int steps = 5;
