@@ -30,8 +30,7 @@ public static class World {
 		manager.PcController = pcControls;
 		manager.AndroidController = global::Build.Obj("AndroidController");
 		manager.AndroidController.SetActive(false);
-		manager.CrosshairObject = global::Build.Gui("Crosshair", null, 0.5f, 0.5f, 0, 0, "Images/UI/crosshair", typeof(Crosshair));
-		manager.CrosshairObject.GetComponent<GUITexture>().pixelInset = new Rect(-12.5f, -12.5f, 25, 25);
+		manager.CrosshairObject = global::Build.Gui("Crosshair", null, 0, 0, 0, 0, "Images/UI/crosshair", typeof(Crosshair));
 		manager.CrosshairObject.SetActive(false);
 
 		global::Build.Button("Button_Menu", null, 0.05f, 0.93f, "Images/UI/buttonMenu", typeof(ButtonActionToggleWindowPanel)).GetComponent<ButtonActionToggleWindowPanel>().window = "GameMainMenu";

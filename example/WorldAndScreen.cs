@@ -22,6 +22,7 @@ public static class WorldAndScreen {
 		Small(global::Build.Button("Button_SetDayTime", null, 0.97f, 0.78f, "Images/UI/buttonTime", typeof(SetDayTimeAction))).GetComponent<SetDayTimeAction>().time = 20;
 
 		GameObject level = global::Build.Obj("PlayerLevelUI", null, new Vector3(0.02f, 0, 0), typeof(SidePanelEffect));
+		level.GetComponent<SidePanelEffect>().dir = SidePanelEffect.Direction.Right;
 		level.GetComponent<SidePanelEffect>().isVisible = true;
 		global::Build.Gui("LevelIcon", level.transform, 0.03f, 0.8f, 0.1f, 0.1f, "Images/UI/levelIcon", typeof(GUIAspectRatioScale));
 		global::Build.Gui("LevelProgressBar", level.transform, 0.16f, 0.8f, 0.2f, 0.03f, "Images/UI/levelBar", typeof(LevelProgressBar));

@@ -31,7 +31,7 @@ public class BrewsController : MonoBehaviour
 		{
 			PlayerFunctions.AddPlayerStamina(_item.HungerHealAmount);
 		}
-		else if (_item.ItemName == "Temperature resist brews")
+		else if (_item.ItemName == "Temperature resist brew")
 		{
 			PlayerFunctions.SetTemperatureResistTime(endTime);
 		}

@@ -72,7 +72,7 @@ public class ControlPanelButtonEffect : MonoBehaviour {
 				this.gameObject.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		else if(Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+		else if((Input.GetMouseButtonDown(0) || (wasHighlighted && Input.GetMouseButton(0))) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition))
 		{
 			wasHighlighted = true;
 			this.gameObject.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);

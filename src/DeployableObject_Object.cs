@@ -25,6 +25,8 @@ public class DeployableObject_Object : DeployableObjectController
 	
 	private Color color = Color.green;
 
+	private int blockingColliders;
+
 	void Start()
 	{
 		_transform = transform;
@@ -40,6 +42,7 @@ public class DeployableObject_Object : DeployableObjectController
 		if (!MustBeInWater && _collider.name != "PlayerHitCollider" && _collider.name != "WorldFloor" && _collider.name != "Landscape" && _collider.name != "FoundationWallBox" && _collider.tag != "BuildingFoundation")
 		{
 			isPlacable = false;
+			blockingColliders++;
 			// Tints the root renderer if there is one, otherwise only enabled renderers on direct
 			// children.
 			if (GetComponent<Renderer>() != null)
@@ -61,12 +64,11 @@ public class DeployableObject_Object : DeployableObjectController
 	}
 	
 	/// <summary>
-	/// Leaving any single blocking collider marks the object placeable, even if another blocking
-	/// collider still overlaps.
+	/// Leaving the last blocking collider that overlaps marks the object placeable.
 	/// </summary>
 	void OnTriggerExit(Collider _collider)
 	{
-		if (!MustBeInWater && _collider.name != "PlayerHitCollider" && _collider.name != "WorldFloor" && _collider.name != "Landscape" && _collider.name != "FoundationWallBox" && _collider.tag != "BuildingFoundation")
+		if (!MustBeInWater && _collider.name != "PlayerHitCollider" && _collider.name != "WorldFloor" && _collider.name != "Landscape" && _collider.name != "FoundationWallBox" && _collider.tag != "BuildingFoundation" && --blockingColliders == 0)
 		{
 			isPlacable = true;
 			if (GetComponent<Renderer>() != null)

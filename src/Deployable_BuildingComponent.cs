@@ -60,8 +60,8 @@ public class Deployable_BuildingComponent : DeployableObjectController
 		_transform.eulerAngles = objectRotation;
 		if (StayOnFloor && loadedLevelName != "CaveWorld")
 		{
-			// The corners come from last frame's position, because the new position is only
-			// assigned further down.
+			// The corners are taken at the new snapped spot.
+			_transform.position = raySnapped;
 			CalcPositons();
 			float v1 = Terrain.activeTerrain.SampleHeight(v3FrontTopLeft);
 			float v2 = Terrain.activeTerrain.SampleHeight(v3FrontTopRight);

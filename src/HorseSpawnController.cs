@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class HorseSpawnController : MonoBehaviour
@@ -28,7 +29,7 @@ public class HorseSpawnController : MonoBehaviour
 				GameObject horse = myTransform.Find("AnimalSpawner_Horse " + i).GetComponent<MobSpawner>().ManualSpawnMob();
 				// Each entry is stored as "taming,x,y,z" with the local position, for example
 				// "0,1.5,0,3".
-				string horseData = 0 + "," + horse.transform.localPosition.x + "," + horse.transform.localPosition.y + "," + horse.transform.localPosition.z;
+				string horseData = 0 + "," + horse.transform.localPosition.x.ToString(CultureInfo.InvariantCulture) + "," + horse.transform.localPosition.y.ToString(CultureInfo.InvariantCulture) + "," + horse.transform.localPosition.z.ToString(CultureInfo.InvariantCulture);
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DeployedHorse_" + i, horseData);
 				horses.Add(horseData);
 			}
@@ -38,7 +39,7 @@ public class HorseSpawnController : MonoBehaviour
 				GameObject horse = myTransform.Find("AnimalSpawner_Horse " + i).GetComponent<MobSpawner>().ManualSpawnMob();
 				string horseData = GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "DeployedHorse_" + i);
 				string[] separatedHorseDataString = horseData.Split(',');
-				horse.transform.localPosition = new Vector3(float.Parse(separatedHorseDataString[1]),float.Parse(separatedHorseDataString[2]),float.Parse(separatedHorseDataString[3]));
+				horse.transform.localPosition = new Vector3(float.Parse(separatedHorseDataString[1], CultureInfo.InvariantCulture),float.Parse(separatedHorseDataString[2], CultureInfo.InvariantCulture),float.Parse(separatedHorseDataString[3], CultureInfo.InvariantCulture));
 				// translate the string into properties
 				horse.GetComponent<HorseStatController>().TamingValue = int.Parse(separatedHorseDataString[0]);
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class HorseStatController : MonoBehaviour
@@ -40,7 +41,7 @@ public class HorseStatController : MonoBehaviour
 		{
 			nextUpdateStatTime = Time.time + 30f;
 
-			string horseData = TamingValue + "," + myTransform.localPosition.x + "," + myTransform.localPosition.y + "," + myTransform.localPosition.z;
+			string horseData = TamingValue + "," + myTransform.localPosition.x.ToString(CultureInfo.InvariantCulture) + "," + myTransform.localPosition.y.ToString(CultureInfo.InvariantCulture) + "," + myTransform.localPosition.z.ToString(CultureInfo.InvariantCulture);
 
 			horseController.horses[myHorseID] = horseData;
 			

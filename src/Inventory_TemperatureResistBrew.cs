@@ -9,7 +9,7 @@ public class Inventory_TemperatureResistBrew : Inventory_Item
 	{
 		// The brews here use IDs 113, 116, 118, 120, 122 and 132; no two items shown share an ID.
 		ItemID = 116;
-		ItemName = "Temperature resist brews";
+		ItemName = "Temperature resist brew";
 		PluralName = "Temperature resist brews";
 		ItemDescription = "Stops overheating for a while.";
 		ItemMainUsageButton = string.Empty;

@@ -32,7 +32,7 @@ public class Inventory_WaterWell : Inventory_Item
 		Inventory_IronIngot e = new Inventory_IronIngot ();
 		e.ItemAmount = 10;
 		Inventory_WoodenBucket f = new Inventory_WoodenBucket ();
-		e.ItemAmount = 10;
+		f.ItemAmount = 10;
 		ItemsNeededToCraft.Add (c);
 		ItemsNeededToCraft.Add (d);
 		ItemsNeededToCraft.Add (e);

@@ -29,6 +29,7 @@ public class Inventory_WoodenFoundation : Inventory_Item
 		// Requirement instance whose ItemAmount of 5 is the number of logs needed.
 		Inventory_WoodLogs d = new Inventory_WoodLogs ();
 		d.ItemAmount = 5;
+		ItemsNeededToCraft.Add (c);
 		ItemsNeededToCraft.Add (d);
 		fireTime = 0.5f;
 	}

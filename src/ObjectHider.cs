@@ -19,8 +19,9 @@ public class ObjectHider : MonoBehaviour
 		GetComponent<Renderer>().material.color = new Color(1,1,1,.3f);
 		isHidden = true;
 		// Hiding moves the object 1000 units down, and SetVisible moves it back up by the same
-		// amount.
-		_transform.position = new Vector3(_transform.position.x,_transform.position.y - 1000, _transform.position.z);
+		// amount. A call while a reveal is pending only puts the reveal off.
+		if (timeToGoVisible == 0)
+			_transform.position = new Vector3(_transform.position.x,_transform.position.y - 1000, _transform.position.z);
 		timeToGoVisible = Time.time + .2f;
 	}
 	

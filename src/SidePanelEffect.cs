@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Slides a panel in or out by translating it each frame until its x passes VisibleX or HiddenX.
+/// Slides a panel in or out by translating it each frame until its x (y for Up and Down) passes
+/// VisibleX or HiddenX.
 /// </summary>
 public class SidePanelEffect : MonoBehaviour {
 	Transform cachedTransform;
@@ -144,13 +145,14 @@ public class SidePanelEffect : MonoBehaviour {
 			}
 			else if(dir == Direction.Right)
 			{
-				// Right uses the same bounds and tests as Left.
+				// Right mirrors Left: x above VisibleX snaps to VisibleX, and x below HiddenX snaps
+				// to HiddenX.
 				Vector3 pos = cachedTransform.position;
 
 				if(useLocalPos)
 					pos = cachedTransform.localPosition;
 
-				if(pos.x < VisibleX)
+				if(pos.x > VisibleX)
 				{
 					if(useLocalPos)
 						cachedTransform.localPosition = new Vector3(VisibleX, cachedTransform.localPosition.y, cachedTransform.localPosition.z);
@@ -159,12 +161,41 @@ public class SidePanelEffect : MonoBehaviour {
 
 					isSliding = false;
 				}
-				else if(pos.x > HiddenX)
+				else if(pos.x < HiddenX)
 				{
 					if(useLocalPos)
 						cachedTransform.localPosition = new Vector3(HiddenX, cachedTransform.localPosition.y, cachedTransform.localPosition.z);
 					else
 						cachedTransform.position = new Vector3(HiddenX, cachedTransform.position.y, cachedTransform.position.z);
+
+					isSliding = false;
+				}
+			}
+			else
+			{
+				// Up and Down test y against the same bounds, Up as Right and Down as Left.
+				Vector3 pos = cachedTransform.position;
+
+				if(useLocalPos)
+					pos = cachedTransform.localPosition;
+
+				float sign = dir == Direction.Up ? 1 : -1;
+
+				if(pos.y * sign > VisibleX * sign)
+				{
+					if(useLocalPos)
+						cachedTransform.localPosition = new Vector3(cachedTransform.localPosition.x, VisibleX, cachedTransform.localPosition.z);
+					else
+						cachedTransform.position = new Vector3(cachedTransform.position.x, VisibleX, cachedTransform.position.z);
+
+					isSliding = false;
+				}
+				else if(pos.y * sign < HiddenX * sign)
+				{
+					if(useLocalPos)
+						cachedTransform.localPosition = new Vector3(cachedTransform.localPosition.x, HiddenX, cachedTransform.localPosition.z);
+					else
+						cachedTransform.position = new Vector3(cachedTransform.position.x, HiddenX, cachedTransform.position.z);
 
 					isSliding = false;
 				}

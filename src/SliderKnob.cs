@@ -51,13 +51,13 @@ public class SliderKnob : MonoBehaviour {
 			float dirValue = 0;
 			
 			if (dir == -1) {
-				dirValue = myTrans.position.x - difference;
+				dirValue = -difference;
 			} else if (dir == 1) {
-				dirValue = myTrans.position.x + difference;
+				dirValue = difference;
 			}
 			
-			// The step is the knob x plus or minus the pixel delta, divided by screen width. Knob
-			// x 0.5 and +10 px on a 1000 px screen give (0.5 + 10) / 1000 = 0.0105.
+			// The step is the pixel delta divided by screen width, so the knob keeps up with the
+			// cursor. +10 px on a 1000 px screen give 10 / 1000 = 0.01.
 			dirValue = dirValue/Screen.width;
 			
 			myTrans.Translate(new Vector3(dirValue,0,0));

@@ -57,8 +57,8 @@ public class SliderKnobDraw : MonoBehaviour {
 				currValue = GameMemory.GetFloat(string.Empty,"SFXVolume");
 			}
 			
-			// Maps the value to x = 0.34 + v * 0.37. The release maps back with (x - 0.34) * 2.75,
-			// so v = 1 gives x 0.71 and then 1.0175.
+			// Maps the value to x = 0.34 + v * 0.37. The release maps back with (x - 0.34) / 0.37,
+			// so v = 1 gives x 0.71 and then 1.
 			float newXPos = 0.34f+((currValue*0.37f));
 			_trans.position = new Vector3(newXPos,_trans.position.y,_trans.position.z);
 		}
@@ -74,7 +74,7 @@ public class SliderKnobDraw : MonoBehaviour {
 			
 			float currXPos = transform.position.x;
 			
-			float offset = ((currXPos - 0.34f)* 2.75f);
+			float offset = ((currXPos - 0.34f)/ 0.37f);
 			currValue = offset;
 			
 			if (splitName == "DrawDistance") {
@@ -116,13 +116,13 @@ public class SliderKnobDraw : MonoBehaviour {
 			float dirValue = 0;
 			
 			if (dir == -1) {
-				dirValue = _trans.position.x - difference;
+				dirValue = -difference;
 			} else if (dir == 1) {
-				dirValue = _trans.position.x + difference;
+				dirValue = difference;
 			}
 			
-			// The step is the knob x plus or minus the pixel delta, divided by screen width, then
-			// clamped to MinDragX..MaxDragX.
+			// The step is the pixel delta divided by screen width, then clamped to
+			// MinDragX..MaxDragX.
 			dirValue = dirValue/Screen.width;
 			
 			_trans.Translate(new Vector3(dirValue,0,0));

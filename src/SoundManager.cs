@@ -142,7 +142,7 @@ public class SoundManager : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// The four blocks below have the same shape. If the volume reads back outside 0..1, it is
+		// The four blocks below have the same shape. Once the volume reaches 0 or 1, it is
 		// pinned to that bound and the layer goes idle.
 		if(fadingInOutMain != 0)
 		{
@@ -154,12 +154,12 @@ public class SoundManager : MonoBehaviour {
 			{
 				MainAmbience.GetComponent<AudioSource>().volume -= Time.deltaTime / fadingMainTime;
 			}
-			if(MainAmbience.GetComponent<AudioSource>().volume > 1)
+			if(MainAmbience.GetComponent<AudioSource>().volume >= 1)
 			{
 				fadingInOutMain = 0;
 				MainAmbience.GetComponent<AudioSource>().volume = 1;
 			}
-			else if(MainAmbience.GetComponent<AudioSource>().volume < 0)
+			else if(MainAmbience.GetComponent<AudioSource>().volume <= 0)
 			{
 				fadingInOutMain = 0;
 				MainAmbience.GetComponent<AudioSource>().volume = 0;
@@ -177,12 +177,12 @@ public class SoundManager : MonoBehaviour {
 			{
 				SecondaryAmbience.GetComponent<AudioSource>().volume -= Time.deltaTime / fadingSecondaryTime;
 			}
-			if(SecondaryAmbience.GetComponent<AudioSource>().volume > 1)
+			if(SecondaryAmbience.GetComponent<AudioSource>().volume >= 1)
 			{
 				fadingInOutSecondary = 0;
 				SecondaryAmbience.GetComponent<AudioSource>().volume = 1;
 			}
-			else if(SecondaryAmbience.GetComponent<AudioSource>().volume < 0)
+			else if(SecondaryAmbience.GetComponent<AudioSource>().volume <= 0)
 			{
 				fadingInOutSecondary = 0;
 				SecondaryAmbience.GetComponent<AudioSource>().volume = 0;
@@ -200,12 +200,12 @@ public class SoundManager : MonoBehaviour {
 			{
 				ThirdAmbience.GetComponent<AudioSource>().volume -= Time.deltaTime / fadingThirdTime;
 			}
-			if(ThirdAmbience.GetComponent<AudioSource>().volume > 1)
+			if(ThirdAmbience.GetComponent<AudioSource>().volume >= 1)
 			{
 				fadingInOutThird = 0;
 				ThirdAmbience.GetComponent<AudioSource>().volume = 1;
 			}
-			else if(ThirdAmbience.GetComponent<AudioSource>().volume < 0)
+			else if(ThirdAmbience.GetComponent<AudioSource>().volume <= 0)
 			{
 				fadingInOutThird = 0;
 				ThirdAmbience.GetComponent<AudioSource>().volume = 0;
@@ -223,12 +223,12 @@ public class SoundManager : MonoBehaviour {
 			{
 				ConstantSound.GetComponent<AudioSource>().volume -= Time.deltaTime / fadingConstantTime;
 			}
-			if(ConstantSound.GetComponent<AudioSource>().volume > 1)
+			if(ConstantSound.GetComponent<AudioSource>().volume >= 1)
 			{
 				fadingInOutConstant = 0;
 				ConstantSound.GetComponent<AudioSource>().volume = 1;
 			}
-			else if(ConstantSound.GetComponent<AudioSource>().volume < 0)
+			else if(ConstantSound.GetComponent<AudioSource>().volume <= 0)
 			{
 				fadingInOutConstant = 0;
 				ConstantSound.GetComponent<AudioSource>().volume = 0;

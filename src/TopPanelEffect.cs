@@ -102,7 +102,7 @@ public class TopPanelEffect : MonoBehaviour {
 						cachedTransform.position = new Vector3(cachedTransform.position.x, VisibleY, cachedTransform.position.z);
 					isSliding = false;
 				} else {
-					if (cachedTransform.position.y < HiddenY) {
+					if (currentYPos.y < HiddenY) {
 						if (useLocalPos)
 							transform.localPosition = new Vector3(cachedTransform.localPosition.x, HiddenY, cachedTransform.localPosition.z);
 						else

@@ -58,11 +58,10 @@ public class WeaponController : MonoBehaviour
             {
                 playerTrans = GameObject.FindWithTag("Player").transform;
                 playerController = GameObject.FindWithTag("Player").GetComponent<CharController>();
+                Debug.Log("NAME2: " + GameObject.FindWithTag("Player").transform.name);
+                WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
+                UIFunctions.RefreshConstantInventory();
             }
-
-            Debug.Log("NAME2: " + GameObject.FindWithTag("Player").transform.name);
-            WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
-            UIFunctions.RefreshConstantInventory();
         }
 
         //weapon degragation
@@ -91,8 +90,8 @@ public class WeaponController : MonoBehaviour
         {
             float fade = (Time.time - ChargingWeaponStartTime);
             // The != 1000 check makes the switch to aiming happen once. After that the else-if
-            // runs: while the clock is under 1000 s, fade is negative and is set to 1; later it is
-            // large. Either way the clamp holds the view at 40.
+            // runs with the 1000 marker, which counts as a full charge of 1, so the clamp holds
+            // the view at 40.
             if (fade > .81f && ChargingWeaponStartTime != 1000f)
             {
                 ChargingWeaponStartTime = 1000f;
@@ -112,7 +111,7 @@ public class WeaponController : MonoBehaviour
             {
 
                 float clampTime = fade;
-                if(clampTime < 0)
+                if(clampTime < 0 || ChargingWeaponStartTime == 1000f)
                 {
                     clampTime = 1;
                 }
@@ -428,11 +427,10 @@ public class WeaponController : MonoBehaviour
             if (ChargingWeaponStartTime != 0f)
             {
                 Camera.main.fieldOfView = 60;
-                // With the 1000 marker stored and the clock under 1000 s, this is negative and
-                // counts as a full pull of 1. A release before full charge passes the real seconds
-                // held.
+                // With the 1000 marker stored, the charge is full and counts as a full pull of 1.
+                // A release before full charge passes the real seconds held.
                 float pullArrowBackTime = (Time.time - ChargingWeaponStartTime);
-                if (pullArrowBackTime < 0)
+                if (pullArrowBackTime < 0 || ChargingWeaponStartTime == 1000f)
                 {
                     pullArrowBackTime = 1;
                 }
@@ -951,8 +949,9 @@ public class WeaponController : MonoBehaviour
                 {
                     //play sound of empty find
                     ChatFunctions.AddChatMessage("game", "There is nothing to dig here");
-                    StopCoroutine(DoAnimation(str, 0));
-                    yield return null;
+                    isDigging = false;
+                    playerController.dontMoveAttacking = false;
+                    yield break;
                 }
                 else
                 {
@@ -968,6 +967,7 @@ public class WeaponController : MonoBehaviour
             else if( isFishing)
             {
                 Debug.Log("Start idle fishing");
+                isFishing = false;
                 StopCoroutine(DoAnimation(str, 0));
                 playerController.anim.SetFloat(str, 0);
                 playerController.anim.SetFloat("IdleFishing", 1);

@@ -10,7 +10,7 @@ public class Crosshair : MonoBehaviour {
 		int windowWidth = Screen.width/2;
 		int windowHeight = Screen.height/2;
 		
-		// Reapplied every frame so the crosshair stays 25 by 25 pixels.
-		GetComponent<GUITexture>().pixelInset = new Rect( 0.5f, 0.5f, 25, 25);
+		// Reapplied every frame so the crosshair stays 25 by 25 pixels, centred on the screen.
+		GetComponent<GUITexture>().pixelInset = new Rect( windowWidth - 12.5f, windowHeight - 12.5f, 25, 25);
 	}
 }

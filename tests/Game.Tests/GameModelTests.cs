@@ -42,6 +42,15 @@ public class GameModelTests {
 	}
 
 	[Fact]
+	public void ARecipeAsksForEachOfItsMaterials () {
+		Fresh.Game(Id);
+		Store("7;10;0");
+		Assert.Equal(0, SmithingRecipes.GetQuantityCanSmith(new Inventory_WoodenFoundation()));
+		Store("11;50;0", "7;10;0", "10;10;0", "42;1;0");
+		Assert.Equal(0, SmithingRecipes.GetQuantityCanSmith(new Inventory_WaterWell()));
+	}
+
+	[Fact]
 	public void CreativeModeSmithsWithoutMaterials () {
 		Fresh.Game(Id);
 		GameMemory.Set(Id, "CurrentMode", "creative");

@@ -141,8 +141,8 @@ public class HeldItemsTests {
 	}
 
 	[Fact]
-	public void FishingNeedsFeathersAndWater () {
-		Fresh.World(new Inventory_FlyFishingRod());
+	public void FishingNeedsFeathersAndWaterAndLeavesLaterSwingsAlone () {
+		Fresh.World(new Inventory_FlyFishingRod(), new Inventory_IronHatchet());
 		Host.Execute("walk Water");
 		Use();
 		Assert.Contains("You have no feathers to fish with.", Fresh.Chat());
@@ -151,13 +151,20 @@ public class HeldItemsTests {
 		Engine.Run(1);
 		Use();
 		Assert.Contains("You cast your line into the water...", Fresh.Chat());
-		Assert.Equal(1, Cell(1).ItemAmount);
+		Assert.Equal(1, Cell(2).ItemAmount);
 
 		Engine.Run(2);
 		Host.Execute("walk Tree");
 		Use();
 		Assert.Contains("You need to cast into water.", Fresh.Chat());
-		Assert.Equal(1, Cell(1).ItemAmount);
+		Assert.Equal(1, Cell(2).ItemAmount);
+
+		Animator anim = GameObject.FindWithTag("Player").GetComponent<Animator>();
+		anim.SetFloat("IdleFishing", 0);
+		Hold(1);
+		Engine.Run(2);
+		Use();
+		Assert.Equal(0, anim.GetFloat("IdleFishing"));
 	}
 
 	[Fact]
@@ -188,6 +195,23 @@ public class HeldItemsTests {
 		Assert.Equal(100 - 25, GameObject.Find("Enemy").GetComponent<MobHealth>().Health);
 		Assert.Equal(8000 - 2970 / 99, Cell(0).CurrentHealth);
 		Assert.Equal(12, GameMemory.GetInt(Id, "HuntingExperience"));
+
+		// Much later in the game, a full charge held down with the mouse is a pull of 1.
+		Engine.Run(1000);
+		Input.mousePosition = at;
+		Input.PressMouse(0);
+		Engine.Run(1);
+		Assert.Equal(40, Camera.main.fieldOfView);
+		Input.ReleaseMouse(0);
+		Engine.Frame();
+		Engine.Frame();
+		Assert.Equal("empty", Cell(1).ItemName);
+		foreach (GameObject go in Engine.AllObjects()) {
+			if (go.GetComponent<firearrows.FlyingArrow>() != null) {
+				arrow = go.GetComponent<firearrows.FlyingArrow>();
+			}
+		}
+		Assert.Equal(Camera.main.GetComponent<firearrows.FPSArrowLauncher>().speedPerSecondOfPull, arrow.speed);
 	}
 
 	[Fact]
@@ -216,6 +240,14 @@ public class HeldItemsTests {
 		Engine.Run(2);
 		Use();
 		Assert.Equal(dug, Cell(1).ItemName);
+	}
+
+	[Fact]
+	public void TheHeldItemWaitsForAPlayer () {
+		Host.Start();
+		Engine.Build(() => new GameObject("_WeaponController").AddComponent<WeaponController>());
+		Engine.Frame();
+		Assert.Equal(0, Engine.ErrorCount);
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -52,9 +53,20 @@ public class HorsesTests {
 		Assert.Equal("0,0,0,0", GameMemory.GetString(Id, "DeployedHorse_1"));
 
 		GameMemory.Set(Id, "DeployedHorse_1", "7,1.5,0,-3");
-		PlayAgain();
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		comma.NumberFormat.NumberDecimalSeparator = ",";
+		comma.NumberFormat.NumberGroupSeparator = ".";
+		CultureInfo.CurrentCulture = comma;
+		try {
+			PlayAgain();
+			Engine.Run(31);
+		} finally {
+			CultureInfo.CurrentCulture = culture;
+		}
 		Assert.Equal(7, Horse(1).TamingValue);
 		Assert.Equal(new Vector3(1.5f, 0, -3), Horse(1).transform.localPosition);
+		Assert.Equal("7,1.5,0,-3", GameObject.Find("_HorseController").GetComponent<HorseSpawnController>().horses[1]);
 		Assert.False(Horse(1).GetComponent<MobBrain>().DoesRoam);
 		Assert.Equal(0, Horse(0).TamingValue);
 		Assert.True(Horse(0).GetComponent<MobBrain>().DoesRoam);

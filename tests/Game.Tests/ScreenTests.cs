@@ -183,6 +183,38 @@ public class ScreenTests {
 	}
 
 	[Fact]
+	public void SlidingPanelsStopAtTheirBoundsUpAndDownAndUnderAnOffsetParent () {
+		Host.Start();
+		SidePanelEffect up = null, down = null;
+		TopPanelEffect top = null;
+		TopPanelEnemyEffect enemy = null;
+		Engine.Build(() => {
+			up = Build.Obj("Up", typeof(SidePanelEffect)).GetComponent<SidePanelEffect>();
+			down = Build.Obj("Down", typeof(SidePanelEffect)).GetComponent<SidePanelEffect>();
+			Transform parent = Build.Obj("Parent", null, new Vector3(0, -1, 0)).transform;
+			top = Build.Obj("Top", parent, Vector3.zero, typeof(TopPanelEffect)).GetComponent<TopPanelEffect>();
+			enemy = Build.Obj("Enemy", parent, Vector3.zero, typeof(TopPanelEnemyEffect)).GetComponent<TopPanelEnemyEffect>();
+		});
+		up.dir = SidePanelEffect.Direction.Up;
+		down.dir = SidePanelEffect.Direction.Down;
+		down.VisibleX = -0.32f;
+		down.HiddenX = 0.02f;
+		up.isVisible = down.isVisible = top.isVisible = true;
+		top.dir = TopPanelEffect.Direction.Up;
+		enemy.dir = TopPanelEnemyEffect.Direction.Up;
+		top.useLocalPos = enemy.useLocalPos = true;
+		Engine.Run(1);
+		Assert.Equal(new[] { 0.02f, -0.32f, 0.02f, 0.02f }, new[] { up.transform.position.y, down.transform.position.y, top.transform.localPosition.y, enemy.transform.localPosition.y });
+		Assert.False(up.isSliding || down.isSliding);
+		top.ToggleVisible(false);
+		enemy.ToggleVisible(false);
+		Engine.Frame();
+		Assert.True(top.isSliding && enemy.isSliding);
+		Engine.Run(1);
+		Assert.Equal(new[] { -0.32f, -0.32f }, new[] { top.transform.localPosition.y, enemy.transform.localPosition.y });
+	}
+
+	[Fact]
 	public void ScreenFittingFollowsTheScreenTheCrosshairKeepsItsSizeAndEffectsGoAway () {
 		Fresh.World();
 		Transform icon = GameObject.Find("LevelIcon").transform;
@@ -195,11 +227,13 @@ public class ScreenTests {
 		Engine.Frame();
 		Assert.Equal(new Vector3(0.1f, 0.1f, 1), icon.localScale);
 		Assert.Equal(50, text.fontSize);
-		Assert.Equal(new Rect(0.5f, 0.5f, 25, 25), crosshair.GetComponent<GUITexture>().pixelInset);
+		Assert.Equal(new Rect(487.5f, 487.5f, 25, 25), crosshair.GetComponent<GUITexture>().GetScreenRect());
 
 		ObjectHider bush = GameObject.Find("Bush").GetComponent<ObjectHider>();
 		bush.SetHidden();
 		Assert.Equal(-999.5f, bush.transform.position.y);
+		Engine.Run(0.18f);
+		bush.SetHidden();
 		Engine.Run(0.18f);
 		Assert.Equal(-999.5f, bush.transform.position.y);
 		Engine.Run(0.04f);

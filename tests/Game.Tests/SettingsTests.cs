@@ -37,7 +37,7 @@ public class SettingsTests {
 		OpenConfig();
 
 		Host.Execute("drag Knob_DrawDistance -40");
-		float value = (X("Knob_DrawDistance") - 0.34f) * 2.75f;
+		float value = (X("Knob_DrawDistance") - 0.34f) / 0.37f;
 		Assert.Equal(value, GameMemory.GetFloat(string.Empty, "DrawDistance"), 4);
 		Assert.Equal(value * 2000 + 50, Camera.main.farClipPlane, 2);
 
@@ -82,12 +82,18 @@ public class SettingsTests {
 		OpenConfig();
 		Host.Execute("drag Knob_AmbienceVolume 2000");
 		Assert.Equal(0.71f, X("Knob_AmbienceVolume"), 4);
-		Assert.Equal(1.0175f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
-		Assert.Equal(1f, Volume(SoundManager.Instance.MainAmbience));
+		Assert.Equal(1f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
+		Assert.Equal(1f, Volume(SoundManager.Instance.MainAmbience), 4);
 		Host.Execute("drag Knob_AmbienceVolume -2000");
 		Assert.Equal(0.34f, X("Knob_AmbienceVolume"), 4);
 		Assert.Equal(0f, GameMemory.GetFloat(string.Empty, "AmbienceVolume"), 4);
 		Assert.Equal(0f, Volume(SoundManager.Instance.MainAmbience));
+
+		SoundManager.Instance.FadeInOutMainAmbience(true, 0.5f);
+		Engine.Run(1);
+		SoundManager.Instance.SetMainAmbience(null, 0.3f);
+		Engine.Frame();
+		Assert.Equal(0.3f, Volume(SoundManager.Instance.MainAmbience));
 	}
 
 	[Fact]
@@ -110,7 +116,7 @@ public class SettingsTests {
 		Fresh.World(new Inventory_IronHatchet());
 		OpenConfig();
 		Host.Execute("drag Knob_SFXVolume -40");
-		float level = (X("Knob_SFXVolume") - 0.34f) * 2.75f;
+		float level = (X("Knob_SFXVolume") - 0.34f) / 0.37f;
 		Assert.True(level < 1);
 		Host.Execute("click Button_Config_Window");
 		Host.Execute("walk Tree");
