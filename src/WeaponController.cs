@@ -88,11 +88,11 @@ public class WeaponController : MonoBehaviour
         //if charging bow
         if (ChargingWeaponStartTime != 0)
         {
-            float fade = (Time.time - ChargingWeaponStartTime);
+            float chargeTime = (Time.time - ChargingWeaponStartTime);
             // The != 1000 check makes the switch to aiming happen once. After that the else-if
             // runs with the 1000 marker, which counts as a full charge of 1, so the clamp holds
             // the view at 40.
-            if (fade > .81f && ChargingWeaponStartTime != 1000f)
+            if (chargeTime > .81f && ChargingWeaponStartTime != 1000f)
             {
                 ChargingWeaponStartTime = 1000f;
                 playerController.anim.SetFloat("ChargingBow", 0);
@@ -110,13 +110,13 @@ public class WeaponController : MonoBehaviour
             else if (Camera.main.fieldOfView > 40)
             {
 
-                float clampTime = fade;
+                float clampTime = chargeTime;
                 if(clampTime < 0 || ChargingWeaponStartTime == 1000f)
                 {
                     clampTime = 1;
                 }
-                // The zoom narrows 20 degrees per second of charge. For example, fade 0.5 gives 50
-                // and fade 0.81 gives about 43.8.
+                // The zoom narrows 20 degrees per second of charge. For example, chargeTime 0.5
+                // gives 50 and chargeTime 0.81 gives about 43.8.
                 Camera.main.fieldOfView = 60 - (clampTime * 20);
                 if (Camera.main.fieldOfView < 40)
                 {
@@ -334,7 +334,7 @@ public class WeaponController : MonoBehaviour
 
                 if (GameObject.Find("WeaponHolder").GetComponent<WeaponHolder>() != null)
                 {
-                    GameObject.Find("WeaponHolder").GetComponent<WeaponHolder>().WeapWeapon(_item);
+                    GameObject.Find("WeaponHolder").GetComponent<WeaponHolder>().WearWeapon(_item);
                 }
             }
 
@@ -446,19 +446,19 @@ public class WeaponController : MonoBehaviour
                     GameObject.Find("WORN_" + CurrentItem.ItemName).GetComponent<Animation>().PlayQueued("Idle");
                 }
 
-                float damage1 = CurrentItem.DamageMultiplier;
-                float damage2 = InventoryItemFunctions.CheckForFirstItemByItemAmmoType(Inventory_Item.InventoryAmmoType.Arrow).DamageMultiplier;
-                float damageMultiplierResult = (damage1 + damage2);
+                float bowMultiplier = CurrentItem.DamageMultiplier;
+                float arrowMultiplier = InventoryItemFunctions.CheckForFirstItemByItemAmmoType(Inventory_Item.InventoryAmmoType.Arrow).DamageMultiplier;
+                float damageMultiplierResult = (bowMultiplier + arrowMultiplier);
                 // Bow and arrow multipliers are added, then scaled by 10 and truncated. For
                 // example, 1.5 + 0.8 gives 23.
-                float finalDamge = (int)(10 * damageMultiplierResult);
+                float finalDamage = (int)(10 * damageMultiplierResult);
 
                 // The arrow is deducted by the name stored when the charge began, and it is
                 // launched only if that deduction succeeds. The cooldown and charge reset below
                 // run either way.
                 if (InventoryItemFunctions.DeductAnItem(currentAmmoUsing))
                 {
-                    GameObject.Find("Main Camera").GetComponent<firearrows.FPSArrowLauncher>().FireAnArrow(pullArrowBackTime, finalDamge);
+                    GameObject.Find("Main Camera").GetComponent<firearrows.FPSArrowLauncher>().FireAnArrow(pullArrowBackTime, finalDamage);
                 }
                 nextFire = Time.time + 1.25f;
                 ChargingWeaponStartTime = 0f;
@@ -518,7 +518,7 @@ public class WeaponController : MonoBehaviour
 
                 PlayerLevelFunctions.AddPlayerExperience("Stamina", 3);
                 //get the animation param from the class and set it
-                float thisParam = CurrentItem.animParam; ;
+                float thisParam = CurrentItem.animParam;
 
                 // DoAnimation sets this back to false after the item's fireTime.
                 playerController.dontMoveAttacking = true;
@@ -542,8 +542,6 @@ public class WeaponController : MonoBehaviour
                 {
 
                     nextFire = Time.time + CurrentItem.fireTime;
-                    //get the animation param from the class and set it
-                    float thisParam = CurrentItem.animParam;
 
                     // Every drink is reported as "water" and gives a flat 3 Health XP, whatever
                     // its name.
@@ -617,8 +615,6 @@ public class WeaponController : MonoBehaviour
                 if (primary == true)
                 {
                     nextFire = Time.time + CurrentItem.fireTime;
-                    //get the animation param from the class and set it
-                    float thisParam = CurrentItem.animParam;
 
                     ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You consumed") + " " + CurrentItem.ItemName + ".  Lasts: " + CurrentItem.ConsumableEffectTime + " " + Languages.instance.Translate("seconds") + ".");
 
@@ -756,7 +752,6 @@ public class WeaponController : MonoBehaviour
                     {
 
                         Debug.DrawRay(playerHitRay.origin, playerHitRay.direction * 50f);
-                        float distanceToTarget = hit.distance;
                         string colliderTag = hit.collider.tag;
 
                         if (colliderTag == "Water" || colliderTag == "Foam")
@@ -937,7 +932,7 @@ public class WeaponController : MonoBehaviour
     }
 
     //do an animation with set time
-    public IEnumerator DoAnimation(string str, float param)
+    public IEnumerator DoAnimation(string _paramName, float _paramValue)
     {
         // While a swing is running, the call does nothing: no dig, no hit check.
         if (!isFiring)
@@ -968,22 +963,22 @@ public class WeaponController : MonoBehaviour
             {
                 Debug.Log("Start idle fishing");
                 isFishing = false;
-                StopCoroutine(DoAnimation(str, 0));
-                playerController.anim.SetFloat(str, 0);
+                StopCoroutine(DoAnimation(_paramName, 0));
+                playerController.anim.SetFloat(_paramName, 0);
                 playerController.anim.SetFloat("IdleFishing", 1);
                 yield return null;
             }
             // isFiring blocks new tool and rod uses for the item's fireTime. The hit is resolved
             // only after the swing ends.
             isFiring = true;
-            playerController.anim.SetFloat(str, param);
+            playerController.anim.SetFloat(_paramName, _paramValue);
             yield return new WaitForSeconds(CurrentItem.fireTime);
-            playerController.anim.SetFloat(str, 0);
+            playerController.anim.SetFloat(_paramName, 0);
             playerController.dontMoveAttacking = false;
             isFiring = false;
             CheckRaycastCollisionAction();
         }
-        StopCoroutine(DoAnimation(str, 0));
+        StopCoroutine(DoAnimation(_paramName, 0));
         yield return null;
     }
 
@@ -1100,7 +1095,6 @@ public class WeaponController : MonoBehaviour
 
                     Debug.DrawRay(playerHitRay.origin, playerHitRay.direction * 10f);
 
-                    float distanceToTarget = hit.distance;
                     string colliderTag = hit.collider.tag;
 
                     float actionDistance = 6;
@@ -1185,7 +1179,6 @@ public class WeaponController : MonoBehaviour
             if (Physics.Raycast(playerHitRay.origin, playerHitRay.direction, out hit, 60))
             {
 
-                float distanceToTarget = hit.distance;
                 string colliderTag = hit.collider.tag;
 
                 if (CurrentItem.TagsUsableWith.Contains(colliderTag))

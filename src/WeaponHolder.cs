@@ -5,7 +5,7 @@ using UnityEngine;
 /// "WORN_&lt;ItemName&gt;", and hides the others.
 /// </summary>
 public class WeaponHolder : MonoBehaviour {
-	public void WeapWeapon (Inventory_Item _item) {
+	public void WearWeapon (Inventory_Item _item) {
 		foreach (Transform child in transform) {
 			child.gameObject.SetActive(child.name == "WORN_" + _item.ItemName);
 		}
