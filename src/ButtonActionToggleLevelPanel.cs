@@ -6,7 +6,7 @@ using UnityEngine;
 public class ButtonActionToggleLevelPanel : MonoBehaviour {
 	private GUIText buttonText;
 	private SidePanelEffect sidePanel;
-	private bool isVisiable = true;
+	private bool isVisible = true;
 	
 	// Use this for initialization
 	void Start () {
@@ -27,9 +27,9 @@ public class ButtonActionToggleLevelPanel : MonoBehaviour {
 
 	void ButtonAction()
 	{
-		if(isVisiable == false)
+		if(isVisible == false)
 		{
-			isVisiable = true;
+			isVisible = true;
 			if(SystemInfo.deviceType == DeviceType.Handheld)
 			{
 				buttonText.text = "<";
@@ -41,7 +41,7 @@ public class ButtonActionToggleLevelPanel : MonoBehaviour {
 		}
 		else
 		{
-			isVisiable = false;
+			isVisible = false;
 			if(SystemInfo.deviceType == DeviceType.Handheld)
 			{
 				buttonText.text = ">";
@@ -53,6 +53,6 @@ public class ButtonActionToggleLevelPanel : MonoBehaviour {
 		}
 		
 		// SidePanelEffect ignores this call when the panel is already in the requested state.
-		sidePanel.ToggleVisible(isVisiable);
+		sidePanel.ToggleVisible(isVisible);
 	}
 }

@@ -13,7 +13,7 @@ public class ButtonEffect : MonoBehaviour {
 	
 	private float hoverTime;
 
-	private float hovertimeHighlighted = 0.25f;
+	private float highlightDuration = 0.25f;
 
 	void Update()
 	{
@@ -42,7 +42,7 @@ public class ButtonEffect : MonoBehaviour {
 	/// </summary>
 	void StartHover()
 	{
-		hoverTime = Time.time + hovertimeHighlighted;
+		hoverTime = Time.time + highlightDuration;
 		
 		if(hoverTexture != null)
 			this.GetComponent<GUITexture>().texture = hoverTexture;

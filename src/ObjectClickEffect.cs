@@ -29,9 +29,7 @@ public class ObjectClickEffect : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0))
 		{
 			RaycastHit hit = new RaycastHit();
-			bool ray = Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit);
-
-			if(ray)
+			if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit))
 			{
 				// The hit is matched by name, so any collider with the same name counts. Clicks
 				// are ignored while a menu window is open.

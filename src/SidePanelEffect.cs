@@ -55,9 +55,9 @@ public class SidePanelEffect : MonoBehaviour {
 		cachedTransform = transform;
 		// isVisible is cleared before the call, so a panel marked visible in the inspector starts
 		// by sliding in. A panel left hidden stays where it was placed.
-		bool b = isVisible;
+		bool tempShow = isVisible;
 		isVisible = false;
-		ToggleVisible(b);
+		ToggleVisible(tempShow);
 	}
 	
 	// Update is called once per frame

@@ -82,13 +82,13 @@ public class SliderKnob : MonoBehaviour {
 	
 	void Moved() {
 		float currXPos = transform.position.x;
-		float offset = ((currXPos - 0.25f)* 2);
-		currValue = offset;
-		GameMemory.Set(string.Empty,"AimSensitivity",offset);
+		float newValue = ((currXPos - 0.25f)* 2);
+		currValue = newValue;
+		GameMemory.Set(string.Empty,"AimSensitivity",newValue);
 		
 		// Applied only in level indices above 1, and it needs an OrbitCamera on the main camera.
 		if (Application.loadedLevel > 1) { 
-			Camera.main.GetComponent<OrbitCamera>().SetSensitivity(offset);
+			Camera.main.GetComponent<OrbitCamera>().SetSensitivity(newValue);
 		}
 		
 	}

@@ -74,17 +74,17 @@ public class SliderKnobDraw : MonoBehaviour {
 			
 			float currXPos = transform.position.x;
 			
-			float offset = ((currXPos - 0.34f)/ 0.37f);
-			currValue = offset;
+			float newValue = ((currXPos - 0.34f)/ 0.37f);
+			currValue = newValue;
 			
 			if (splitName == "DrawDistance") {
 				if (Application.loadedLevel > 1) { 
-					// For example, offset 0.5 gives a draw distance of 0.5 * 2000 + 50 = 1050.
+					// For example, a value of 0.5 gives a draw distance of 0.5 * 2000 + 50 = 1050.
 					// orbitCamera is found only in level indices above 1.
-					orbitCamera.SetDrawDistance(offset * 2000 + 50);
+					orbitCamera.SetDrawDistance(newValue * 2000 + 50);
 				}
 				if (settingsManager != null)
-					settingsManager.SetDrawDistance(offset,true);
+					settingsManager.SetDrawDistance(newValue,true);
 			} else if (splitName == "CameraSensitivity") {
 				if (settingsManager != null)	settingsManager.SetMouseSensitivity(currValue,true);
 			} else if (splitName == "AmbienceVolume") {

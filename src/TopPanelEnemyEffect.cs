@@ -34,8 +34,7 @@ public class TopPanelEnemyEffect : MonoBehaviour {
 		cachedTransform = transform;
 		// Start passes the opposite of the inspector value, so it always starts a slide. An object
 		// marked visible begins by hiding.
-		bool tempShow = !isVisible;
-		ToggleVisible(tempShow);
+		ToggleVisible(!isVisible);
 	}
 	
 	// Update is called once per frame

@@ -7,10 +7,10 @@ public class Crosshair : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int windowWidth = Screen.width/2;
-		int windowHeight = Screen.height/2;
+		int centerX = Screen.width/2;
+		int centerY = Screen.height/2;
 		
 		// Reapplied every frame so the crosshair stays 25 by 25 pixels, centred on the screen.
-		GetComponent<GUITexture>().pixelInset = new Rect( windowWidth - 12.5f, windowHeight - 12.5f, 25, 25);
+		GetComponent<GUITexture>().pixelInset = new Rect( centerX - 12.5f, centerY - 12.5f, 25, 25);
 	}
 }
