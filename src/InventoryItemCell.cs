@@ -17,10 +17,10 @@ public class InventoryItemCell : MonoBehaviour {
 			// The move runs before the item string is read, so the saved details describe the
 			// slot's contents after the move.
 			GameObject.FindWithTag("InventoryPanel").GetComponent<PlayerInventoryPrefab>().MoveInventoryItem(GetCellNumberFromThisName());
-			string inventoryItem = GetPlayerInventoryItemString(GetCellNumberFromThisName());
+			string itemString = GetPlayerInventoryItemString(GetCellNumberFromThisName());
 			// The details string and the cell number are always stored together, so the two keys
 			// stay consistent.
-			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 			this.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);
 			GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("InventoryPanel");
@@ -29,21 +29,21 @@ public class InventoryItemCell : MonoBehaviour {
 		else
 		{
 			// If this is the first inventory item you've ever selected...set it in memory!
-			string inventoryItem = GetPlayerInventoryItemString(GetCellNumberFromThisName());
+			string itemString = GetPlayerInventoryItemString(GetCellNumberFromThisName());
 			// A cell whose string equals "0;1;0" is never selected by this branch or the next one.
 			// An empty stored string counts as "nothing selected yet".
-			if(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails") == string.Empty && inventoryItem != "0;1;0")
+			if(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails") == string.Empty && itemString != "0;1;0")
 			{
-				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 				this.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);
 				GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("InventoryPanel");
 				GameObject.FindWithTag("InventoryPanel").GetComponent<PlayerInventoryPrefab>().SelectInventoryItem(GetCellNumberFromThisName(), transform);
 			}
 			// or some other item, set it instead
-			else if (GetCellNumberFromThisName()!= GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum") && inventoryItem!= "0;1;0")
+			else if (GetCellNumberFromThisName()!= GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum") && itemString!= "0;1;0")
 			{
-				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 				GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("InventoryPanel");
 				GameObject.FindWithTag("InventoryPanel").GetComponent<PlayerInventoryPrefab>().SelectInventoryItem(GetCellNumberFromThisName(), transform);
@@ -79,8 +79,8 @@ public class InventoryItemCell : MonoBehaviour {
 		if(inventory.movingCellNum != -1)
 		{
 			GameObject.FindWithTag("ItemInventoryPanel").GetComponent<ItemInventoryPrefab>().MoveInventoryItem(GetCellNumberFromThisName());
-			string inventoryItem = GetItemInventoryItemString(GetCellNumberFromThisName());
-			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+			string itemString = GetItemInventoryItemString(GetCellNumberFromThisName());
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 			this.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);
 			GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("ItemInventoryPanel");
@@ -89,19 +89,19 @@ public class InventoryItemCell : MonoBehaviour {
 		else
 		{
 			// If this is the first inventory item you've ever selected...set it in memory!
-			string inventoryItem = GetItemInventoryItemString(GetCellNumberFromThisName());
-			if(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails") == string.Empty && inventoryItem != "0;1;0")
+			string itemString = GetItemInventoryItemString(GetCellNumberFromThisName());
+			if(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails") == string.Empty && itemString != "0;1;0")
 			{
-				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 				this.BroadcastMessage("ButtonAction", SendMessageOptions.DontRequireReceiver);
 				GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("ItemInventoryPanel");
 				GameObject.FindWithTag("ItemInventoryPanel").GetComponent<ItemInventoryPrefab>().SelectInventoryItem(GetCellNumberFromThisName(), transform);
 			}
 			// or some other item, set it instead
-			else if (GetCellNumberFromThisName()!= GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum") && inventoryItem!= "0;1;0")
+			else if (GetCellNumberFromThisName()!= GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum") && itemString!= "0;1;0")
 			{
-				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", inventoryItem) ;
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetails", itemString) ;
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedItemDetailsCellNum", GetCellNumberFromThisName());
 				GameObject.FindWithTag("ItemDetailsPanel").GetComponent<ItemDetailsPrefab>().UpdateDisplay("ItemInventoryPanel");
 				GameObject.FindWithTag("ItemInventoryPanel").GetComponent<ItemInventoryPrefab>().SelectInventoryItem(GetCellNumberFromThisName(), transform);
@@ -130,17 +130,17 @@ public class InventoryItemCell : MonoBehaviour {
 		return int.Parse(words[1]);
 	}
 	
-	private string GetPlayerInventoryItemString(int inventoryNumber)
+	private string GetPlayerInventoryItemString(int _cellNum)
 	{
-		Inventory_Item inventoryItem = GameObject.FindWithTag("InventoryPanel").GetComponent<PlayerInventoryPrefab>().GetItemByIndex(inventoryNumber);
+		Inventory_Item inventoryItem = GameObject.FindWithTag("InventoryPanel").GetComponent<PlayerInventoryPrefab>().GetItemByIndex(_cellNum);
 		// The format is ItemID;ItemAmount;CurrentHealth. The "0;1;0" comparisons above only work
 		// if this order and separator stay the same.
 		return inventoryItem.ItemID + ";" + inventoryItem.ItemAmount + ";" + inventoryItem.CurrentHealth;
 	}
 	
-	private string GetItemInventoryItemString(int inventoryNumber)
+	private string GetItemInventoryItemString(int _cellNum)
 	{
-		Inventory_Item inventoryItem = GameObject.FindWithTag("ItemInventoryPanel").GetComponent<ItemInventoryPrefab>().GetItemByIndex(inventoryNumber);
+		Inventory_Item inventoryItem = GameObject.FindWithTag("ItemInventoryPanel").GetComponent<ItemInventoryPrefab>().GetItemByIndex(_cellNum);
 		return inventoryItem.ItemID + ";" + inventoryItem.ItemAmount + ";" + inventoryItem.CurrentHealth;
 	}
 }

@@ -32,15 +32,15 @@ public class SmithingRecipes : MonoBehaviour
 			Inventory_IronShovelHead ironShovelHead = new Inventory_IronShovelHead();
 			ironShovelHead.ItemAmount = GetQuantityCanSmith(new Inventory_IronShovelHead());
 			items.Add(ironShovelHead);
-			Inventory_IronArrowTip iap = new Inventory_IronArrowTip();
-			iap.ItemAmount = GetQuantityCanSmith(new Inventory_IronArrowTip());
-			items.Add(iap);
-			Inventory_Cauldron cap = new Inventory_Cauldron();
-			cap.ItemAmount = GetQuantityCanSmith(new Inventory_Cauldron());
-			items.Add(cap);
-			Inventory_IronNail iron = new Inventory_IronNail();
-			iron.ItemAmount = GetQuantityCanSmith(new Inventory_IronNail());
-			items.Add(iron);
+			Inventory_IronArrowTip ironArrowTip = new Inventory_IronArrowTip();
+			ironArrowTip.ItemAmount = GetQuantityCanSmith(new Inventory_IronArrowTip());
+			items.Add(ironArrowTip);
+			Inventory_Cauldron cauldron = new Inventory_Cauldron();
+			cauldron.ItemAmount = GetQuantityCanSmith(new Inventory_Cauldron());
+			items.Add(cauldron);
+			Inventory_IronNail ironNail = new Inventory_IronNail();
+			ironNail.ItemAmount = GetQuantityCanSmith(new Inventory_IronNail());
+			items.Add(ironNail);
 			Inventory_GlassblowingPipe pipe = new Inventory_GlassblowingPipe();
 			pipe.ItemAmount = GetQuantityCanSmith(new Inventory_GlassblowingPipe());
 			items.Add(pipe);
@@ -62,15 +62,15 @@ public class SmithingRecipes : MonoBehaviour
 			Inventory_SteelShovelHead steelShovelHead = new Inventory_SteelShovelHead();
 			steelShovelHead.ItemAmount = GetQuantityCanSmith(new Inventory_SteelShovelHead());
 			items.Add(steelShovelHead);
-			Inventory_BrewingSpoon bs = new Inventory_BrewingSpoon();
-			bs.ItemAmount = GetQuantityCanSmith(new Inventory_BrewingSpoon());
-			items.Add(bs);
+			Inventory_BrewingSpoon brewingSpoon = new Inventory_BrewingSpoon();
+			brewingSpoon.ItemAmount = GetQuantityCanSmith(new Inventory_BrewingSpoon());
+			items.Add(brewingSpoon);
 			Inventory_SteelBowl bowl = new Inventory_SteelBowl();
 			bowl.ItemAmount = GetQuantityCanSmith(new Inventory_SteelBowl());
 			items.Add(bowl);
-			Inventory_SteelArrowTip at = new Inventory_SteelArrowTip();
-			at.ItemAmount = GetQuantityCanSmith(new Inventory_SteelArrowTip());
-			items.Add(at);
+			Inventory_SteelArrowTip steelArrowTip = new Inventory_SteelArrowTip();
+			steelArrowTip.ItemAmount = GetQuantityCanSmith(new Inventory_SteelArrowTip());
+			items.Add(steelArrowTip);
 		}
 		
 		return items;
