@@ -181,7 +181,7 @@ public class DeployableObject_Object : DeployableObjectController
 		
 		// The position must be set before the corners are computed, because lifting then moves the
 		// object from there.
-		CalcPositons ();
+		CalcPositions ();
 		CheckTopFacesAboveFloor();
 		DrawBox();
 		
@@ -189,7 +189,7 @@ public class DeployableObject_Object : DeployableObjectController
 		lastSnappedRotation = _transform.rotation;
 	}
 
-	void CalcPositons()
+	void CalcPositions()
 	{
 		// Corners start in mesh-local space and are moved to world space below, so rotation and
 		// scale are applied. The top corners divide by TopBoundMultiplier, which must be nonzero.
@@ -223,25 +223,25 @@ public class DeployableObject_Object : DeployableObjectController
 		while (SampleAnyHeight(v3FrontBottomLeft) > v3FrontBottomLeft.y)
 		{
 			MoveUp();
-			CalcPositons();
+			CalcPositions();
 		}
 		
 		while (SampleAnyHeight(v3FrontBottomRight) > v3FrontBottomRight.y)
 		{
 			MoveUp();
-			CalcPositons();
+			CalcPositions();
 		}
 		
 		while (SampleAnyHeight(v3BackBottomLeft) > v3BackBottomLeft.y)
 		{
 			MoveUp();
-			CalcPositons();
+			CalcPositions();
 		}
 		
 		while (SampleAnyHeight(v3BackBottomRight) > v3BackBottomRight.y)
 		{
 			MoveUp();
-			CalcPositons();
+			CalcPositions();
 		}
 	}
 
@@ -266,16 +266,14 @@ public class DeployableObject_Object : DeployableObjectController
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
 		if (Physics.Raycast(ray.origin, ray.direction, out hit, 20f))
 		{
-			string tag = hit.collider.tag;
-			string name = hit.collider.name;
 			if (hit.collider.transform.parent != null)
 			{
-				Transform temp = hit.collider.transform.parent;
-				if (temp.tag != "BuildingFoundation" && temp.tag != "CaveFloor")
+				Transform parent = hit.collider.transform.parent;
+				if (parent.tag != "BuildingFoundation" && parent.tag != "CaveFloor")
 				{
 					return Terrain.activeTerrain.SampleHeight(_pos);
 				}
-				return temp.position.y + (temp.localScale.y / 2f);
+				return parent.position.y + (parent.localScale.y / 2f);
 			}
 			
 			if (hit.collider.transform != null && hit.collider.transform.tag == "BuildingFoundation")

@@ -37,19 +37,19 @@ public class Deployable_BuildingComponent : DeployableObjectController
 	void LateUpdate()
 	{
 		float distance = 15f;
-		RaycastHit hitPoint = new RaycastHit();
+		RaycastHit hitInfo = new RaycastHit();
 		// Casts from the screen centre so the preview follows the crosshair. Hits beyond 15 units
 		// are ignored.
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
-		bool hit = Physics.Raycast(ray.origin, ray.direction, out hitPoint, distance);
+		bool hit = Physics.Raycast(ray.origin, ray.direction, out hitInfo, distance);
 		
 		// The point 15 units along the ray is used whether or not anything was hit.
-		Vector3 roundedInt = ray.origin + (ray.direction * 15);
+		Vector3 aimPoint = ray.origin + (ray.direction * distance);
 		
 		// Rounds each axis to half units, e.g. 3.3 -> 6.6 -> 7 -> 3.5, and 3.2 -> 3.0.
-		Vector3 raySnapped = new Vector3(Mathf.Round(roundedInt.x * 2f) * .5f,
-		                                 Mathf.Round(roundedInt.y * 2f) * .5f,
-		                                 Mathf.Round(roundedInt.z * 2f) * .5f);
+		Vector3 raySnapped = new Vector3(Mathf.Round(aimPoint.x * 2f) * .5f,
+		                                 Mathf.Round(aimPoint.y * 2f) * .5f,
+		                                 Mathf.Round(aimPoint.z * 2f) * .5f);
 		
 		Vector3 objectRotation = playerTransform.eulerAngles;
 		// Nearest quarter turn, e.g. yaw 130 -> 1.44 -> 1 -> 90.
@@ -62,7 +62,7 @@ public class Deployable_BuildingComponent : DeployableObjectController
 		{
 			// The corners are taken at the new snapped spot.
 			_transform.position = raySnapped;
-			CalcPositons();
+			CalcPositions();
 			float v1 = Terrain.activeTerrain.SampleHeight(v3FrontTopLeft);
 			float v2 = Terrain.activeTerrain.SampleHeight(v3FrontTopRight);
 			float v3 = Terrain.activeTerrain.SampleHeight(v3BackTopLeft);
@@ -91,7 +91,7 @@ public class Deployable_BuildingComponent : DeployableObjectController
 		// With no hit, floor-bound parts keep last frame's tint and placeable flag.
 		if (hit)
 		{
-			CheckColliders(hitPoint.collider);
+			CheckColliders(hitInfo.collider);
 		}
 		else
 		{
@@ -137,29 +137,28 @@ public class Deployable_BuildingComponent : DeployableObjectController
 		{
 			if (MustBeOnWall && tag == "BuildingWood" && loadedLevelName != "CaveWorld")
 			{
-				RaycastHit rd;
+				RaycastHit wallHit;
 				Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
-				if (Physics.Raycast(ray, out rd))
+				if (Physics.Raycast(ray, out wallHit))
 				{
 					Vector3 objectPosition = GameObject.FindWithTag("Player").transform.position; 
 					
-					Debug.DrawLine(ray.origin, rd.point, Color.red);
-					Debug.Log("HIT: " + rd.normal);
+					Debug.DrawLine(ray.origin, wallHit.point, Color.red);
+					Debug.Log("HIT: " + wallHit.normal);
 					
 					{
 						// Pushed 0.3 out along the horizontal surface normal so it sits off the
 						// wall face. The height follows the wall collider's pivot.
-						float lastX = rd.point.x + rd.normal.x * 0.3f;
+						float lastX = wallHit.point.x + wallHit.normal.x * 0.3f;
 						float lastY = _collider.transform.position.y;
-						float lastZ = rd.point.z + rd.normal.z * 0.3f;
+						float lastZ = wallHit.point.z + wallHit.normal.z * 0.3f;
 						
-						Vector3 newPosition = new Vector3(lastX, lastY, lastZ);
-						_transform.position = newPosition;
+						_transform.position = new Vector3(lastX, lastY, lastZ);
 						_transform.rotation = _collider.transform.rotation;
 						
 						isPlacable = true;
 						
-						Debug.Log("HIT: " + rd.normal);
+						Debug.Log("HIT: " + wallHit.normal);
 						SetColors(Color.green);
 					}
 				}	
@@ -236,7 +235,7 @@ public class Deployable_BuildingComponent : DeployableObjectController
 	/// <summary>
 	/// Top corners of a box sized by localScale around the pivot. Rotation is not applied.
 	/// </summary>
-	void CalcPositons()
+	void CalcPositions()
 	{
 		Vector3 v3Center = _transform.position;
 		Vector3 v3Scale = _transform.localScale;
