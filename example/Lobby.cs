@@ -47,7 +47,7 @@ public static class Lobby {
 	/// <summary>The player prefabs WorkerInGame spawns through Photon, one a gender (called from Prefabs.Register).</summary>
 	public static void RegisterPlayers () {
 		foreach (string name in new[] { "PlayerMale", "PlayerFemale" }) {
-			GameObject player = global::Build.Prefab(name, typeof(PhotonView), typeof(NetworkCharacter), typeof(CharController), typeof(myThirdPersonController), typeof(MeshRenderer));
+			GameObject player = global::Build.Prefab(name, typeof(PhotonView), typeof(NetworkCharacter), typeof(CharController), typeof(MeshRenderer));
 			Resources.Register("Multiplayer/Players/" + name, player);
 		}
 	}

@@ -3,11 +3,6 @@ using UnityEngine;
 public class Door_Open : MonoBehaviour
 {
 
-    public Door_Open()
-    {
-       
-    }
-
 	// Use this for initialization
 	void Start ()
 	{

@@ -27,18 +27,12 @@ public class NetworkCharacter : Photon.MonoBehaviour
 			// Values must be sent in the same order they are read below, position first and then
 			// rotation.
 			stream.SendNext(transform.rotation);
-			
-			myThirdPersonController mtpc = gameObject.GetComponent<myThirdPersonController>();
-			
 		}
 		else
 		{
 			//Network player, receive data
 			this.correctPlayerPos = (Vector3)stream.ReceiveNext();
 			this.correctPlayerRot = (Quaternion)stream.ReceiveNext();
-			
-			myThirdPersonController mtpc = gameObject.GetComponent<myThirdPersonController>();
-			
 		}
 	}
 }

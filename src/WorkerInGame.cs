@@ -17,8 +17,6 @@ public class WorkerInGame : Photon.MonoBehaviour
 	
 	private MultiplayerMemory multiplayerMemory;
 	
-	public WorkerInGame () { }
-	
 	public void Awake()
 	{
 		// Without a Photon connection nothing can be spawned, so this returns to the title screen

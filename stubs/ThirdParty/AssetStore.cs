@@ -1,6 +1,5 @@
-// Stand-ins for three asset-store scripts the game uses: the "Time of Day" sky (TOD_Sky, its
-// hour only), a bow's arrow launcher (firearrows.FPSArrowLauncher) and the networked third
-// person controller of the Photon tutorial (myThirdPersonController, empty).
+// Stand-ins for two asset-store scripts the game uses: the "Time of Day" sky (TOD_Sky, its
+// hour only) and a bow's arrow launcher (firearrows.FPSArrowLauncher).
 using UnityEngine;
 
 public class TOD_CycleParameters {
@@ -10,8 +9,6 @@ public class TOD_CycleParameters {
 public class TOD_Sky : MonoBehaviour {
 	public TOD_CycleParameters Cycle = new TOD_CycleParameters();
 }
-
-public class myThirdPersonController : MonoBehaviour { }
 
 namespace firearrows
 {
