@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// World and screen: the island's settings, the weather and its effects, the sky and a button
 /// that sets its hour, the level side panel and the enemy bar, an object that hides, and the
-/// Contact and Updates windows' content. Scripts of the first commit that nothing calls are run
+/// Contact and Updates windows' content. Game scripts that nothing calls are run
 /// by the host's own Call_ buttons.
 /// </summary>
 public static class WorldAndScreen {
@@ -103,7 +103,7 @@ public static class WorldAndScreen {
 	}
 }
 
-/// <summary>The host's own button for a public call whose caller is not in the first commit.</summary>
+/// <summary>The host's own button for a public call that nothing in the game makes.</summary>
 public class HostCall : MonoBehaviour {
 	public System.Action call;
 

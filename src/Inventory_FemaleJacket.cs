@@ -37,7 +37,7 @@ public class Inventory_FemaleJacket : Inventory_Item
 		TempBonusWorn = 25;
 		StaminaBonusWorn = -5;
 
-		// Only this item among those here sets CanWearVestTooWithThis, and it sets it to false.
+		// Like the male jacket, this sets CanWearVestTooWithThis to false.
 		CanWearVestTooWithThis=false;
 		
 		Inventory_Cloth item1 = new Inventory_Cloth(); item1.ItemAmount = 3;

@@ -29,8 +29,8 @@ public class Inventory_FlyFishingRod : Inventory_Item
         ItemWornOn = string.Empty; // states what part its warn on
 
         //These are only for items that are tools that can be used to loot things and/or do things with interactive items such as fires.
-        InventoryItemLootToolType = InventoryLootToolType.FishingRod; // states the loot type tool for this WORKINPROGRESS
-        InventoryItemTypeObject = InventoryItemType.FishingRod; // states the loot type item type for this WORKINPROGRESS
+        InventoryItemLootToolType = InventoryLootToolType.FishingRod; // states the loot type tool for this
+        InventoryItemTypeObject = InventoryItemType.FishingRod; // states the loot type item type for this
 
         //These are all for tools; these are all animation classes that are used to make something happen when the user left or right clicks on this item while its in the users 
         //hand

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Male shoes-slot item, twin of Inventory_HeavyBootsF; only these boots among the items here set
-/// RadiationBonusWorn.
+/// Male shoes-slot item, twin of Inventory_HeavyBootsF.
 /// </summary>
 public class Inventory_HeavyBootsM : Inventory_Item
 {

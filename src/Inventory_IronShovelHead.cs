@@ -21,8 +21,7 @@ public class Inventory_IronShovelHead : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5f;
 		CraftingTabType = "Iron";
-		// Each craft takes five iron ingots, the most iron of any recipe here, and gives 40
-		// experience.
+		// Each craft takes five iron ingots and gives 40 experience.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot();
 		ironIngot.ItemAmount = 5;
 		ItemsNeededToCraft.Add(ironIngot);

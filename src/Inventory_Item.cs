@@ -5,7 +5,7 @@ public class Inventory_Item
 {
 	
 	/// <summary>
-	/// Stays -1 unless a subclass assigns an ID, as the paddle (93) and rucksack (4) do.
+	/// Stays -1 unless a subclass assigns an ID.
 	/// </summary>
 	public int ItemID = -1;
 	public string ItemName = "ItemName";

@@ -38,7 +38,7 @@ public class Inventory_MaleJacket : Inventory_Item {
 		TempBonusWorn = 25;
 		StaminaBonusWorn = -5;
 		
-		// Only this item among those shown sets CanWearVestTooWithThis.
+		// Like the female jacket, this sets CanWearVestTooWithThis to false.
 		CanWearVestTooWithThis = false;
 		
 		// Recipe is 3 cloth, 5 hide and 5 string, with each quantity held in ItemAmount.

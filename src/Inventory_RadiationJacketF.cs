@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Female vest item with a 35 radiation bonus, no armor, and the steepest stamina value shown, -30.
+/// Female vest item with a 35 radiation bonus, no armor, and a stamina value of -30.
 /// </summary>
 public class Inventory_RadiationJacketF : Inventory_Item {
 	
@@ -48,8 +48,7 @@ public class Inventory_RadiationJacketF : Inventory_Item {
 		b.ItemAmount = 5;
 		ItemsNeededToCraft.Add(b);
 		
-		// Lead bars make this the only recipe shown that needs lead, for 1 cloth, 5 hide, 5 lead
-		// and 3 string.
+		// The recipe is 1 cloth, 5 hide, 5 lead bars and 3 string.
 		Inventory_LeadBar c = new Inventory_LeadBar();
 		c.ItemAmount = 5;
 		ItemsNeededToCraft.Add(c);

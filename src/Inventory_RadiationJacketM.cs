@@ -38,7 +38,6 @@ public class Inventory_RadiationJacketM : Inventory_Item {
 		ArmorBonusWorn = 0;
 		TempBonusWorn = 5;
 		StaminaBonusWorn = -30;
-		// Only the vests shown set a nonzero radiation bonus.
 		RadiationBonusWorn = 35;
 		
 		// Four-part recipe of 1 cloth, 5 hide, 5 lead bars and 3 string, and ItemAmount holds each

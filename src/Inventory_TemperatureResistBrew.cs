@@ -7,7 +7,6 @@ public class Inventory_TemperatureResistBrew : Inventory_Item
 {
 	public Inventory_TemperatureResistBrew()
 	{
-		// The brews here use IDs 113, 116, 118, 120, 122 and 132; no two items shown share an ID.
 		ItemID = 116;
 		ItemName = "Temperature resist brew";
 		PluralName = "Temperature resist brews";

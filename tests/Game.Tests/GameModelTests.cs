@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The game model of issue 3: catalog, player inventory, skills, brews, cooking and smithing.</summary>
+/// <summary>The game model: catalog, player inventory, skills, brews, cooking and smithing.</summary>
 public class GameModelTests {
 	const string Id = "g1";
 
